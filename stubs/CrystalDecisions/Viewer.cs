@@ -62,7 +62,7 @@ namespace CrystalDecisions.Windows.Forms
                 AllowUserToAddRows = false,
                 Width = Math.Max(300, ClientSize.Width - 30),
                 Height = Math.Min(400, 60 + 24 * table.Rows.Count),
-                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill
             };
         }
     }
