@@ -1,9 +1,10 @@
 // Stand-in for the Access engine (System.Data.OleDb): reads SQL as Access does and hands SQLite
 // the same statement in its own terms. It rewrites only what SQLite does not accept: #date#
-// literals, '?' and '@name' placeholders (bound by position), '&' and '+' joining text, SELECT TOP n,
-// parenthesised UNION members; the Access functions the program's SQL calls (DateDiff, Format,
-// Str, Day, Month, Year) are registered as SQLite functions. Dates are stored as text in one sortable form,
-// "yyyy-MM-dd HH:mm:ss", whatever form the program writes them in, and read back as DateTime.
+// literals, '?' and '@name' placeholders (bound by position), '&' and '+' joining text,
+// SELECT TOP n, parenthesised UNION members and their own ORDER BY; the Access functions the
+// program's SQL calls (DateDiff, Format, Str, Day, Month, Year) are registered as SQLite
+// functions. Dates are stored as text in one sortable form, "yyyy-MM-dd HH:mm:ss", whatever form
+// the program writes them in, and read back as DateTime.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -18,8 +19,8 @@ namespace System.Data.OleDb
         const string Stored = "yyyy-MM-dd HH:mm:ss";
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
         static readonly Regex StoredForm = new Regex(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d$");
-        static readonly Regex YearFirst = new Regex(@"^\s*(\d{4})[/.-](\d{1,2})[/.-](\d{1,2})(?:[ T]+(.+?))?\s*$");
-        static readonly Regex YearLast = new Regex(@"^\s*(\d{1,2})[/.-](\d{1,2})[/.-](\d{4}|\d{2})(?:\s+(.+?))?\s*$");
+        static readonly Regex YearFirst = new Regex(@"^\s*(\d{4})\s*[/.-]\s*(\d{1,2})\s*[/.-]\s*(\d{1,2})(?:[ T]+(.+?))?\s*$");
+        static readonly Regex YearLast = new Regex(@"^\s*(\d{1,2})\s*[/.-]\s*(\d{1,2})\s*[/.-]\s*(\d{4}|\d{2})(?:\s+(.+?))?\s*$");
         static readonly Regex TimePart = new Regex(@"^(\d{1,2}):(\d{1,2})(?::(\d{1,2})(?:\.\d+)?)?\s*([AaPp][Mm])?$");
 
         // ---- values --------------------------------------------------------------------------
@@ -306,26 +307,13 @@ namespace System.Data.OleDb
                             t[i] = new Tok(K.Symbol, "||");
                         else if (k.Text == "(")
                         {
-                            // (select ...) union (select ...): SQLite takes the members bare,
-                            // without an order by of their own (Access ignores it there).
+                            // (select ...) union (select ...): SQLite takes the members bare.
                             int s = Near(t, i, 1), close = Match(t, i);
                             if (s < 0 || close < 0 || !Is(t[s], "select")) break;
                             int before = Near(t, i, -1), next = Near(t, close, 1);
                             if (before >= 0 && Is(t[before], "all")) before = Near(t, before, -1);
                             bool member = (before >= 0 && Is(t[before], "union")) || (next >= 0 && Is(t[next], "union"));
-                            if (!member) break;
-                            drop[i] = drop[close] = true;
-                            int depth = 0;
-                            for (int j = i + 1; j < close; j++)
-                            {
-                                if (IsSym(t[j], "(")) depth++;
-                                else if (IsSym(t[j], ")")) depth--;
-                                else if (depth == 0 && Is(t[j], "order"))
-                                {
-                                    for (int x = j; x < close; x++) drop[x] = true;
-                                    break;
-                                }
-                            }
+                            if (member) drop[i] = drop[close] = true;
                         }
                         break;
                     case K.Name:
@@ -348,6 +336,23 @@ namespace System.Data.OleDb
                         }
                         break;
                 }
+            }
+
+            // A union member before the last keeps no order by of its own: SQLite refuses it
+            // there, and the order of the whole comes from the last one.
+            for (int u = 0; u < t.Count; u++)
+            {
+                if (drop[u] || !Is(t[u], "union")) continue;
+                int depth = 0, order = -1;
+                for (int j = u - 1; j >= 0; j--)
+                {
+                    if (drop[j]) continue;
+                    if (IsSym(t[j], ")")) depth++;
+                    else if (IsSym(t[j], "(") && --depth < 0) break;
+                    else if (depth == 0 && Is(t[j], "union")) break;
+                    else if (depth == 0 && Is(t[j], "order")) order = j;
+                }
+                for (int j = order; j >= 0 && j < u; j++) drop[j] = true;
             }
 
             var sb = new StringBuilder();
