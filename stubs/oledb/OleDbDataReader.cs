@@ -33,6 +33,11 @@ namespace System.Data.OleDb
             return AccessSql.FromDb(raw);
         }
 
+        public bool IsDBNull(int i)
+        {
+            return inner.IsDBNull(i);
+        }
+
         internal string GetName(int i)
         {
             return inner.GetName(i);

@@ -24,6 +24,9 @@ namespace System.Data.OleDb
     {
         internal readonly List<OleDbParameter> items = new List<OleDbParameter>();
 
+        public int Count { get { return items.Count; } }
+        public OleDbParameter this[int index] { get { return items[index]; } }
+
         public OleDbParameter AddWithValue(string parameterName, object value)
         {
             var p = new OleDbParameter(parameterName, value);
