@@ -36,15 +36,13 @@ namespace System.Data.OleDb
 
         public object ExecuteScalar()
         {
-            using (var c = Build("ExecuteScalar"))
-            using (var r = new OleDbDataReader(c.ExecuteReader()))
+            using (var r = new OleDbDataReader(Build("ExecuteScalar")))
                 return r.Read() ? r.GetValue(0) : null;
         }
 
         public OleDbDataReader ExecuteReader()
         {
-            var c = Build("ExecuteReader");
-            return new OleDbDataReader(c.ExecuteReader());
+            return new OleDbDataReader(Build("ExecuteReader"));
         }
 
         public void Dispose() { }

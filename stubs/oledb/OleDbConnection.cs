@@ -32,13 +32,10 @@ namespace System.Data.OleDb
             if (inner != null)
                 throw new InvalidOperationException("The connection is already open.");
             AccessSql.Register();
-            var c = new SqliteConnection("Data Source=" + DataFile() + ";Version=3;FailIfMissing=True;Default Timeout=30");
+            // Write-ahead journal: a reader left open on one connection does not lock the file
+            // against another connection's writes.
+            var c = new SqliteConnection("Data Source=" + DataFile() + ";Version=3;FailIfMissing=True;Journal Mode=WAL;Default Timeout=30");
             c.Open();
-            using (var pragma = c.CreateCommand())
-            {
-                pragma.CommandText = "PRAGMA journal_mode=WAL";
-                pragma.ExecuteNonQuery();
-            }
             inner = c;
         }
 

@@ -8,11 +8,13 @@ namespace System.Data.OleDb
 {
     public sealed class OleDbDataReader : IDisposable
     {
+        readonly SqliteCommand command;
         readonly SqliteDataReader inner;
 
-        internal OleDbDataReader(SqliteDataReader inner)
+        internal OleDbDataReader(SqliteCommand command)
         {
-            this.inner = inner;
+            this.command = command;
+            inner = command.ExecuteReader();
         }
 
         public bool HasRows { get { return inner.HasRows; } }
@@ -46,11 +48,12 @@ namespace System.Data.OleDb
         public void Close()
         {
             inner.Close();
+            command.Dispose();
         }
 
         public void Dispose()
         {
-            inner.Dispose();
+            Close();
         }
     }
 }
