@@ -36,7 +36,7 @@ namespace System.Data.OleDb
             if (s != null)
             {
                 DateTime d;
-                if (TryDate(s, false, out d)) return d.ToString(Stored, Inv);
+                if (TryDate(s, out d)) return d.ToString(Stored, Inv);
             }
             return v;
         }
@@ -62,10 +62,10 @@ namespace System.Data.OleDb
         }
 
         // Reads a date written as yyyy/MM/dd, dd/MM/yyyy, dd/MM/yy, the culture's
-        // DateTime.ToString() or the stored form. A #literal# reads month first (as Access does
-        // for its literals); other text day first, or in the culture's order when a time follows
+        // DateTime.ToString() or the stored form. Day and month read day first, as the program
+        // writes them (also between # marks), or in the culture's order when a time follows
         // (DateTime.ToString()); the other order is tried when the first gives no date.
-        internal static bool TryDate(string s, bool literal, out DateTime d)
+        internal static bool TryDate(string s, out DateTime d)
         {
             d = DateTime.MinValue;
             int year, a, b;
@@ -83,8 +83,8 @@ namespace System.Data.OleDb
             year = int.Parse(m.Groups[3].Value);
             if (m.Groups[3].Value.Length == 2) year = CultureInfo.CurrentCulture.Calendar.ToFourDigitYear(year);
             time = m.Groups[4].Value;
-            bool monthFirst = literal || (time.Length > 0 &&
-                CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern.TrimStart().StartsWith("M", StringComparison.OrdinalIgnoreCase));
+            bool monthFirst = time.Length > 0 &&
+                CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern.TrimStart().StartsWith("M", StringComparison.OrdinalIgnoreCase);
             return monthFirst
                 ? Make(year, a, b, time, out d) || Make(year, b, a, time, out d)
                 : Make(year, b, a, time, out d) || Make(year, a, b, time, out d);
@@ -123,7 +123,7 @@ namespace System.Data.OleDb
             if (v == null || v == DBNull.Value) return false;
             if (v is DateTime) { d = (DateTime)v; return true; }
             if (v is long || v is double) { d = DateTime.FromOADate(Convert.ToDouble(v)); return true; }
-            return TryDate(Convert.ToString(v, Inv), false, out d);
+            return TryDate(Convert.ToString(v, Inv), out d);
         }
 
         // ---- SQL text ------------------------------------------------------------------------
@@ -294,11 +294,11 @@ namespace System.Data.OleDb
                         t[i] = new Tok(K.Param, "@p" + slots++);
                         break;
                     case K.Date:
-                        if (TryDate(k.Text, true, out d)) t[i] = new Tok(K.Text, d.ToString(Stored, Inv));
+                        if (TryDate(k.Text, out d)) t[i] = new Tok(K.Text, d.ToString(Stored, Inv));
                         else t[i] = new Tok(K.Text, k.Text.Trim());
                         break;
                     case K.Text:
-                        if (TryDate(k.Text, false, out d)) t[i] = new Tok(K.Text, d.ToString(Stored, Inv));
+                        if (TryDate(k.Text, out d)) t[i] = new Tok(K.Text, d.ToString(Stored, Inv));
                         break;
                     case K.Symbol:
                         if (k.Text == "&")
