@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using CrystalDecisions.Shared;
-using allbasic;
 using allutilities;
 using CrystalDecisions.Windows.Forms;
 

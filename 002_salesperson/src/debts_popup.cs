@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using allbasic;
 using allutilities;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json;

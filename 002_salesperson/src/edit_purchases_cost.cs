@@ -171,7 +171,7 @@ namespace salesperson
             }
             catch (Exception ex)
             {
-                dbase_sql.msg(ex.Message, "");
+                dbase.msg(ex.Message, "");
             }
         }
         
@@ -233,7 +233,7 @@ namespace salesperson
             }
             catch (Exception ex)
             {
-                dbase_sql.msg(ex.Message + Environment.NewLine + ex.StackTrace, "Unexpected Error");
+                dbase.msg(ex.Message + Environment.NewLine + ex.StackTrace, "Unexpected Error");
             }
         }
         /// <summary>
@@ -286,7 +286,7 @@ namespace salesperson
             }
             catch (Exception ex)
             {
-                dbase_sql.msg(ex.Message, "", 2);
+                dbase.msg(ex.Message, "", 2);
             }
         }
 
@@ -307,7 +307,7 @@ namespace salesperson
             }
             catch (Exception)
             {
-                dbase_sql.msg("Numeric value expected.", "Wrong Data Format", 2);
+                dbase.msg("Numeric value expected.", "Wrong Data Format", 2);
                 pgrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = true;
             }
         }
@@ -908,7 +908,7 @@ namespace salesperson
             }
             catch (Exception)
             {
-                dbase_sql.msg("Unexpected error occured; report to your Contoso Solutions representative for solution.", "Expected Error");
+                dbase.msg("Unexpected error occured; report to your Contoso Solutions representative for solution.", "Expected Error");
             }
         }
 
@@ -927,7 +927,7 @@ namespace salesperson
             }
             catch (Exception ex)
             {
-                dbase_sql.msg(ex.Message, "");
+                dbase.msg(ex.Message, "");
                 return "";
             }
         }
@@ -982,7 +982,7 @@ namespace salesperson
                 {
                     if (!(validator.isCleanString(payment_mode.Text) && validator.isCleanString(invoice_no.Text) && validator.isCleanString(bank_name.Text) && validator.isCleanString(reference_no.Text) && validator.isDecimal(purchase_value_tbx.Text)))
                     {
-                        dbase_sql.msg("Make sure all required inputs are of the right format.", "Invalid Operation", 2);
+                        dbase.msg("Make sure all required inputs are of the right format.", "Invalid Operation", 2);
                         return;
                     }
                 }
@@ -990,7 +990,7 @@ namespace salesperson
                 {
                     if (!(validator.isCleanString(payment_mode.Text) && validator.isCleanString(invoice_no.Text) && validator.isCleanString(reference_no.Text) && validator.isDecimal(purchase_value_tbx.Text)))
                     {
-                        dbase_sql.msg("Make sure all required inputs are of the right format.", "Invalid Operation", 2);
+                        dbase.msg("Make sure all required inputs are of the right format.", "Invalid Operation", 2);
                         return;
                     }
                 }
@@ -998,14 +998,14 @@ namespace salesperson
                 {
                     if (!(validator.isCleanString(payment_mode.Text) && validator.isCleanString(invoice_no.Text)))
                     {
-                        dbase_sql.msg("Make sure all inputs are of the right format.", "Invalid Operation", 2);
+                        dbase.msg("Make sure all inputs are of the right format.", "Invalid Operation", 2);
                         return;
                     }
                 }
                 // A purchase cannot be recorded without a batch number.
                 if (batch_no_tbx.Text.Trim() == "")
                 {
-                    dbase_sql.msg("System does not accept empty Batch numbers.", "Invalid Batch '", 2);
+                    dbase.msg("System does not accept empty Batch numbers.", "Invalid Batch '", 2);
                     return;
                 }
                 for (int n = 0; n < pgrid.Rows.Count - 1; n++)
@@ -1014,7 +1014,7 @@ namespace salesperson
                     {
                         if (!validator.isDecimal(pgrid.Rows[n].Cells[1].FormattedValue.ToString()) || !validator.isDecimal(pgrid.Rows[n].Cells[2].FormattedValue.ToString()))
                         {
-                            dbase_sql.msg("Make sure values provided for quantity and cost are numeric for Row : " + (n + 1).ToString(), "Wrong Data Format", 2);
+                            dbase.msg("Make sure values provided for quantity and cost are numeric for Row : " + (n + 1).ToString(), "Wrong Data Format", 2);
                             return;
                         }
                         // The expiry cell is split as dd/MM/yyyy and parsed in reverse order. A
@@ -1119,7 +1119,7 @@ namespace salesperson
                         foncmd.Parameters.AddWithValue("@CR_or_DR", "CR");
                         foncmd.Parameters.AddWithValue("@description", "Full payment for purchases");
                         foncmd.Parameters.AddWithValue("@account_involved", "purchases");
-                        foncmd.Parameters.AddWithValue("@recorded_by", dbase_sql.user_fname);
+                        foncmd.Parameters.AddWithValue("@recorded_by", dbase.user_fname);
                         foncmd.Parameters.AddWithValue("@receipt_no", reference_no.Text);
                         foncmd.Parameters.AddWithValue("@invoice_no", invoice_no.Text);
                         mqries.Add(foncmd);
@@ -1181,7 +1181,7 @@ namespace salesperson
                     if (double.Parse(purchase_value_tbx.Text) == double.Parse(grand_lbl.Text)) // full payment
                     {
                         sql = "insert into bank_book(trans_date,amount,CR_or_DR,cheque_no,description,account_involved,recorded_by,bank_name,invoice_no)values('" + purchase_date.Value.Date.ToString("yyyy/MM/dd") + "','" +
-                          sql_text(purchase_value_tbx.Text) + "','CR','" + sql_text(reference_no.Text) + "','Full payment for purchases of goods','purchases','" + sql_text(dbase_sql.user_fname) + "','" + sql_text(bank_name.Text) + "','" + sql_text(invoice_no.Text) + "')";
+                          sql_text(purchase_value_tbx.Text) + "','CR','" + sql_text(reference_no.Text) + "','Full payment for purchases of goods','purchases','" + sql_text(dbase.user_fname) + "','" + sql_text(bank_name.Text) + "','" + sql_text(invoice_no.Text) + "')";
                         foncmd = new OleDbCommand();
                         foncmd.CommandText = sql;
                         mqries.Add(foncmd);
@@ -1191,13 +1191,13 @@ namespace salesperson
                     if (double.Parse(purchase_value_tbx.Text) < double.Parse(grand_lbl.Text)) // part payment
                     {
                         sql = "insert into bank_book(trans_date,amount,CR_or_DR,cheque_no,description,account_involved,recorded_by,bank_name,invoice_no)values('" + purchase_date.Value.Date.ToString("yyyy/MM/dd") + "','" +
-                          sql_text(purchase_value_tbx.Text) + "','CR','" + sql_text(reference_no.Text) + "','Part payment for purchases of goods','purchases','" + sql_text(dbase_sql.user_fname) + "','" + sql_text(bank_name.Text) + "','" + sql_text(invoice_no.Text) + "')";
+                          sql_text(purchase_value_tbx.Text) + "','CR','" + sql_text(reference_no.Text) + "','Part payment for purchases of goods','purchases','" + sql_text(dbase.user_fname) + "','" + sql_text(bank_name.Text) + "','" + sql_text(invoice_no.Text) + "')";
                         foncmd = new OleDbCommand();
                         foncmd.CommandText = sql;
                         mqries.Add(foncmd);
                         double diffs = double.Parse(grand_lbl.Text) - double.Parse(purchase_value_tbx.Text);
                         sql = "insert into creditors_book(creditor_name,trans_date,CR_or_DR,amount,description,account_involved,recorded_by,invoice_no)values('" + sql_text(supplier_name.Text) +
-                            "','" + purchase_date.Value.Date.ToString("yyyy/MM/dd") + "','CR','" + diffs + "','Purchases on credit','purchases','" + sql_text(dbase_sql.user_fname) + "','" + sql_text(invoice_no.Text) + "')";
+                            "','" + purchase_date.Value.Date.ToString("yyyy/MM/dd") + "','CR','" + diffs + "','Purchases on credit','purchases','" + sql_text(dbase.user_fname) + "','" + sql_text(invoice_no.Text) + "')";
                         foncmd = new OleDbCommand();
                         foncmd.CommandText = sql;
                         mqries.Add(foncmd);
@@ -1210,13 +1210,13 @@ namespace salesperson
                     if (double.Parse(purchase_value_tbx.Text) > double.Parse(total_cost_lbl.Text)) // over payment
                     {
                         sql = "insert into bank_book(trans_date,amount,CR_or_DR,cheque_no,description,account_involved,recorded_by,bank_name,invoice_no)values('" + purchase_date.Value.Date.ToString("yyyy/MM/dd") + "','" +
-                          sql_text(purchase_value_tbx.Text) + "','CR','" + sql_text(reference_no.Text) + "','Over payment for purchases of goods','purchases','" + sql_text(dbase_sql.user_fname) + "','" + sql_text(bank_name.Text) + "','" + sql_text(invoice_no.Text) + "')";
+                          sql_text(purchase_value_tbx.Text) + "','CR','" + sql_text(reference_no.Text) + "','Over payment for purchases of goods','purchases','" + sql_text(dbase.user_fname) + "','" + sql_text(bank_name.Text) + "','" + sql_text(invoice_no.Text) + "')";
                         foncmd = new OleDbCommand();
                         foncmd.CommandText = sql;
                         mqries.Add(foncmd);
                         double diffs = double.Parse(purchase_value_tbx.Text) - double.Parse(grand_lbl.Text);
                         sql = "insert into creditors_book(creditor_name,trans_date,CR_or_DR,amount,description,account_involved,recorded_by,invoice_no)values('" + sql_text(supplier_name.Text) +
-                            "','" + purchase_date.Value.Date.ToString("yyyy/MM/dd") + "','DR','" + diffs + "','Over payment for purchases','purchases','" + sql_text(dbase_sql.user_fname) + "','" + sql_text(invoice_no.Text) + "')";
+                            "','" + purchase_date.Value.Date.ToString("yyyy/MM/dd") + "','DR','" + diffs + "','Over payment for purchases','purchases','" + sql_text(dbase.user_fname) + "','" + sql_text(invoice_no.Text) + "')";
                         foncmd = new OleDbCommand();
                         foncmd.CommandText = sql;
                         mqries.Add(foncmd);
@@ -1245,14 +1245,14 @@ namespace salesperson
                 }
                 if (db.general_trans_commands(mqries.ToArray()))
                 {
-                    dbase_sql.msg("Purchases successfully edited.", "Success", 1);
+                    dbase.msg("Purchases successfully edited.", "Success", 1);
                     pgrid.Rows.Clear();
                     reference_no.Text = "";
                     purchase_value_tbx.Text = "0.00";
                     supplier_name.Focus();
                 }
                 else
-                    dbase_sql.msg("System could not record purchases", "Failure");
+                    dbase.msg("System could not record purchases", "Failure");
             }
             catch (FormatException fx)
             {
@@ -1260,7 +1260,7 @@ namespace salesperson
             }
             catch (Exception)
             {
-                dbase_sql.msg("Make sure all values entered are of the correct data types.", "Invalid Data Type Entered");
+                dbase.msg("Make sure all values entered are of the correct data types.", "Invalid Data Type Entered");
             }
         }
         /// <summary>
@@ -1292,7 +1292,7 @@ namespace salesperson
                     cmd.Parameters.AddWithValue("@bank_name", r["bank_name"].ToString());
                     cmd.Parameters.AddWithValue("@cr_or_dr", r["cr_or_dr"].ToString());
                     cmd.Parameters.AddWithValue("@invoice_no", r["invoice_no"].ToString());
-                    cmd.Parameters.AddWithValue("@edited_by", dbase_sql.user_fname);
+                    cmd.Parameters.AddWithValue("@edited_by", dbase.user_fname);
                     mqries.Add(cmd);
                     // Each detail gets its own command. The header command was already added, so
                     // reassigning cmd leaves it intact.
@@ -1351,7 +1351,7 @@ namespace salesperson
                     cmd.Parameters.AddWithValue("@bank_name", r["bank_name"].ToString());
                     cmd.Parameters.AddWithValue("@cr_or_dr", r["cr_or_dr"].ToString());
                     cmd.Parameters.AddWithValue("@invoice_no", r["invoice_no"].ToString());
-                    cmd.Parameters.AddWithValue("@edited_by", dbase_sql.user_fname);
+                    cmd.Parameters.AddWithValue("@edited_by", dbase.user_fname);
                     mqries.Add(cmd);
                     foreach (DataRow d in dset.Tables["PurchaseDetails"].Rows)
                     {
@@ -1381,7 +1381,7 @@ namespace salesperson
                             mqries.Add(cmd);
                         }
                     }
-                    dbase_sql db = new dbase_sql();
+                    dbase db = new dbase();
                     // The stored payment type is compared in lower case, so "Cash" and "cash" both
                     // match.
                     if (r["payment_type"].ToString().ToLower() == "cash")
@@ -1544,7 +1544,7 @@ namespace salesperson
                 dbase db = new dbase();
                 if (db.general_trans_commands(mqries.ToArray()))
                 {
-                    dbase_sql.msg("Cost of items purchased successfully edited.", "Success", 1);
+                    dbase.msg("Cost of items purchased successfully edited.", "Success", 1);
                     // Grid and reference fields are cleared only on success. On failure the user's
                     // edits stay on screen.
                     pgrid.Rows.Clear();
@@ -1558,12 +1558,12 @@ namespace salesperson
                     db.moveData(sql, "PurchaseDetails", dset);
                 }
                 else
-                    dbase_sql.msg("System could not reverse purchases; unexpected error occured.", "Failure");
+                    dbase.msg("System could not reverse purchases; unexpected error occured.", "Failure");
             }
             catch (Exception ex)
             {
-                dbase_sql.msg(ex.Message, "");
-                dbase_sql.msg(ex.StackTrace, "");
+                dbase.msg(ex.Message, "");
+                dbase.msg(ex.StackTrace, "");
             }
         }
         /// <summary>
@@ -1583,7 +1583,7 @@ namespace salesperson
             // Without an item name the row is left unchanged and the user is asked to pick one.
             if (drug_name.Trim() == "")
             {
-                dbase_sql.msg("Please select drug name before proceeding.", "Invalid Operation", 2);
+                dbase.msg("Please select drug name before proceeding.", "Invalid Operation", 2);
                 return;
             }
             else if (q.Trim() != "" && uc.Trim() != "")
@@ -1620,7 +1620,7 @@ namespace salesperson
             }
             catch (Exception ex)
             {
-                dbase_sql.msg(ex.Message, "", 2);
+                dbase.msg(ex.Message, "", 2);
             }
         }
 

@@ -1,4 +1,4 @@
-using AllUtilities;
+using allutilities;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;

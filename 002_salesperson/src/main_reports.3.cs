@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.VisualBasic;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 
@@ -1266,7 +1267,7 @@ namespace salesperson
                         curr_start = GetCurrentAccYrStartDate(start, end, curr);
                         if (curr_start.Trim() == "")
                         {
-                            dbase_sql.msg("System can only display Trial Balance for a date after First Accounting Year Start Date (" + start + ").", "Invalid Operation", MsgBoxStyle.Exclamation);
+                            dbase.msg("System can only display Trial Balance for a date after First Accounting Year Start Date (" + start + ").", "Invalid Operation", MsgBoxStyle.Exclamation);
                             return;
                         }
 
@@ -1345,7 +1346,7 @@ namespace salesperson
                     {
                         // This catch shows the stack trace and keeps trial balance errors out of
                         // the outer handler.
-                        dbase_sql.msg(ex.Message + Environment.NewLine + ex.StackTrace, "", MsgBoxStyle.Critical);
+                        dbase.msg(ex.Message + Environment.NewLine + ex.StackTrace, "", MsgBoxStyle.Critical);
                     }
                 }
                 else if (price_list_chx.Checked)

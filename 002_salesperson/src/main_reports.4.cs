@@ -92,7 +92,7 @@ namespace salesperson
             }
             catch (Exception)
             {
-                dbase_sql.msg("Error occured in processing data.", "Error", MessageBoxButtons.OK);
+                dbase.msg("Error occured in processing data.", "Error", MessageBoxButtons.OK);
                 return;
             }
         }

@@ -33,74 +33,7 @@ namespace salesperson
         System.Data.DataSet dset = new DataSet();
         string companyName = "";
 
-        private Label label2;
-        private DateTimePicker start_date;
-        private DateTimePicker end_date;
-        private Label label3;
-        private GroupBox report_box;
-        private Button button1;
-        private Label id_label;
-        private ComboBox id_combo;
-        private RadioButton creditors_alc_dtls;
-        private RadioButton cash_alc_dtls;
-        private RadioButton bank_account_details;
-        private RadioButton bounced_cheques;
-        private RadioButton purchases_detailed;
-        private RadioButton sales_detailed;
-        private RadioButton debtors_alc_details;
-        private RadioButton return_inwards_details;
-        private RadioButton return_outward_detailed;
-        private Label label1;
-        private RadioButton expenses_chx;
-        private RadioButton particular_creditor_chx;
-        private RadioButton particular_debtor_chx;
-        private RadioButton particular_expense_chx;
-        private RadioButton particular_bank_chx;
-        private RadioButton aging_analysis_chx;
-        private RadioButton categorized_sales_chx;
-        private RadioButton unit_sales_chx;
-        private RadioButton agents_sales_chx;
-        private RadioButton particular_agent_chx;
-        private RadioButton top_sales_chx;
-        private RadioButton particular_agent_categorized_sl_chx;
-        private RadioButton particular_agent_unit_sl_chx;
-        private RadioButton customer_balances_chx;
-        private RadioButton customer_sales_summary_chx;
-        private RadioButton stock_value_chx;
         private IContainer components = null;
-        private RadioButton revenue_chx;
-        private RadioButton particular_revenue_chx;
-        private Label label4;
-        private RadioButton non_current_liabililty_chx;
-        private RadioButton current_liability_chx;
-        private RadioButton particular_liability_chx;
-        private RadioButton liability_chx;
-        private RadioButton non_current_asset_chx;
-        private RadioButton current_asset_chx;
-        private RadioButton particular_asset_chx;
-        private RadioButton asset_alc_chx;
-        private ComboBox proj_selector_comb;
-        private Label label6;
-        private RadioButton item_statement_chx;
-        private RadioButton particular_capital_alc_chx;
-        private RadioButton capital_alc_chx;
-        private RadioButton creditor_purchase_detail_chx;
-        private RadioButton customer_sales_detail_chx;
-        private RadioButton net_sales_chx;
-        private RadioButton cash_sales_chx;
-        private RadioButton trial_balance_chx;
-        private RadioButton sales_by_user_acc_chx;
-        private RadioButton price_list_chx;
-        private RadioButton branch_stock_chx;
-        private RadioButton particular_agent_activity_chx;
-        private RadioButton mini_pand;
-        private RadioButton credit_sales_chx;
-        private RadioButton stock_state_as_at_chx;
-        private RadioButton unit_sales_by_qty_chx;
-        private RadioButton unit_sales_by_amt_chx;
-        private RadioButton branch_account_chx;
-        private RadioButton stock_cost_chx;
-        private RadioButton branch_sales_chx;
 
         public main_reports()
         {
@@ -959,7 +892,7 @@ namespace salesperson
             }
             catch (Exception ex1)
             {
-                dbase_sql.msg(ex1.Message + Environment.NewLine + ex1.StackTrace, "", 0);
+                dbase.msg(ex1.Message + Environment.NewLine + ex1.StackTrace, "", 0);
             }
         }
     }

@@ -676,11 +676,11 @@ namespace salesperson
             try
             {
 
-                if (InputValidator.isFieldEmpty(supplier_name.Text, "supplier_name") == true)
+                if (validator.isFieldEmpty(supplier_name.Text, "supplier_name") == true)
                 {
                     return;
                 }
-                if (InputValidator.isFieldEmpty(invoice_no.Text, "invoice_no") == true)
+                if (validator.isFieldEmpty(invoice_no.Text, "invoice_no") == true)
                 {
                     return;
                 }

@@ -585,10 +585,10 @@ namespace salesperson
         {
             try
             {
-                if (InputValidator.isFieldEmpty(supplier_name.Text, "supplier_name"))
+                if (validator.isFieldEmpty(supplier_name.Text, "supplier_name"))
                     return;
 
-                if (InputValidator.isFieldEmpty(invoice_no.Text, "invoice_no"))
+                if (validator.isFieldEmpty(invoice_no.Text, "invoice_no"))
                     return;
 
                 if (batch_no_tbx.Text.Trim() == "")

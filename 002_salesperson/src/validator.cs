@@ -335,5 +335,18 @@ namespace salesperson
                 return null;
             }
         }
+
+        /// <summary>
+        /// Empty or blank text shows which field wants a value and returns true.
+        /// </summary>
+        public static bool isFieldEmpty(string text, string fieldName)
+        {
+            if (text == null || text.Trim() == "")
+            {
+                dbase.msg("Provide value for [" + fieldName + "] to proceed.", "", dbase.MSG_WARNING);
+                return true;
+            }
+            return false;
+        }
     }
 }
