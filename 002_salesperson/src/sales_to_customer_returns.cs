@@ -199,7 +199,7 @@ namespace salesperson
                     cmd = new OleDbCommand();
                     if (has_return_row(invoiceNo, item))
                     {
-                        cmd.CommandText = "update customer_sales_returns_details set qty_returned=qty_returned+@qty,amount=amount+@amt where invoice_no=@inv and item_name=@iname";
+                        cmd.CommandText = "update customer_sales_returns_details set qty_returned=qty_returned+@qty,cost=cost+@amt where invoice_no=@inv and item_name=@iname";
                         cmd.Parameters.AddWithValue("@qty", qty);
                         cmd.Parameters.AddWithValue("@amt", row.Cells["value_col"].Value.ToString());
                         cmd.Parameters.AddWithValue("@inv", invoiceNo);
@@ -207,10 +207,11 @@ namespace salesperson
                     }
                     else
                     {
-                        cmd.CommandText = "insert into customer_sales_returns_details(invoice_no,item_name,qty_returned,amount)values(@inv,@iname,@qty,@amt)";
+                        cmd.CommandText = "insert into customer_sales_returns_details(invoice_no,item_name,qty_returned,price,cost)values(@inv,@iname,@qty,@price,@amt)";
                         cmd.Parameters.AddWithValue("@inv", invoiceNo);
                         cmd.Parameters.AddWithValue("@iname", item);
                         cmd.Parameters.AddWithValue("@qty", qty);
+                        cmd.Parameters.AddWithValue("@price", row.Cells["unit_price_col"].Value.ToString());
                         cmd.Parameters.AddWithValue("@amt", row.Cells["value_col"].Value.ToString());
                     }
                     comms.Add(cmd);
