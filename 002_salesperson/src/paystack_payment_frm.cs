@@ -40,8 +40,8 @@ namespace salesperson
         private string _machineCode = "";
         private string _activationPeriod = "";
         private string _startFrom = "";
-        private string _start_payment_url = "https://payments.example/acventory/startpaystackpayment";
-        private string _confirm_payment_url = "https://payments.example/acventory/confirmpaystackpayment";
+        private string _start_payment_url = Properties.Settings.Default.start_payment_url;
+        private string _confirm_payment_url = Properties.Settings.Default.confirm_payment_url;
         private int _verifyAttempts = 0;
         private IContainer components = null;
         public paystack_payment_frm(decimal amount,string email,char period)
