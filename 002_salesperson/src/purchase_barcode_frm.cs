@@ -214,6 +214,7 @@ namespace salesperson
                 string itemName = get_item_name(itemCode);
 
                 display_item(itemName, quantity, unitCost);
+                display_total_cost();
             }catch(Exception err)
             {
                 dbase.msg(err.Message, "", 0);
