@@ -58,8 +58,8 @@ namespace System.Data.OleDb
                 throw new InvalidOperationException("No value given for one or more required parameters.");
             for (int i = 0; i < slots; i++)
                 c.Parameters.Add(new SqliteParameter("@p" + i, AccessSql.ToDb(parameters.items[i].Value)));
-            var t = Transaction ?? Connection.transaction;
-            if (t != null && t.inner != null) c.Transaction = t.inner;
+            // SQLite keeps one transaction a connection: the command runs in the pending one.
+            if (Connection.transaction != null) c.Transaction = Connection.transaction.inner;
             return c;
         }
     }
