@@ -404,7 +404,7 @@ namespace salesperson
 
         private void editSupervisorToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            edit_supervisor ss = new edit_supervisor();
+            change_password ss = new change_password();
             ss.ShowDialog();
         }
 
@@ -543,7 +543,7 @@ namespace salesperson
 
         private void toolStripMenuItem3_Click_2(object sender, EventArgs e)
         {
-            edit_supplier frm = new edit_supplier();
+            edit_creditor frm = new edit_creditor();
             frm.Show();
         }
 
@@ -917,7 +917,7 @@ namespace salesperson
 
         private void button32_Click(object sender, EventArgs e)
         {
-            payment_from_customers frm = new payment_from_customers();
+            cr_sale_pymt_frm frm = new cr_sale_pymt_frm();
             frm.ShowDialog();
         }
 
@@ -929,7 +929,7 @@ namespace salesperson
 
         private void itemSupplierToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            item_suppliers_frm frm = new item_suppliers_frm();
+            items_suppliers frm = new items_suppliers();
             frm.ShowDialog();
         }
 
