@@ -1,5 +1,6 @@
 // Shared test support: a fresh database from the shipped schema, the message boxes a form shows
 // (closed and recorded), and a form's private handlers called by name.
+extern alias sp;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -8,6 +9,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
 using salesperson;
+using OleDbCommand = sp::System.Data.OleDb.OleDbCommand;
 
 public static class TestSupport
 {
@@ -41,9 +43,10 @@ public static class TestSupport
     /// program or in its project folder).</summary>
     public static string SchemaScript()
     {
-        string beside = Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.sql").FirstOrDefault();
+        string here = Path.GetDirectoryName(typeof(TestSupport).Assembly.Location);
+        string beside = Directory.GetFiles(here, "*.sql").FirstOrDefault();
         if (beside != null) return beside;
-        for (DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); d != null; d = d.Parent)
+        for (DirectoryInfo d = new DirectoryInfo(here); d != null; d = d.Parent)
         {
             string project = Path.Combine(d.FullName, "002_salesperson");
             if (File.Exists(Path.Combine(d.FullName, "salesperson.sln")) && Directory.Exists(project))
@@ -61,7 +64,7 @@ public static class TestSupport
     public static int Execute(string sql, params object[] values)
     {
         dbase db = new dbase();
-        var cmd = new System.Data.OleDb.OleDbCommand(sql, db.conn);
+        var cmd = new OleDbCommand(sql, db.conn);
         foreach (object v in values) cmd.Parameters.AddWithValue("?", v);
         db.conn.Open();
         try { return cmd.ExecuteNonQuery(); }
@@ -72,7 +75,7 @@ public static class TestSupport
     public static object Scalar(string sql, params object[] values)
     {
         dbase db = new dbase();
-        var cmd = new System.Data.OleDb.OleDbCommand(sql, db.conn);
+        var cmd = new OleDbCommand(sql, db.conn);
         foreach (object v in values) cmd.Parameters.AddWithValue("?", v);
         db.conn.Open();
         try { return cmd.ExecuteScalar(); }
