@@ -19,6 +19,7 @@ public class BillingServer : IDisposable
     public readonly string Prefix;
     public readonly List<string> References = new List<string>();
     public readonly List<NameValueCollection> Confirmations = new List<NameValueCollection>();
+    public TextWriter Log = TextWriter.Null;
 
     // Port 0 takes a free port.
     public BillingServer(int port)
@@ -56,13 +57,13 @@ public class BillingServer : IDisposable
                 string reference = Guid.NewGuid().ToString("N");
                 lock (References) References.Add(reference);
                 json = "{\"authorization_url\":\"" + Prefix + "checkout/" + reference + "\",\"reference\":\"" + reference + "\"}";
-                Console.WriteLine("start amount=" + form["amount"] + " email=" + form["email"] + " -> reference " + reference);
+                Log.WriteLine("start amount=" + form["amount"] + " email=" + form["email"] + " -> reference " + reference);
             }
             else if (context.Request.HttpMethod == "POST" && path.EndsWith("/confirmpaystackpayment"))
             {
                 lock (Confirmations) Confirmations.Add(form);
                 json = "{\"confirmed\":false,\"activation_key\":null}";
-                Console.WriteLine("confirm reference=" + form["reference_no"] + " machine_code=" + form["machine_code"] + " period=" + form["activation_period"] + " -> unpaid");
+                Log.WriteLine("confirm reference=" + form["reference_no"] + " machine_code=" + form["machine_code"] + " period=" + form["activation_period"] + " -> unpaid");
             }
             context.Response.StatusCode = json == null ? 404 : 200;
             byte[] body = Encoding.UTF8.GetBytes(json ?? "");
@@ -80,6 +81,7 @@ public class BillingServer : IDisposable
     public static void Main(string[] args)
     {
         var server = new BillingServer(args.Length > 0 ? int.Parse(args[0]) : 8765);
+        server.Log = Console.Out;
         Console.WriteLine("billing stand-in: start payment " + server.StartAddress + ", confirm " + server.ConfirmAddress);
         Thread.Sleep(Timeout.Infinite);
     }
