@@ -64,7 +64,6 @@ namespace salesperson
                 foreach (DataRow dRow in dset.Tables["Agents"].Rows)
                     sales_agent.Items.Add(dRow["agent_name"].ToString());
                 disc_type_col.Items.AddRange(new object[] { dbase.currency, "%" });
-                invoice_no_tbx.Text = db.getInoiceNo();
             }
             catch (Exception ex)
             {

@@ -314,10 +314,6 @@ namespace salesperson
                 cmd.Parameters.AddWithValue("@sid", salesId);
                 comms.Add(cmd);
 
-                cmd = new OleDbCommand();
-                cmd.CommandText = "update receipt_id_info set last_id=last_id+1";
-                comms.Add(cmd);
-
                 if (!db.general_trans_commands(comms.ToArray()))
                 {
                     dbase.msg("System could not record the sale; make sure data provided is valid and try again.", "Failure", 0);
@@ -612,6 +608,11 @@ namespace salesperson
                 db.moveData("select * from barcodes", "Barcodes", dset);
                 db.moveData("select company_name,telephones,fax,email,address,location from company_info", "CompanyInfo", dset);
                 db.moveData("select code_id,last_id from codes", "Codes", dset);
+                foreach (DataRow dRow in dset.Tables["Codes"].Rows)
+                {
+                    if (dRow["code_id"].ToString().Trim().ToLower() == "receipt type")
+                        dbase.receiptType = int.Parse(dRow["last_id"].ToString());
+                }
                 db.moveData("select customer_name,account_balance,telephone_no,mobile_no,current_address from customers where state='active' order by customer_name", "CustomerBalance", dset);
                 db.moveData("select distinct bank_name from bank_info order by bank_name", "Banks", dset);
                 db.moveData("select distinct agent_name from sales_agents order by agent_name", "Agents", dset);

@@ -185,12 +185,11 @@ namespace salesperson
                 List<OleDbCommand> comms = new List<OleDbCommand>();
 
                 OleDbCommand cmd = new OleDbCommand();
-                cmd.CommandText = "insert into customer_sales_branch(customer_name,payment_type,amount_paid,total_cost,discount,grand_cost,trans_date,record_date,recorded_by,invoice_no,cr_or_dr)values(@cname,'Credit',0,@total,0,@grand,@tdate,@rdate,@rby,@inv,'DR')";
+                cmd.CommandText = "insert into customer_sales_branch(customer_name,payment_type,amount_paid,total_cost,discount,grand_cost,trans_date,recorded_by,invoice_no,cr_or_dr)values(@cname,'Credit',0,@total,0,@grand,@tdate,@rby,@inv,'DR')";
                 cmd.Parameters.AddWithValue("@cname", branch);
                 cmd.Parameters.AddWithValue("@total", grand);
                 cmd.Parameters.AddWithValue("@grand", grand);
                 cmd.Parameters.AddWithValue("@tdate", transDate);
-                cmd.Parameters.AddWithValue("@rdate", DateTime.Now.Date.ToString("yyyy/MM/dd"));
                 cmd.Parameters.AddWithValue("@rby", dbase.user_fname);
                 cmd.Parameters.AddWithValue("@inv", invoiceNo);
                 comms.Add(cmd);
@@ -200,7 +199,7 @@ namespace salesperson
                     string itemName = gRow.Cells["description_col"].Value.ToString();
                     double qty = double.Parse(gRow.Cells["qty_col"].Value.ToString());
                     cmd = new OleDbCommand();
-                    cmd.CommandText = "insert into customer_sales_details_branch(invoice_no,item_name,quantity,price,cost,net_cost)values(@inv,@iname,@qty,@price,@cost,@net)";
+                    cmd.CommandText = "insert into customer_sales_details_branch(invoice_no,item_name,price_type,quantity,price,cost,net_cost)values(@inv,@iname,'Credit',@qty,@price,@cost,@net)";
                     cmd.Parameters.AddWithValue("@inv", invoiceNo);
                     cmd.Parameters.AddWithValue("@iname", itemName);
                     cmd.Parameters.AddWithValue("@qty", qty);
@@ -257,10 +256,6 @@ namespace salesperson
                 cmd.Parameters.AddWithValue("@credit", grand);
                 cmd.Parameters.AddWithValue("@due", due_date.Value.Date.ToString("yyyy/MM/dd"));
                 cmd.Parameters.AddWithValue("@bal", grand);
-                comms.Add(cmd);
-
-                cmd = new OleDbCommand();
-                cmd.CommandText = "update receipt_id_info set last_id=last_id+1";
                 comms.Add(cmd);
 
                 dbase db = new dbase();
