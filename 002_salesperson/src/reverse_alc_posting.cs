@@ -358,7 +358,7 @@ namespace salesperson
             OleDbCommand cmdLog = new OleDbCommand();
 
             //log transaction
-            cmdLog.CommandText = "insert into transaction_log(ledger_name,account_name,tid,trans_date)values(@lname,@accname,@ttid,@tdate)";
+            cmdLog.CommandText = "insert into transaction_log(ledger_name,account_name,tid,trans_date,posting,amount,remark,project_name)values(@lname,@accname,@ttid,@tdate,@posting,@amount,@remark,@pname)";
             cmdLog.Parameters.AddWithValue("@lname", alc_type);
             cmdLog.Parameters.AddWithValue("@accname", alc_name);
             cmdLog.Parameters.AddWithValue("@ttid", tid);
@@ -366,6 +366,11 @@ namespace salesperson
             // format, so changing one format without the other stops the search from finding
             // entries.
             cmdLog.Parameters.AddWithValue("@tdate", effective_date.Value.Date.ToString("yyyy/MM/dd"));
+            // The reversal search and its archive read these four back.
+            cmdLog.Parameters.AddWithValue("@posting", dr_or_cr);
+            cmdLog.Parameters.AddWithValue("@amount", amount_tbx.Text);
+            cmdLog.Parameters.AddWithValue("@remark", remark.Text);
+            cmdLog.Parameters.AddWithValue("@pname", project_name_comb.Text);
 
             mqries.Add(cmdLog);
 
@@ -1337,6 +1342,8 @@ namespace salesperson
                 cmd.Parameters.AddWithValue("@tdate", search_date.Value.Date.ToString("yyyy/MM/dd"));
 
                 cmd.Connection = db.conn;
+                if (db.conn.State.ToString().ToLower().Trim() == "closed")
+                    db.conn.Open();
 
                 OleDbDataReader oleRd = cmd.ExecuteReader();
 
