@@ -740,8 +740,14 @@ namespace salesperson
                     return;
                 }
                 // This checks only the in-memory set. It holds invoice numbers read when the form
-                // loaded plus those saved from this form since; no database query is made on this
-                // path. The key is trimmed before lookup.
+                // loaded plus those saved from this form since; the barcode form, which posts
+                // through here, has them read on its first save. The key is trimmed before lookup.
+                if (invoiceNumbers == null)
+                {
+                    invoiceNumbers = new Dictionary<string, string>();
+                    foreach (string key in new dbase().return_query_result("select distinct invoice_no from purchases"))
+                        invoiceNumbers.Add(key, key);
+                }
                 if (invoiceNumbers.ContainsKey(invoice_no.Text.Trim()))
                 {
                     dbase.msg("Invoice # already exist, please enter different Invoice #.",
