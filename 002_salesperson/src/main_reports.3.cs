@@ -1026,9 +1026,7 @@ namespace salesperson
                     // Reuses the current asset report form, and relabels it only through the title
                     // text and the asset_name parameter.
                     current_asset_account_rep_frm pfr = new current_asset_account_rep_frm();
-                    // Form.ActiveForm is whichever form has focus at this moment. It is null if
-                    // none of the application's forms is active, which would throw here.
-                    Form.ActiveForm.Text = "Non-current Assets Account Form";
+                    pfr.Text = "Non-current Assets Account Form";
                     pfr.asset_alc1.SetDataSource(dset);
                     pfr.asset_alc1.SetParameterValue("asset_name", "Non-current Assets");
                     pfr.asset_alc1.SetParameterValue("company_name", companyName);
