@@ -26,16 +26,23 @@ public static class TestSupport
         using (var c = new SqliteConnection("Data Source=" + file + ";Version=3"))
         {
             c.Open();
+            using (var t = c.BeginTransaction())
             using (var cmd = c.CreateCommand())
             {
                 cmd.CommandText = File.ReadAllText(SchemaScript());
                 cmd.ExecuteNonQuery();
+                t.Commit();
             }
         }
         dbase.dbpath = file;
         dbase.user_fname = "Test User";
         dbase.usertype = "supervisor";
+        // The rights that main's constructor loads at the start.
         dbase.appDset = new System.Data.DataSet();
+        dbase db = new dbase();
+        db.moveData("select distinct * from login_rights where lg_type_name='supervisor'", "GivenRights", dbase.appDset);
+        db.moveData("select distinct * from all_rights", "AllRights", dbase.appDset);
+        db.conn.Close();
         return file;
     }
 
@@ -66,7 +73,6 @@ public static class TestSupport
         dbase db = new dbase();
         var cmd = new OleDbCommand(sql, db.conn);
         foreach (object v in values) cmd.Parameters.AddWithValue("?", v);
-        db.conn.Open();
         try { return cmd.ExecuteNonQuery(); }
         finally { db.conn.Close(); }
     }
@@ -77,7 +83,6 @@ public static class TestSupport
         dbase db = new dbase();
         var cmd = new OleDbCommand(sql, db.conn);
         foreach (object v in values) cmd.Parameters.AddWithValue("?", v);
-        db.conn.Open();
         try { return cmd.ExecuteScalar(); }
         finally { db.conn.Close(); }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.OleDb;
 
 namespace salesperson
@@ -16,9 +17,8 @@ namespace salesperson
         {
             OleDbCommand read = new OleDbCommand("select last_id from codes where code_id=@code_id", db.conn);
             read.Parameters.AddWithValue("@code_id", description);
-            db.conn.Open();
+            if (db.conn.State == ConnectionState.Closed) db.conn.Open();
             object last = read.ExecuteScalar();
-            db.conn.Close();
             OleDbCommand cmd = new OleDbCommand();
             if (last != null && last != DBNull.Value && last.ToString().Trim() != "")
                 cmd.CommandText = "update codes set last_id=last_id+1 where code_id=@code_id";
@@ -27,9 +27,8 @@ namespace salesperson
             cmd.Parameters.AddWithValue("@code_id", description);
             if (!db.general_trans_commands(new OleDbCommand[] { cmd }))
                 throw new InvalidOperationException("The transfer code could not be advanced.");
-            db.conn.Open();
+            if (db.conn.State == ConnectionState.Closed) db.conn.Open();
             int number = Convert.ToInt32(read.ExecuteScalar());
-            db.conn.Close();
             return prefix + number.ToString("000000");
         }
     }

@@ -51,9 +51,11 @@ namespace salesperson
 
         public OleDbConnection conn;
 
+        /// <summary>The connection comes open (callers open it only when closed).</summary>
         public dbase()
         {
             conn = new OleDbConnection(connectionString());
+            conn.Open();
         }
 
         /// <summary>
@@ -411,7 +413,6 @@ namespace salesperson
             cmd.Parameters.AddWithValue("@lg_type_name", usertype ?? "");
             cmd.Parameters.AddWithValue("@menu_item_name", menuItem);
             cmd.Parameters.AddWithValue("@access_btn_name", button);
-            db.conn.Open();
             try { return Convert.ToInt32(cmd.ExecuteScalar()) > 0; }
             finally { db.conn.Close(); }
         }
@@ -489,10 +490,20 @@ namespace salesperson
             string source = fullPath();
             string compacted = Path.Combine(Path.GetDirectoryName(source), "compacted_" + Path.GetFileName(source));
             if (File.Exists(compacted)) File.Delete(compacted);
+            // The file is replaced only when no connection of this program holds it open: the
+            // connections of finished dbase objects are closed first.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Microsoft.Office.Interop.Access._Application access =
                 (Microsoft.Office.Interop.Access._Application)Interaction.CreateObject("Access.Application");
             if (!access.CompactRepair(source, compacted, false))
                 return false;
+            // A connection still open keeps its log beside the file: then the file is in use.
+            if (File.Exists(source + "-wal"))
+            {
+                File.Delete(compacted);
+                return false;
+            }
             File.Copy(compacted, source, true);
             File.Delete(compacted);
             return true;
