@@ -91,6 +91,30 @@ public class SharedJobsTests
     }
 
     [Fact]
+    public void GroupToMembersMovesStockFromTheGroupToItsMembers()
+    {
+        TestSupport.FreshDatabase();
+        Item("C1", "Coke Crate", 2);
+        Item("C2", "Coke Bottle", 3);
+        TestSupport.Execute("insert into group_members(group_name,group_member,member_qty)values('Coke Crate','Coke Bottle',24)");
+        TestSupport.Execute("insert into purchase_details(purchase_id,item_name,unit_cost,quantity,cost,net_cost)values(1,'Coke Crate',60,2,120,120)");
+        using (var boxes = new MessageBoxes())
+        using (var f = TestSupport.Open(new group_to_single_frm()))
+        {
+            Assert.Equal("Coke Crate", TestSupport.Get<ComboBox>(f, "group_item_name_comb").Text);
+            TextBox qty = TestSupport.Get<TextBox>(f, "qty_tbx");
+            qty.Text = "3";
+            TestSupport.Call(f, "button1_Click");
+            qty.Text = "1";
+            TestSupport.Call(f, "button1_Click");
+            Assert.Equal(new[] { "The maximum transferable quantity is 2. Change value to continue.", "Group To Singles Transfer was successful." }, boxes.Texts);
+        }
+        Assert.Equal(1.0, Convert.ToDouble(TestSupport.Scalar("select quantity from stock_track where item_name='Coke Crate'")));
+        Assert.Equal(27.0, Convert.ToDouble(TestSupport.Scalar("select quantity from stock_track where item_name='Coke Bottle'")));
+        Assert.Equal(2.5, Convert.ToDouble(TestSupport.Scalar("select unit_cost from purchase_details where item_name='Coke Bottle' and invoice_no='GTS000001' and quantity=24")));
+    }
+
+    [Fact]
     public void ReverseAccountPostingUndoesBothLegs()
     {
         TestSupport.FreshDatabase();
