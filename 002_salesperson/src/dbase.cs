@@ -510,11 +510,71 @@ namespace salesperson
         }
 
         /// <summary>
-        /// Shows one of the main window's stock reports (name as the menu gives it).
+        /// Shows one of the main window's stock reports, by the name the menu gives, in a report
+        /// window (the report renderer here shows it on screen; no PDF file is made).
         /// </summary>
         public void generate_and_display_rpt(string name, string pdfName)
         {
-            msg("Report " + name + " is not available.", "", MSG_WARNING);
+            try
+            {
+                DateTime today = DateTime.Now.Date;
+                OleDbCommand cmd = new OleDbCommand("", conn);
+                switch (name)
+                {
+                    case "drugs_below_qty":
+                        cmd.CommandText = "select item_name,quantity from stock_track where item_state='active' and quantity<@qty order by item_name";
+                        cmd.Parameters.AddWithValue("@qty", codeValue("prompt quantity"));
+                        break;
+                    case "expired_drugs":
+                        cmd.CommandText = "select s.item_name,s.group_id,s.expire_date,t.quantity from stock_group_id s,stock_track t"
+                            + " where s.item_name=t.item_name and t.quantity>0 and s.expire_date<@today order by s.expire_date";
+                        cmd.Parameters.AddWithValue("@today", today);
+                        break;
+                    case "drugs_expiring":
+                        cmd.CommandText = "select s.item_name,s.group_id,s.expire_date,t.quantity from stock_group_id s,stock_track t"
+                            + " where s.item_name=t.item_name and t.quantity>0 and s.expire_date between @today and @last order by s.expire_date";
+                        cmd.Parameters.AddWithValue("@today", today);
+                        cmd.Parameters.AddWithValue("@last", today.AddDays(codeValue("expire prompt days")));
+                        break;
+                    case "stock_state":
+                        cmd.CommandText = "select item_name,quantity,unit_name from stock_track order by item_name";
+                        break;
+                    case "stock_cost":
+                        cmd.CommandText = "select item_name,quantity,unit_cost,quantity*unit_cost as stock_cost from stock_track order by item_name";
+                        break;
+                    case "price_list":
+                        cmd.CommandText = "select item_name,retail_price,whls_price,whls_price_credit from stock_track order by item_name";
+                        break;
+                    default:
+                        msg("There is no report named " + name + ".", "", MSG_ERROR);
+                        return;
+                }
+                DataSet data = new DataSet(name);
+                new OleDbDataAdapter(cmd).Fill(data, name);
+                CrystalDecisions.CrystalReports.Engine.ReportDocument report = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                report.SetDataSource(data);
+                Form viewer = new Form { Text = name, ClientSize = new System.Drawing.Size(746, 506), WindowState = FormWindowState.Maximized, StartPosition = FormStartPosition.CenterParent };
+                viewer.Controls.Add(new CrystalDecisions.Windows.Forms.CrystalReportViewer { Dock = DockStyle.Fill, ReportSource = report });
+                viewer.Show();
+            }
+            catch (Exception ex)
+            {
+                msg(ex.Message, "", MSG_ERROR);
+            }
+        }
+
+        /// <summary>The number kept in codes.last_id under the code, 0 if none.</summary>
+        int codeValue(string code)
+        {
+            OleDbCommand cmd = new OleDbCommand("select last_id from codes where code_id=@code_id", conn);
+            cmd.Parameters.AddWithValue("@code_id", code);
+            bool opened = open();
+            try
+            {
+                object o = cmd.ExecuteScalar();
+                return o == null || o == DBNull.Value || o.ToString().Trim() == "" ? 0 : Convert.ToInt32(o);
+            }
+            finally { if (opened) conn.Close(); }
         }
     }
 }
