@@ -565,16 +565,18 @@ namespace salesperson
                 {
                     if (dRow["item_code"].ToString().Trim() == itemCode.Trim())
                     {
-                        sales_grid.Rows.Add();
-                        sales_grid.Rows[lastRowId].Cells["item_code_col"].Value = itemCode;
-                        sales_grid.Rows[lastRowId].Cells["description_col"].Value = dRow["item_name"].ToString();
-                        sales_grid.Rows[lastRowId].Cells["qty_available_col"].Value = dRow["quantity"].ToString();
-                        sales_grid.Rows[lastRowId].Cells["qty_col"].Value = qty;
-                        sales_grid.Rows[lastRowId].Cells["price_type_col"].Value = "Cash";
-                        sales_grid.Rows[lastRowId].Cells["disc_type_col"].Value = dbase.currency;
-                        sales_grid.Rows[lastRowId].Cells["disc_col"].Value = 0;
-                        display_cost(0, lastRowId);
-                        lastRowId++;
+                        // The index Rows.Add returns, not lastRowId: Mono's grid raises
+                        // UserDeletedRow when it rebuilds its new row.
+                        int r = sales_grid.Rows.Add();
+                        sales_grid.Rows[r].Cells["item_code_col"].Value = itemCode;
+                        sales_grid.Rows[r].Cells["description_col"].Value = dRow["item_name"].ToString();
+                        sales_grid.Rows[r].Cells["qty_available_col"].Value = dRow["quantity"].ToString();
+                        sales_grid.Rows[r].Cells["qty_col"].Value = qty;
+                        sales_grid.Rows[r].Cells["price_type_col"].Value = "Cash";
+                        sales_grid.Rows[r].Cells["disc_type_col"].Value = dbase.currency;
+                        sales_grid.Rows[r].Cells["disc_col"].Value = 0;
+                        display_cost(0, r);
+                        lastRowId = r + 1;
                         break;
                     }
                 }
@@ -992,7 +994,10 @@ namespace salesperson
 
         private void sales_grid_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            sales_grid.Rows[e.RowIndex].Cells["row_no_col"].Value = (e.RowIndex + 1).ToString();
+            // Written only when it changes, and not on the new row: each write repaints the row.
+            if (!sales_grid.Rows[e.RowIndex].IsNewRow
+                && Convert.ToString(sales_grid.Rows[e.RowIndex].Cells["row_no_col"].Value) != (e.RowIndex + 1).ToString())
+                sales_grid.Rows[e.RowIndex].Cells["row_no_col"].Value = (e.RowIndex + 1).ToString();
         }
 
         private void sales_value_TextChanged(object sender, EventArgs e)
