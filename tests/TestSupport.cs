@@ -132,6 +132,8 @@ public sealed class MessageBoxes : IDisposable
     public readonly List<string> Texts = new List<string>();
     public readonly List<string> Captions = new List<string>();
     public readonly List<string> ClosedForms = new List<string>();
+    /// <summary>The modal windows closed, themselves (e.g. to read the report they showed).</summary>
+    public readonly List<Form> Closed = new List<Form>();
     public DialogResult Answer = DialogResult.Yes;
     public readonly List<Type> CloseForms = new List<Type>();
 
@@ -168,6 +170,7 @@ public sealed class MessageBoxes : IDisposable
             else if (f.Visible && f.Modal && CloseForms.Any(t => t.IsInstanceOfType(f)))
             {
                 ClosedForms.Add(f.GetType().Name);
+                Closed.Add(f);
                 f.DialogResult = DialogResult.Cancel;
             }
         }
