@@ -1,0 +1,274 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using salesperson;
+using Xunit;
+
+public class AccountsTests
+{
+    static T Field<T>(Form f, string name) { return TestSupport.Get<T>(f, name); }
+    static void Text(Form f, string name, string value) { TestSupport.Get<Control>(f, name).Text = value; }
+    static double Num(string sql, params object[] values) { return Convert.ToDouble(TestSupport.Scalar(sql, values)); }
+    static string Str(string sql, params object[] values) { return Convert.ToString(TestSupport.Scalar(sql, values)); }
+
+    static void AddName(Form f, string box, string name, string handler = "add_btn_Click")
+    {
+        TestSupport.Open(f);
+        Text(f, box, name);
+        TestSupport.Call(f, handler);
+        f.Close();
+    }
+
+    [Fact]
+    public void NewAccountsAppearInAccountPostingLists()
+    {
+        TestSupport.FreshDatabase();
+        using (var boxes = new MessageBoxes())
+        {
+            AddName(new add_bank(), "bank_name_tbx", "GCB Bank", "add_bank_btn_Click");
+            AddName(new add_asset(), "account_name_tbx", "Delivery Van");
+            AddName(new add_expenditure(), "expense_name_tbx", "Electricity");
+            AddName(new add_liability_frm(), "account_name_tbx", "Bank Loan");
+            AddName(new add_capital_alc_frm(), "account_name_tbx", "Owner Capital");
+            AddName(new new_revenue_frm(), "account_name_tbx", "Rent Income");
+            Assert.Equal(6, boxes.Texts.Count(t => t.Contains("successfully added")));
+
+            new dbase().moveData("select * from all_rights", "AllRights", dbase.appDset);
+            var posting = TestSupport.Open(new debit_credit_frm());
+            var ledger = Field<ComboBox>(posting, "account_name_comb");
+            var detail = Field<ComboBox>(posting, "account_detl_comb");
+            foreach (var pair in new[] { "Bank:GCB Bank", "Asset:Delivery Van", "Expense:Electricity", "Liability:Bank Loan", "Capital:Owner Capital", "Revenue:Rent Income" })
+            {
+                ledger.Text = pair.Split(':')[0];
+                Assert.Contains(pair.Split(':')[1], detail.Items.Cast<object>().Select(o => o.ToString()));
+            }
+            posting.Close();
+        }
+        // The trial balance reads the asset and capital names from these.
+        Assert.Equal("Current Asset", Str("select main_type_name from assets_register where asset_name='Delivery Van'"));
+        Assert.Equal("Owner Capital", Str("select capital_name from capital_alcs"));
+    }
+
+    [Fact]
+    public void NameAlreadyThereOrStockIsRefused()
+    {
+        TestSupport.FreshDatabase();
+        using (var boxes = new MessageBoxes())
+        {
+            var bank = TestSupport.Open(new add_bank());
+            foreach (string name in new[] { "GCB Bank", " gcb bank " })
+            {
+                Text(bank, "bank_name_tbx", name);
+                TestSupport.Call(bank, "add_bank_btn_Click");
+            }
+            bank.Close();
+            AddName(new add_asset(), "account_name_tbx", "Stock");
+            Assert.Contains("exist in the system", boxes.All);
+            Assert.Contains("STOCK is kept by the system", boxes.All);
+        }
+        Assert.Equal(1, Num("select count(*) from bank_info"));
+        Assert.Equal(0, Num("select count(*) from asset_alcs"));
+    }
+
+    [Fact]
+    public void CapitalIntoBankPostsBothBooksAndReversesBack()
+    {
+        TestSupport.FreshDatabase();
+        TestSupport.Execute("insert into bank_info(bank_name,account_balance)values(?,?)", "GCB Bank", 0.0);
+        TestSupport.Execute("insert into capital_alcs(account_name,capital_name)values(?,?)", "Owner Capital", "Owner Capital");
+        new dbase().moveData("select * from all_rights", "AllRights", dbase.appDset);
+        using (var boxes = new MessageBoxes())
+        {
+            var post = TestSupport.Open(new debit_credit_frm());
+            Text(post, "account_name_comb", "Bank");
+            Text(post, "account_detl_comb", "GCB Bank");
+            Text(post, "entry_type", "DR");
+            Text(post, "amount_tbx", "5000");
+            Text(post, "remark", "Opening capital");
+            Text(post, "affected_alc_name", "Capital");
+            Text(post, "affected_alc_detail", "Owner Capital");
+            TestSupport.Call(post, "post_btn_Click");
+            post.Close();
+            Assert.Contains("successfully posted", boxes.All);
+
+            Assert.Equal(5000, Num("select account_balance from bank_info"));
+            Assert.Equal("DR", Str("select cr_or_dr from bank_book where bank_name='GCB Bank' and amount=5000"));
+            Assert.Equal("CR", Str("select cr_or_dr from capital_book where capital_name='Owner Capital' and amount=5000"));
+
+            var rev = TestSupport.Open(new reverse_alc_posting());
+            Text(rev, "search_main_alc_comb", "Bank");
+            Text(rev, "search_alc_comb", "GCB Bank");
+            TestSupport.Call(rev, "search_btn_Click");
+            Assert.Equal("5000", Field<TextBox>(rev, "amount_tbx").Text);
+            Assert.Equal("Capital", Field<ComboBox>(rev, "affected_alc_name").Text);
+            TestSupport.Call(rev, "button1_Click");
+            rev.Close();
+            Assert.Contains("successfully reversed", boxes.All);
+        }
+        Assert.Equal(0, Num("select account_balance from bank_info"));
+        Assert.Equal(0, Num("select count(*) from bank_book") + Num("select count(*) from capital_book") + Num("select count(*) from transaction_log"));
+        Assert.Equal(2, Num("select count(*) from reversed_transaction where tid=1 and amount=5000"));
+    }
+
+    [Fact]
+    public void ExpenditurePaidInCash()
+    {
+        TestSupport.FreshDatabase();
+        TestSupport.Execute("insert into expenditures(expense_name,expense_balance)values(?,?)", "Electricity", 0.0);
+        using (var boxes = new MessageBoxes())
+        {
+            var f = TestSupport.Open(new record_expenditure());
+            Text(f, "expense_name_comb", "Electricity");
+            Text(f, "amount_tbx", "200");
+            Text(f, "remark", "November bill");
+            TestSupport.Call(f, "save_btn_Click");
+            f.Close();
+            Assert.Contains("successfully recorded", boxes.All);
+        }
+        Assert.Equal(200, Num("select expense_balance from expenditures"));
+        Assert.Equal("DR", Str("select cr_or_dr from expense_book where expense_name='Electricity' and amount=200"));
+        Assert.Equal("CR", Str("select cr_or_dr from cash_book where account_involved='Electricity' and amount=200"));
+        Assert.Equal(-200, Num("select balance from cash_balance where bal_date=?", DateTime.Today));
+    }
+
+    [Fact]
+    public void AssetBoughtByCheque()
+    {
+        TestSupport.FreshDatabase();
+        TestSupport.Execute("insert into bank_info(bank_name,account_balance)values(?,?)", "GCB Bank", 10000.0);
+        TestSupport.Execute("insert into asset_alcs(account_name,account_class)values(?,?)", "Delivery Van", "Non-current");
+        using (var boxes = new MessageBoxes())
+        {
+            var f = TestSupport.Open(new buy_asset());
+            Text(f, "asset_name_comb", "Delivery Van");
+            Text(f, "amount_tbx", "3500");
+            Text(f, "payment_mode", "Cheque");
+            Text(f, "bank_name", "GCB Bank");
+            Text(f, "reference_no", "CHQ-7781");
+            TestSupport.Call(f, "save_btn_Click");
+            f.Close();
+            Assert.Contains("successfully recorded", boxes.All);
+        }
+        Assert.Equal("DR", Str("select cr_or_dr from asset_records where asset_name='Delivery Van' and amount=3500"));
+        Assert.Equal("CR", Str("select cr_or_dr from bank_book where cheque_no='CHQ-7781' and bank_name='GCB Bank' and amount=3500"));
+        Assert.Equal(6500, Num("select account_balance from bank_info"));
+        Assert.Equal(-3500, Num("select balance from bank_balance where bal_date=?", DateTime.Today));
+    }
+
+    [Fact]
+    public void BouncedChequeMakesTheCustomerOweAgain()
+    {
+        TestSupport.FreshDatabase();
+        TestSupport.Execute("insert into bank_info(bank_name,account_balance)values(?,?)", "GCB Bank", 5000.0);
+        TestSupport.Execute("insert into customers(customer_name,account_balance)values(?,?)", "Kofi Mensah", 0.0);
+        TestSupport.Execute("insert into credit_info(customer_name,invoice_no,initial_credit,due_date,debt_balance)values(?,?,?,?,?)", "Kofi Mensah", "INV-0042", 1200.0, DateTime.Today, 0.0);
+        using (var boxes = new MessageBoxes())
+        {
+            var f = TestSupport.Open(new record_bounce_cheque());
+            Text(f, "customer_name", "Kofi Mensah");
+            Text(f, "bank_name", "GCB Bank");
+            Text(f, "cheque_no", "CHQ-5520");
+            Text(f, "invoice_no", "INV-0042");
+            Text(f, "amount_tbx", "1200");
+            TestSupport.Call(f, "save_btn_Click");
+            f.Close();
+            Assert.Contains("successfully recorded", boxes.All);
+        }
+        Assert.Equal(1200, Num("select account_balance from customers"));
+        Assert.Equal(1200, Num("select debt_balance from credit_info where invoice_no='INV-0042'"));
+        Assert.Equal(1, Num("select count(*) from credit_info"));
+        Assert.Equal("DR", Str("select cr_or_dr from customers_book where invoice_no='INV-0042'"));
+        Assert.Equal(3800, Num("select account_balance from bank_info"));
+        Assert.Equal(1, Num("select count(*) from bounced_cheques where cheque_no='CHQ-5520'"));
+    }
+
+    [Fact]
+    public void DuePostDatedChequeClearsAndOneNotDueStays()
+    {
+        TestSupport.FreshDatabase();
+        TestSupport.Execute("insert into bank_info(bank_name,account_balance)values(?,?)", "GCB Bank", 0.0);
+        TestSupport.Execute("insert into customers(customer_name,account_balance)values(?,?)", "Kofi Mensah", 1100.0);
+        string pdc = "insert into post_dated_cheques(cheque_no,bank_name,customer_name,amount,due_date,issue_date,invoice_no,recorded_by)values(?,?,?,?,?,?,?,?)";
+        TestSupport.Execute(pdc, "CHQ-9001", "GCB Bank", "Kofi Mensah", 800.0, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(-9), "INV-0050", "Test User");
+        TestSupport.Execute(pdc, "CHQ-9002", "GCB Bank", "Kofi Mensah", 300.0, DateTime.Today.AddDays(20), DateTime.Today.AddDays(-9), "INV-0051", "Test User");
+        TestSupport.Execute("insert into credit_info(customer_name,invoice_no,initial_credit,due_date,debt_balance)values(?,?,?,?,?)", "Kofi Mensah", "INV-0050", 800.0, DateTime.Today, 800.0);
+        using (var boxes = new MessageBoxes())
+        {
+            var f = TestSupport.Open(new posted_dated_cheques_frm());
+            var grid = Field<DataGridView>(f, "cheques_grid");
+            grid.CurrentCell = grid.Rows[1].Cells[0];
+            TestSupport.Call(f, "clear_btn_Click");
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            TestSupport.Call(f, "clear_btn_Click");
+            f.Close();
+            Assert.Equal(new[] { "Selected cheque is not due yet.", "Cheque successfully cleared." }, boxes.Texts);
+        }
+        Assert.Equal(800, Num("select account_balance from bank_info"));
+        Assert.Equal(300, Num("select account_balance from customers"));
+        Assert.Equal(0, Num("select debt_balance from credit_info where invoice_no='INV-0050'"));
+        Assert.Equal("CHQ-9001", Str("select cheque_no from post_dated_cheques where cleared=1"));
+        Assert.Equal("CR", Str("select cr_or_dr from customers_book where invoice_no='INV-0050'"));
+    }
+
+    [Fact]
+    public void CustomerPaymentWithItsReceipt()
+    {
+        TestSupport.FreshDatabase();
+        TestSupport.Execute("insert into customers(customer_name,account_balance)values(?,?)", "Kofi Mensah", 1500.0);
+        string credit = "insert into credit_info(customer_name,invoice_no,initial_credit,due_date,debt_balance)values(?,?,?,?,?)";
+        TestSupport.Execute(credit, "Kofi Mensah", "INV-0101", 1000.0, DateTime.Today, 1000.0);
+        TestSupport.Execute(credit, "Kofi Mensah", "INV-0102", 500.0, DateTime.Today, 500.0);
+        string prints = Path.Combine(Path.GetTempPath(), "accounts-test-" + Guid.NewGuid().ToString("N"));
+        CrystalDecisions.CrystalReports.Engine.ReportDocument.PrintFolder = prints;
+        using (var boxes = new MessageBoxes())
+        {
+            var f = TestSupport.Open(new cr_sale_pymt_frm());
+            var customer = Field<ComboBox>(f, "customer_tbx");
+            customer.SelectedIndex = -1;
+            customer.Text = "Kofi Mensah";
+            Assert.Equal("1500", Field<TextBox>(f, "current_bal").Text);
+            Text(f, "received_from_tbx", "Ama Mensah");
+            Text(f, "payment_type_cmb", "Cash");
+            Text(f, "amount_tbx", "1200");
+            Field<CheckBox>(f, "print_receipt_chx").Checked = true;
+            TestSupport.Call(f, "button1_Click");
+            f.Close();
+            Assert.Contains("Payment successfully recorded", boxes.All);
+        }
+        Assert.Equal(300, Num("select account_balance from customers"));
+        Assert.Equal(300, Num("select sum(debt_balance) from credit_info"));
+        Assert.Equal(1200, Num("select amount from cash_book where cr_or_dr='DR'"));
+        string receipt = File.ReadAllText(Directory.GetFiles(prints).Single());
+        Assert.Contains("amount_in_words: One Thousand Two Hundred Ghana Cedis", receipt);
+        Assert.Contains("Balance : GHC 300.00", receipt);
+    }
+
+    [Fact]
+    public void BranchPaymentByCheque()
+    {
+        TestSupport.FreshDatabase();
+        TestSupport.Execute("insert into bank_info(bank_name,account_balance)values(?,?)", "GCB Bank", 0.0);
+        TestSupport.Execute("insert into branches(branch_name)values(?)", "Kumasi Branch");
+        TestSupport.Execute("insert into credit_info(customer_name,invoice_no,initial_credit,due_date,debt_balance)values(?,?,?,?,?)", "Kumasi Branch", "INV-0201", 2000.0, DateTime.Today, 2000.0);
+        using (var boxes = new MessageBoxes())
+        {
+            var f = TestSupport.Open(new branch_payment_frm());
+            var branch = Field<ComboBox>(f, "customer_tbx");
+            branch.SelectedIndex = -1;
+            branch.Text = "Kumasi Branch";
+            Text(f, "received_from_tbx", "Kumasi manager");
+            Text(f, "payment_type_cmb", "Cheque");
+            Text(f, "bank_cmb", "GCB Bank");
+            Text(f, "cheque_no_tbx", "CHQ-3131");
+            Text(f, "amount_tbx", "750.5");
+            TestSupport.Call(f, "button1_Click");
+            f.Close();
+            Assert.Contains("Payment successfully recorded", boxes.All);
+        }
+        Assert.Equal(1249.5, Num("select debt_balance from credit_info"));
+        Assert.Equal("CR", Str("select cr_or_dr from customers_book where customer_name='Kumasi Branch' and amount=750.5"));
+        Assert.Equal("GCB Bank", Str("select bank_name from bank_book where cr_or_dr='DR' and amount=750.5"));
+        Assert.Equal(750.5, Num("select balance from bank_balance where bal_date=?", DateTime.Today));
+    }
+}
