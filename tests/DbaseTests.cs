@@ -91,4 +91,16 @@ public class DbaseTests
         Assert.Equal("Crate#24", hash["Bottle"]);
         Assert.Equal("Crate#", hash["Cap"]);
     }
+    [Fact]
+    public void RightsComeFromTheLoginTypesGivenRights()
+    {
+        TestSupport.FreshDatabase();
+        Assert.True(dbase.canPurchase());
+        // A cashier given the "Add Sales Item" button (access code 127) only.
+        dbase.usertype = "cashier";
+        TestSupport.Execute("insert into login_rights(lg_type_name,access_code,code_type)values('cashier',127,'f')");
+        Assert.True(dbase.canAddItem());
+        Assert.False(dbase.canPurchase());
+        Assert.False(dbase.canChangePrice());
+    }
 }

@@ -83,7 +83,7 @@ public class SharedJobsTests
                 TestSupport.Call(f, "delete_btn_Click");
                 groups.SelectedIndex = 0;
                 TestSupport.Call(f, "delete_btn_Click");
-                Assert.Equal(0, groups.Items.Count);
+                Assert.Empty(groups.Items);
             }
             Assert.Equal(new[] { "Group successfully saved.", "Select [Group Name] from the list to proceed.", "Group Name successfully deleted." }, boxes.Texts);
         }
