@@ -10,6 +10,7 @@ namespace salesperson
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new login_frm());
         }
     }
 }
