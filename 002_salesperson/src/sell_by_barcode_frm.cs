@@ -113,7 +113,13 @@ namespace salesperson
             this.add_item_btn.Text = "Add";
             this.add_item_btn.UseVisualStyleBackColor = true;
             this.add_item_btn.Click += new EventHandler(this.add_item_btn_Click);
-            this.Controls.AddRange(new Control[] { this.label2, this.qty_tbx, this.label3, this.barcode_tbx, this.add_item_btn });
+            Control[] row = new Control[] { this.label2, this.qty_tbx, this.label3, this.barcode_tbx, this.add_item_btn };
+            // Laid out in the sell screen's design units (12 x 25 a character), which the base form
+            // has already scaled to the font in use.
+            SizeF factor = new SizeF(CurrentAutoScaleDimensions.Width / 12F, CurrentAutoScaleDimensions.Height / 25F);
+            foreach (Control c in row)
+                c.Scale(factor);
+            this.Controls.AddRange(row);
             this.Name = "sell_by_barcode_frm";
             this.Text = "Sales Form - Sell by Barcode";
             this.ResumeLayout(false);

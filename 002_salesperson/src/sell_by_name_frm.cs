@@ -950,14 +950,6 @@ namespace salesperson
                 display_cost(0, 0);
         }
 
-        private void sell_by_name_frm_Paint(object sender, PaintEventArgs e)
-        {
-            Pen p = new Pen(Color.FromArgb(50, 0, 0, 200));
-            e.Graphics.DrawLine(p, 12, 60, 990, 60);
-            e.Graphics.DrawLine(p, 12, 280, 990, 280);
-            e.Graphics.DrawLine(p, 12, 570, 990, 570);
-        }
-
         private void sell_btn_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
@@ -1514,7 +1506,7 @@ namespace salesperson
             this.item_name_comb.KeyPress += new KeyPressEventHandler(this.item_name_comb_KeyPress);
             this.button1.Location = new Point(1882, 44);
             this.button1.Name = "button1";
-            this.button1.Size = new Size(112, 38);
+            this.button1.Size = new Size(112, 40);
             this.button1.TabIndex = 5;
             this.button1.Text = "Add";
             this.button1.UseVisualStyleBackColor = true;
@@ -1560,7 +1552,6 @@ namespace salesperson
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Sales Form";
             this.Load += new EventHandler(this.sell_by_name_frm_Load);
-            this.Paint += new PaintEventHandler(this.sell_by_name_frm_Paint);
             ((ISupportInitialize)(this.sales_grid)).EndInit();
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
