@@ -324,4 +324,41 @@ public class SellingTests
             Assert.Equal(50.0, Number("select quantity from stock_track where item_code='A001'"));
         }
     }
+    [Fact]
+    public void SalesOptionsFlatDiscountAndWayBill()
+    {
+        Shop(1);
+        TestSupport.Execute("delete from codes where code_id='always print invoice'");
+        using (new MessageBoxes())
+        {
+            set_print_option_frm o = TestSupport.Open(new set_print_option_frm());
+            TestSupport.Get<CheckBox>(o, "way_bill_chx").Checked = true;
+            TestSupport.Get<ComboBox>(o, "discount_type_comb").SelectedItem = "Flat Discount";
+            TestSupport.Get<ComboBox>(o, "receipt_type_comb").SelectedIndex = 2;
+            TestSupport.Call(o, "save_btn_Click");
+            o.Close();
+            Assert.Equal(2, dbase.receiptType);
+            dbase.receiptType = 0;
+
+            sell_by_name_frm f = SellScreen("Kofi Mensah", "Cash");
+            Assert.Equal(2, dbase.receiptType);
+            Assert.False(TestSupport.Get<CheckBox>(f, "invoice_chx").Checked);
+            Assert.True(TestSupport.Get<CheckBox>(f, "weigh_bill_chx").Checked);
+            AddByName(f, "Rice 5kg", "2");
+            // A flat discount of 10 comes off the line once: 2 x 100 - 10.
+            DataGridView grid = TestSupport.Get<DataGridView>(f, "sales_grid");
+            grid.Rows[0].Cells["disc_col"].Value = 10;
+            TestSupport.Call(f, "display_cost", 8, 0);
+            Assert.Equal("Flat Disc", grid.Columns["disc_col"].HeaderText);
+            Assert.Equal("190", TestSupport.Get<TextBox>(f, "sales_value").Text);
+            Assert.Equal("10", TestSupport.Get<TextBox>(f, "net_discount_tbx").Text);
+            string bill = ShownReports(() => TestSupport.Call(f, "sell_btn_Click"));
+            f.Close();
+
+            Assert.Contains("weigh_bill_code", bill);
+            Assert.Contains("grand_cost: 190", bill);
+            Assert.Equal(190.0, Number("select grand_cost from customer_sales"));
+            Assert.Equal(200.0, Number("select total_cost from customer_sales"));
+        }
+    }
 }
