@@ -222,9 +222,6 @@ public class PeopleTests
                 Call(f, "add_project_btn_Click");
             }
             Assert.Equal(new[] { "[Project Name] cannot be All.", "Project successfully added." }, boxes.Texts);
-            // The rights main's constructor loads before the reports open.
-            new dbase().moveData("select distinct * from login_rights where lg_type_name='supervisor'", "GivenRights", dbase.appDset);
-            new dbase().moveData("select distinct * from all_rights", "AllRights", dbase.appDset);
             using (var r = Open(new main_reports()))
                 Assert.Equal(new object[] { "All", "Ejisu Branch Build" }, System.Linq.Enumerable.Cast<object>(Get<ComboBox>(r, "proj_selector_comb").Items));
         }
