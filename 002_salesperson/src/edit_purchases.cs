@@ -779,7 +779,7 @@ namespace salesperson
                         this.supplier_name.Text = dr["supplier_name"].ToString();
                         payment_mode.Text = dr["payment_type"].ToString();
                         reference_no.Text = dr["reference_no"].ToString();
-                        this.purchase_date.Text = dr["purchase_date"].ToString();
+                        this.purchase_date.Value = DateTime.Parse(dr["purchase_date"].ToString());
                         purchase_value_tbx.Text = dr["grand_cost"].ToString();
                         bank_name.Text = dr["bank_name"].ToString();
                         total_cost_lbl.Text = dr["total_cost"].ToString();

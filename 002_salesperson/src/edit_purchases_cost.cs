@@ -861,7 +861,7 @@ namespace salesperson
                         supplier_name.Text = r["supplier_name"].ToString();
                         payment_mode.Text = r["payment_type"].ToString();
                         reference_no.Text = r["reference_no"].ToString();
-                        purchase_date.Text = r["purchase_date"].ToString();
+                        purchase_date.Value = DateTime.Parse(r["purchase_date"].ToString());
                         // Purchase Value is filled with the stored grand cost, not with
                         // amount_paid.
                         purchase_value_tbx.Text = r["grand_cost"].ToString();
