@@ -271,4 +271,123 @@ public class AccountsTests
         Assert.Equal("GCB Bank", Str("select bank_name from bank_book where cr_or_dr='DR' and amount=750.5"));
         Assert.Equal(750.5, Num("select balance from bank_balance where bal_date=?", DateTime.Today));
     }
+
+    [Fact]
+    public void CreditorInvoicePaidWithPaymentToCreditors()
+    {
+        TestSupport.FreshDatabase();
+        TestSupport.Execute("insert into creditors(creditor_name,account_balance)values(?,?)", "Accra Supplies", 0.0);
+        using (var boxes = new MessageBoxes())
+        {
+            var inv = TestSupport.Open(new invoice_from_creditor());
+            Text(inv, "creditor_name", "Accra Supplies");
+            Text(inv, "invoice_no", "AS-2211");
+            Text(inv, "amount_tbx", "1500");
+            Text(inv, "remark", "Shop repairs");
+            TestSupport.Call(inv, "save_btn_Click");
+            inv.Close();
+            Assert.Equal(1500, Num("select account_balance from creditors"));
+
+            var pay = TestSupport.Open(new payment_to_creditors());
+            Text(pay, "creditor_name", "Accra Supplies");
+            var grid = Field<DataGridView>(pay, "invoice_grid");
+            grid.Rows.Add();
+            grid.Rows[0].Cells[0].Value = "AS-2211";
+            TestSupport.Call(pay, "invoice_grid_CellEndEdit", grid, new DataGridViewCellEventArgs(0, 0));
+            Text(pay, "payment_mode", "Cash");
+            Text(pay, "reference_no", "PV-0007");
+            Text(pay, "amount", "1500");
+            TestSupport.Call(pay, "button1_Click");
+            pay.Close();
+            Assert.Equal(new[] { "Creditor invoice successfully recorded.", "Payment to creditor successfully recorded." }, boxes.Texts);
+        }
+        Assert.Equal(0, Num("select account_balance from creditors"));
+        Assert.Equal(1, Num("select cleared from creditors_invoice where invoice_no='AS-2211' and balance=0"));
+        Assert.Equal(1500, Num("select sum(amount) from creditors_book where cr_or_dr='CR'"));
+        Assert.Equal(1500, Num("select sum(amount) from creditors_book where cr_or_dr='DR'"));
+        Assert.Equal(1500, Num("select amount from cash_book where cr_or_dr='CR' and receipt_no='PV-0007'"));
+    }
+
+    // A purchase as purchase.cs saves it: its row, item, stock, batch and the book of its mode.
+    static void Purchase(int id, string invoice, string mode, double qty, double unitCost)
+    {
+        double cost = qty * unitCost;
+        TestSupport.Execute("insert into purchases(purchase_id,purchase_date,supplier_name,payment_type,amount_paid,reference_no,total_cost,recorded_by,discount,VAT,grand_cost,bank_name,cr_or_dr,invoice_no)values(?,?,?,?,?,?,?,?,?,?,?,?,?,?)",
+            id, DateTime.Today, "Accra Supplies", mode, cost, "REF-" + id, cost, "Test User", 0.0, 0.0, cost, "", "DR", invoice);
+        TestSupport.Execute("insert into purchase_details(purchase_id,item_name,unit_cost,quantity,cost,disc_type,disc_value,net_cost,invoice_no,expire_date)values(?,?,?,?,?,?,?,?,?,?)",
+            id, "Rice 5kg", unitCost, qty, cost, "GHC", 0.0, cost, invoice, DateTime.Today.AddYears(1));
+        TestSupport.Execute("update stock_track set quantity=quantity+? where item_name='Rice 5kg'", qty);
+        TestSupport.Execute("insert into stock_group_id(item_name,group_id,expire_date,inflow_date,supplier_name,invoice_no)values(?,?,?,?,?,?)",
+            "Rice 5kg", id.ToString(), DateTime.Today.AddYears(1), DateTime.Today, "Accra Supplies", invoice);
+        if (mode == "Cash")
+            TestSupport.Execute("insert into cash_book(trans_date,amount,CR_or_DR,description,account_involved,recorded_by,invoice_no)values(?,?,?,?,?,?,?)",
+                DateTime.Today, cost, "CR", "Cash Purchases", "purchases", "Test User", invoice);
+        else
+        {
+            TestSupport.Execute("insert into creditors_book(creditor_name,trans_date,CR_or_DR,description,account_involved,recorded_by,amount,invoice_no)values(?,?,?,?,?,?,?,?)",
+                "Accra Supplies", DateTime.Today, "CR", "Credit Purchases", "purchases", "Test User", cost, invoice);
+            TestSupport.Execute("update creditors set account_balance=account_balance+? where creditor_name='Accra Supplies'", cost);
+        }
+    }
+
+    static void PurchaseSetup()
+    {
+        TestSupport.FreshDatabase();
+        TestSupport.Execute("insert into creditors(creditor_name,account_balance,creditor_type)values(?,?,?)", "Accra Supplies", 0.0, "supplier");
+        TestSupport.Execute("insert into stock_track(item_name,quantity,sales_qty)values(?,?,?)", "Rice 5kg", 0.0, 1.0);
+        Purchase(1, "PI-001", "Cash", 10, 50);
+        Purchase(2, "PI-002", "Credit", 20, 40);
+    }
+
+    static void PickInvoice(Form f, string invoice)
+    {
+        var combo = Field<ComboBox>(f, "invoice_no");
+        combo.SelectedIndex = -1;
+        combo.Text = invoice;
+    }
+
+    [Fact]
+    public void ReversedCashPurchaseTakesItsStockAndCashBack()
+    {
+        PurchaseSetup();
+        using (var boxes = new MessageBoxes())
+        {
+            var f = TestSupport.Open(new edit_purchases());
+            PickInvoice(f, "PI-001");
+            Assert.Equal("500", Field<Label>(f, "grand_lbl").Text);
+            TestSupport.Call(f, "button1_Click_1");
+            f.Close();
+            Assert.Equal(new[] { "Purchases successfully reversed." }, boxes.Texts);
+        }
+        Assert.Equal(20, Num("select quantity from stock_track"));
+        Assert.Equal("PI-002", Str("select invoice_no from purchases"));
+        Assert.Equal(0, Num("select count(*) from cash_book"));
+        Assert.Equal(500, Num("select balance from cash_balance where bal_date=?", DateTime.Today));
+        Assert.Equal(10, Num("select quantity from edited_purchase_details where invoice_no='PI-001'"));
+        Assert.Equal(0, Num("select count(*) from stock_group_id where invoice_no='PI-001'"));
+    }
+
+    [Fact]
+    public void EditedCostOfCreditPurchaseMovesTheCreditor()
+    {
+        PurchaseSetup();
+        using (var boxes = new MessageBoxes())
+        {
+            var f = TestSupport.Open(new edit_purchases_cost());
+            PickInvoice(f, "PI-002");
+            var grid = Field<DataGridView>(f, "pgrid");
+            grid.Rows[0].Cells["unit_cost_col"].Value = "45";
+            TestSupport.Call(f, "pgrid_CellEndEdit_1", grid, new DataGridViewCellEventArgs(1, 0));
+            Assert.Equal("900", Field<Label>(f, "grand_lbl").Text);
+            TestSupport.Call(f, "button1_Click_1");
+            f.Close();
+            Assert.Equal(new[] { "Cost of items purchased successfully edited." }, boxes.Texts);
+        }
+        Assert.Equal(900, Num("select grand_cost from purchases where invoice_no='PI-002'"));
+        Assert.Equal(45, Num("select unit_cost from purchase_details where invoice_no='PI-002'"));
+        Assert.Equal(900, Num("select amount from creditors_book where invoice_no='PI-002'"));
+        Assert.Equal(900, Num("select account_balance from creditors"));
+        Assert.Equal(800, Num("select grand_cost from edited_purchases where invoice_no='PI-002'"));
+        Assert.Equal(30, Num("select quantity from stock_track"));
+    }
 }
