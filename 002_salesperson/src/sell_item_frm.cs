@@ -114,9 +114,9 @@ namespace salesperson
                 {
                     if (dRow["item_code"].ToString().Trim() == itemCode.Trim())
                     {
-                        // Rows.Add appends a row, and the cells are written at lastRowId, which is
-                        // assumed to be that new row's index.
-                        sales_grid.Rows.Add();
+                        // The cells are written at the index Rows.Add returns: Mono's grid raises
+                        // UserDeletedRow when it cancels its new row, which moves lastRowId.
+                        lastRowId = sales_grid.Rows.Add();
                         sales_grid.Rows[lastRowId].Cells["item_code_col"].Value = itemCode;
                         sales_grid.Rows[lastRowId].Cells["description_col"].Value = dRow["item_name"].ToString();
                         sales_grid.Rows[lastRowId].Cells["qty_available_col"].Value = dRow["quantity"].ToString();
