@@ -361,4 +361,29 @@ public class SellingTests
             Assert.Equal(200.0, Number("select total_cost from customer_sales"));
         }
     }
+    [Fact]
+    public void GeneralSalesFormSellsByBarcodeAndName()
+    {
+        Shop(0);
+        TestSupport.Execute("delete from codes where code_id='always print invoice'");
+        TestSupport.Execute("insert into barcodes(bcode,item_code)values(?,?)", "6001234", "A001");
+        using (MessageBoxes boxes = new MessageBoxes())
+        {
+            sell_item_frm f = TestSupport.Open(new sell_item_frm());
+            TestSupport.Get<TextBox>(f, "qty_tbx").Text = "2";
+            TestSupport.Get<TextBox>(f, "barcode_tbx").Text = "6001234";
+            TestSupport.Call(f, "add_item_btn_Click");
+            TestSupport.Get<ComboBox>(f, "item_name_comb").Text = "Sugar 1kg";
+            TestSupport.Get<TextBox>(f, "name_qty_tbx").Text = "3";
+            TestSupport.Call(f, "button1_Click");
+            Assert.Equal("Cash", TestSupport.Get<DataGridView>(f, "sales_grid").Rows[0].Cells["price_type_col"].Value);
+            Assert.Equal("260", TestSupport.Get<TextBox>(f, "sales_value").Text);
+            TestSupport.Call(f, "sell_btn_Click");
+            f.Close();
+            Assert.Contains("Sales successfully recorded.", boxes.All);
+        }
+        Assert.Equal(48.0, Number("select quantity from stock_track where item_code='A001'"));
+        Assert.Equal(27.0, Number("select quantity from stock_track where item_code='A002'"));
+        Assert.Equal(260.0, Number("select amount from cash_book"));
+    }
 }

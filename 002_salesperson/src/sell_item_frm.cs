@@ -900,7 +900,9 @@ namespace salesperson
         /// </summary>
         private void sales_grid_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            sales_grid.Rows[e.RowIndex].Cells["row_no_col"].Value = (e.RowIndex + 1).ToString();
+            // Not on the new row: Mono keeps no value there, so each write repainted it without end.
+            if (!sales_grid.Rows[e.RowIndex].IsNewRow)
+                sales_grid.Rows[e.RowIndex].Cells["row_no_col"].Value = (e.RowIndex + 1).ToString();
         }
         /// <summary>
         /// StockState is reloaded after the price dialog, and each matching row is rerun through
