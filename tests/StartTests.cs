@@ -11,6 +11,8 @@ public class StartTests
         TestSupport.FreshDatabase();
         dbase.user_fname = "";
         dbase.usertype = "";
+        dbase.receiptType = 0;
+        TestSupport.Execute("insert into codes(code_id, last_id) values(?, ?)", "receipt type", 2);
         login_frm login = TestSupport.Open(new login_frm());
         TextBox name = TestSupport.Get<TextBox>(login, "user_name_tbx");
         TextBox password = TestSupport.Get<TextBox>(login, "password_tbx");
@@ -29,6 +31,7 @@ public class StartTests
         }
         Assert.Equal("admin", dbase.user_fname);
         Assert.Equal("supervisor", dbase.usertype);
+        Assert.Equal(2, dbase.receiptType);
         main window = Application.OpenForms.OfType<main>().Single();
         Assert.False(login.Visible);
         window.Hide();

@@ -51,6 +51,9 @@ namespace salesperson
                 // The user's type must be set before main is built: main loads that type's rights.
                 dbase.user_fname = user.Rows[0]["sp_fullname"].ToString().Trim();
                 dbase.usertype = user.Rows[0]["lg_type_name"].ToString().Trim();
+                // The receipt layout chosen in Set > sales options.
+                foreach (object receiptType in dBase.return_query_result("select last_id from codes where code_id='receipt type'"))
+                    dbase.receiptType = int.Parse(receiptType.ToString());
                 main frm = new main();
                 frm.Show();
                 Hide();
