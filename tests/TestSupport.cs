@@ -26,16 +26,23 @@ public static class TestSupport
         using (var c = new SqliteConnection("Data Source=" + file + ";Version=3"))
         {
             c.Open();
+            using (var t = c.BeginTransaction())
             using (var cmd = c.CreateCommand())
             {
                 cmd.CommandText = File.ReadAllText(SchemaScript());
                 cmd.ExecuteNonQuery();
+                t.Commit();
             }
         }
         dbase.dbpath = file;
         dbase.user_fname = "Test User";
         dbase.usertype = "supervisor";
+        // The rights that main's constructor loads at the start.
         dbase.appDset = new System.Data.DataSet();
+        dbase db = new dbase();
+        db.moveData("select distinct * from login_rights where lg_type_name='supervisor'", "GivenRights", dbase.appDset);
+        db.moveData("select distinct * from all_rights", "AllRights", dbase.appDset);
+        db.conn.Close();
         return file;
     }
 
@@ -66,7 +73,6 @@ public static class TestSupport
         dbase db = new dbase();
         var cmd = new OleDbCommand(sql, db.conn);
         foreach (object v in values) cmd.Parameters.AddWithValue("?", v);
-        db.conn.Open();
         try { return cmd.ExecuteNonQuery(); }
         finally { db.conn.Close(); }
     }
@@ -77,7 +83,6 @@ public static class TestSupport
         dbase db = new dbase();
         var cmd = new OleDbCommand(sql, db.conn);
         foreach (object v in values) cmd.Parameters.AddWithValue("?", v);
-        db.conn.Open();
         try { return cmd.ExecuteScalar(); }
         finally { db.conn.Close(); }
     }
@@ -127,6 +132,8 @@ public sealed class MessageBoxes : IDisposable
     public readonly List<string> Texts = new List<string>();
     public readonly List<string> Captions = new List<string>();
     public readonly List<string> ClosedForms = new List<string>();
+    /// <summary>The modal windows closed, themselves (e.g. to read the report they showed).</summary>
+    public readonly List<Form> Closed = new List<Form>();
     public DialogResult Answer = DialogResult.Yes;
     public readonly List<Type> CloseForms = new List<Type>();
 
@@ -163,6 +170,7 @@ public sealed class MessageBoxes : IDisposable
             else if (f.Visible && f.Modal && CloseForms.Any(t => t.IsInstanceOfType(f)))
             {
                 ClosedForms.Add(f.GetType().Name);
+                Closed.Add(f);
                 f.DialogResult = DialogResult.Cancel;
             }
         }

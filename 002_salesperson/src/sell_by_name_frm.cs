@@ -565,16 +565,18 @@ namespace salesperson
                 {
                     if (dRow["item_code"].ToString().Trim() == itemCode.Trim())
                     {
-                        sales_grid.Rows.Add();
-                        sales_grid.Rows[lastRowId].Cells["item_code_col"].Value = itemCode;
-                        sales_grid.Rows[lastRowId].Cells["description_col"].Value = dRow["item_name"].ToString();
-                        sales_grid.Rows[lastRowId].Cells["qty_available_col"].Value = dRow["quantity"].ToString();
-                        sales_grid.Rows[lastRowId].Cells["qty_col"].Value = qty;
-                        sales_grid.Rows[lastRowId].Cells["price_type_col"].Value = "Cash";
-                        sales_grid.Rows[lastRowId].Cells["disc_type_col"].Value = dbase.currency;
-                        sales_grid.Rows[lastRowId].Cells["disc_col"].Value = 0;
-                        display_cost(0, lastRowId);
-                        lastRowId++;
+                        // The index Rows.Add returns, not lastRowId: Mono's grid raises
+                        // UserDeletedRow when it rebuilds its new row.
+                        int r = sales_grid.Rows.Add();
+                        sales_grid.Rows[r].Cells["item_code_col"].Value = itemCode;
+                        sales_grid.Rows[r].Cells["description_col"].Value = dRow["item_name"].ToString();
+                        sales_grid.Rows[r].Cells["qty_available_col"].Value = dRow["quantity"].ToString();
+                        sales_grid.Rows[r].Cells["qty_col"].Value = qty;
+                        sales_grid.Rows[r].Cells["price_type_col"].Value = "Cash";
+                        sales_grid.Rows[r].Cells["disc_type_col"].Value = dbase.currency;
+                        sales_grid.Rows[r].Cells["disc_col"].Value = 0;
+                        display_cost(0, r);
+                        lastRowId = r + 1;
                         break;
                     }
                 }
@@ -948,14 +950,6 @@ namespace salesperson
                 display_cost(0, 0);
         }
 
-        private void sell_by_name_frm_Paint(object sender, PaintEventArgs e)
-        {
-            Pen p = new Pen(Color.FromArgb(50, 0, 0, 200));
-            e.Graphics.DrawLine(p, 12, 60, 990, 60);
-            e.Graphics.DrawLine(p, 12, 280, 990, 280);
-            e.Graphics.DrawLine(p, 12, 570, 990, 570);
-        }
-
         private void sell_btn_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
@@ -992,7 +986,10 @@ namespace salesperson
 
         private void sales_grid_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            sales_grid.Rows[e.RowIndex].Cells["row_no_col"].Value = (e.RowIndex + 1).ToString();
+            // Written only when it changes, and not on the new row: each write repaints the row.
+            if (!sales_grid.Rows[e.RowIndex].IsNewRow
+                && Convert.ToString(sales_grid.Rows[e.RowIndex].Cells["row_no_col"].Value) != (e.RowIndex + 1).ToString())
+                sales_grid.Rows[e.RowIndex].Cells["row_no_col"].Value = (e.RowIndex + 1).ToString();
         }
 
         private void sales_value_TextChanged(object sender, EventArgs e)
@@ -1509,7 +1506,7 @@ namespace salesperson
             this.item_name_comb.KeyPress += new KeyPressEventHandler(this.item_name_comb_KeyPress);
             this.button1.Location = new Point(1882, 44);
             this.button1.Name = "button1";
-            this.button1.Size = new Size(112, 38);
+            this.button1.Size = new Size(112, 40);
             this.button1.TabIndex = 5;
             this.button1.Text = "Add";
             this.button1.UseVisualStyleBackColor = true;
@@ -1555,7 +1552,6 @@ namespace salesperson
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Sales Form";
             this.Load += new EventHandler(this.sell_by_name_frm_Load);
-            this.Paint += new PaintEventHandler(this.sell_by_name_frm_Paint);
             ((ISupportInitialize)(this.sales_grid)).EndInit();
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

@@ -114,9 +114,9 @@ namespace salesperson
                 {
                     if (dRow["item_code"].ToString().Trim() == itemCode.Trim())
                     {
-                        // Rows.Add appends a row, and the cells are written at lastRowId, which is
-                        // assumed to be that new row's index.
-                        sales_grid.Rows.Add();
+                        // The cells are written at the index Rows.Add returns: Mono's grid raises
+                        // UserDeletedRow when it cancels its new row, which moves lastRowId.
+                        lastRowId = sales_grid.Rows.Add();
                         sales_grid.Rows[lastRowId].Cells["item_code_col"].Value = itemCode;
                         sales_grid.Rows[lastRowId].Cells["description_col"].Value = dRow["item_name"].ToString();
                         sales_grid.Rows[lastRowId].Cells["qty_available_col"].Value = dRow["quantity"].ToString();
@@ -900,7 +900,9 @@ namespace salesperson
         /// </summary>
         private void sales_grid_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            sales_grid.Rows[e.RowIndex].Cells["row_no_col"].Value = (e.RowIndex + 1).ToString();
+            // Not on the new row: Mono keeps no value there, so each write repainted it without end.
+            if (!sales_grid.Rows[e.RowIndex].IsNewRow)
+                sales_grid.Rows[e.RowIndex].Cells["row_no_col"].Value = (e.RowIndex + 1).ToString();
         }
         /// <summary>
         /// StockState is reloaded after the price dialog, and each matching row is rerun through
