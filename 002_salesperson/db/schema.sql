@@ -254,10 +254,11 @@ CREATE TABLE group_members (
   member_qty DOUBLE
 );
 
--- One row per item of a purchase batch (group_id is the batch number).
+-- One row per item of a purchase batch (group_id is the batch label of purchase.get_batchNo,
+-- "B00001", read back as text).
 CREATE TABLE stock_group_id (
   item_name TEXT COLLATE NOCASE,
-  group_id INTEGER,
+  group_id TEXT COLLATE NOCASE,
   expire_date DATETIME,
   inflow_date DATETIME,
   supplier_name TEXT COLLATE NOCASE,
@@ -971,18 +972,3 @@ INSERT INTO all_rights(access_code, right_class, right_detail, access_btn_name, 
 INSERT INTO all_rights(access_code, right_class, right_detail, access_btn_name, menu_item_name, access_rpt_radio_name, posting_class) VALUES (514, 'account', 'Capital', '', '', '', 'Capital');
 -- The search tab's tables (search rights use table_id as their code).
 INSERT INTO search_tables(table_id, user_friendly_tablename) VALUES (1, 'Sales');
-
--- ---- end of the db helper's part: other areas append their tables below --------------------
-
--- ---- stock (H) ------------------------------------------------------------------------------
--- The purchase forms write the batch label of purchase.get_batchNo ("B00001") into
--- stock_group_id.group_id, and the batch forms read it back as text: the column is text.
-DROP TABLE stock_group_id;
-CREATE TABLE stock_group_id (
-  item_name TEXT COLLATE NOCASE,
-  group_id TEXT COLLATE NOCASE,
-  expire_date DATETIME,
-  inflow_date DATETIME,
-  supplier_name TEXT COLLATE NOCASE,
-  invoice_no TEXT COLLATE NOCASE
-);
