@@ -171,13 +171,13 @@ public class StockTests
             using (var f = TestSupport.Open(new drop_sales_item()))
             {
                 TestSupport.Get<ComboBox>(f, "item_name_comb").Text = "SOAP";
-                TestSupport.Call(f, "drop_btn_Click");
+                TestSupport.Call(f, "save_btn_Click");
             }
             Assert.Equal("inactive", TestSupport.Scalar("select item_state from stock_track"));
             using (var f = TestSupport.Open(new renew_sales_item()))
             {
                 TestSupport.Get<ComboBox>(f, "item_name_comb").Text = "SOAP";
-                TestSupport.Call(f, "renew_btn_Click");
+                TestSupport.Call(f, "save_btn_Click");
             }
             Assert.Equal("active", TestSupport.Scalar("select item_state from stock_track"));
         }

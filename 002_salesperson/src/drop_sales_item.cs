@@ -10,18 +10,26 @@ namespace salesperson
 {
     /// <summary>
     /// Takes an item off sale without deleting it: its item_state leaves 'active', the only state
-    /// the sell forms list. renew_sales_item sets it back.
+    /// the sell forms list. renew_sales_item is this form with renew set: it lists the items whose
+    /// item_state is not 'active' and sets the chosen one to 'active'.
     /// </summary>
     public class drop_sales_item : Form
     {
         private Label label1;
         private ComboBox item_name_comb;
-        private Button drop_btn;
+        private Button save_btn;
         private Button cancel_btn;
         private IContainer components = null;
 
-        public drop_sales_item()
+        bool renew;
+
+        public drop_sales_item() : this(false)
         {
+        }
+
+        protected drop_sales_item(bool renew)
+        {
+            this.renew = renew;
             InitializeComponent();
         }
 
@@ -35,7 +43,9 @@ namespace salesperson
             try
             {
                 dbase db = new dbase();
-                ArrayList idata = db.return_query_result("select distinct item_name from stock_track where item_state='active' order by item_name");
+                ArrayList idata = db.return_query_result(renew
+                    ? "select distinct item_name from stock_track where item_state<>'active' or item_state is null order by item_name"
+                    : "select distinct item_name from stock_track where item_state='active' order by item_name");
                 item_name_comb.Items.AddRange(idata.ToArray());
             }
             catch (Exception s)
@@ -44,7 +54,7 @@ namespace salesperson
             }
         }
 
-        private void drop_btn_Click(object sender, EventArgs e)
+        protected void save_btn_Click(object sender, EventArgs e)
         {
             try
             {
@@ -59,19 +69,20 @@ namespace salesperson
                 List<OleDbCommand> theOleSqlCommands = new List<OleDbCommand>();
 
                 OleDbCommand updcomm = new OleDbCommand();
-                updcomm.CommandText = "update stock_track set item_state='inactive' where item_name=@iname";
+                updcomm.CommandText = "update stock_track set item_state=@state where item_name=@iname";
+                updcomm.Parameters.AddWithValue("@state", renew ? "active" : "inactive");
                 updcomm.Parameters.AddWithValue("@iname", item_name_comb.Text);
                 theOleSqlCommands.Add(updcomm);
 
                 if (db.general_trans_commands(theOleSqlCommands.ToArray()))
                 {
-                    dbase.msg("Sales Item successfully dropped.", "", 1);
+                    dbase.msg(renew ? "Sales Item successfully renewed." : "Sales Item successfully dropped.", "", 1);
                     item_name_comb.Items.Remove(item_name_comb.Text);
                     item_name_comb.Text = "";
                 }
                 else
                 {
-                    dbase.msg("System could not drop Sales Item, unexpected error occured.", "", 0);
+                    dbase.msg(renew ? "System could not renew Sales Item, unexpected error occured." : "System could not drop Sales Item, unexpected error occured.", "", 0);
                 }
             }
             catch (Exception s)
@@ -93,7 +104,7 @@ namespace salesperson
         {
             this.label1 = new Label();
             this.item_name_comb = new ComboBox();
-            this.drop_btn = new Button();
+            this.save_btn = new Button();
             this.cancel_btn = new Button();
             this.SuspendLayout();
 
@@ -112,13 +123,13 @@ namespace salesperson
             this.item_name_comb.Size = new Size(307, 21);
             this.item_name_comb.TabIndex = 1;
 
-            this.drop_btn.Location = new Point(26, 71);
-            this.drop_btn.Name = "drop_btn";
-            this.drop_btn.Size = new Size(101, 22);
-            this.drop_btn.TabIndex = 2;
-            this.drop_btn.Text = "Drop";
-            this.drop_btn.UseVisualStyleBackColor = true;
-            this.drop_btn.Click += new EventHandler(this.drop_btn_Click);
+            this.save_btn.Location = new Point(26, 71);
+            this.save_btn.Name = "save_btn";
+            this.save_btn.Size = new Size(101, 22);
+            this.save_btn.TabIndex = 2;
+            this.save_btn.Text = renew ? "Renew" : "Drop";
+            this.save_btn.UseVisualStyleBackColor = true;
+            this.save_btn.Click += new EventHandler(this.save_btn_Click);
 
             this.cancel_btn.Location = new Point(228, 71);
             this.cancel_btn.Name = "cancel_btn";
@@ -132,13 +143,13 @@ namespace salesperson
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(362, 115);
             this.Controls.Add(this.cancel_btn);
-            this.Controls.Add(this.drop_btn);
+            this.Controls.Add(this.save_btn);
             this.Controls.Add(this.item_name_comb);
             this.Controls.Add(this.label1);
             this.MaximizeBox = false;
-            this.Name = "drop_sales_item";
+            this.Name = renew ? "renew_sales_item" : "drop_sales_item";
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Drop Sales Item Form";
+            this.Text = renew ? "Renew Sales Item Form" : "Drop Sales Item Form";
             this.Load += new EventHandler(this.drop_sales_item_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
