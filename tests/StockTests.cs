@@ -258,12 +258,12 @@ public class StockTests
         {
             using (var f = TestSupport.Open(new set_prompt_qty()))
             {
-                TestSupport.Get<TextBox>(f, "prompt_qty_tbx").Text = "5";
+                TestSupport.Get<TextBox>(f, "value_tbx").Text = "5";
                 TestSupport.Call(f, "save_btn_Click");
             }
             using (var f = TestSupport.Open(new minimum_expire_days()))
             {
-                TestSupport.Get<TextBox>(f, "expire_days_tbx").Text = "7";
+                TestSupport.Get<TextBox>(f, "value_tbx").Text = "7";
                 TestSupport.Call(f, "save_btn_Click");
             }
         }

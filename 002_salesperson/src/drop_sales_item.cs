@@ -147,7 +147,7 @@ namespace salesperson
             this.Controls.Add(this.item_name_comb);
             this.Controls.Add(this.label1);
             this.MaximizeBox = false;
-            this.Name = renew ? "renew_sales_item" : "drop_sales_item";
+            this.Name = GetType().Name;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = renew ? "Renew Sales Item Form" : "Drop Sales Item Form";
             this.Load += new EventHandler(this.drop_sales_item_Load);
