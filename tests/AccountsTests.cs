@@ -119,7 +119,7 @@ public class AccountsTests
         using (var boxes = new MessageBoxes())
         {
             var f = TestSupport.Open(new record_expenditure());
-            Text(f, "expense_name_comb", "Electricity");
+            Text(f, "account_name_comb", "Electricity");
             Text(f, "amount_tbx", "200");
             Text(f, "remark", "November bill");
             TestSupport.Call(f, "save_btn_Click");
@@ -141,7 +141,7 @@ public class AccountsTests
         using (var boxes = new MessageBoxes())
         {
             var f = TestSupport.Open(new buy_asset());
-            Text(f, "asset_name_comb", "Delivery Van");
+            Text(f, "account_name_comb", "Delivery Van");
             Text(f, "amount_tbx", "3500");
             Text(f, "payment_mode", "Cheque");
             Text(f, "bank_name", "GCB Bank");

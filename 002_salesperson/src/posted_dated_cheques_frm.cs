@@ -81,47 +81,10 @@ namespace salesperson
                 mqueries.Add(cmd);
 
                 //the money reaches the bank
-                cmd = new OleDbCommand();
-                cmd.CommandText = "insert into bank_book(trans_date,amount,CR_or_DR,cheque_no,description,account_involved,recorded_by,bank_name,invoice_no)" +
-                    "values(@trans_date,@amount,@CR_or_DR,@cheque_no,@description,@account_involved,@recorded_by,@bank_name,@invoice_no)";
-                cmd.Parameters.AddWithValue("@trans_date", tdate);
-                cmd.Parameters.AddWithValue("@amount", amount);
-                cmd.Parameters.AddWithValue("@CR_or_DR", "DR");
-                cmd.Parameters.AddWithValue("@cheque_no", cheque_no);
-                cmd.Parameters.AddWithValue("@description", "Payment from " + customer_name + " - chq " + cheque_no);
-                cmd.Parameters.AddWithValue("@account_involved", "Customers Book");
-                cmd.Parameters.AddWithValue("@recorded_by", dbase.user_fname);
-                cmd.Parameters.AddWithValue("@bank_name", bank_name);
-                cmd.Parameters.AddWithValue("@invoice_no", invoice_no);
-                mqueries.Add(cmd);
-
-                db.update_bank_balance(mqueries, DateTime.Now, amount, "+");
-
-                cmd = new OleDbCommand();
-                cmd.CommandText = "update bank_info set account_balance=account_balance+@amt where bank_name=@bname";
-                cmd.Parameters.AddWithValue("@amt", amount);
-                cmd.Parameters.AddWithValue("@bname", bank_name);
-                mqueries.Add(cmd);
+                record_expenditure.post_bank(db, mqueries, tdate, amount, "DR", cheque_no, "Payment from " + customer_name + " - chq " + cheque_no, "Customers Book", bank_name, "invoice_no", invoice_no);
 
                 //and the customer's debt goes down
-                cmd = new OleDbCommand();
-                cmd.CommandText = "insert into customers_book(customer_name,trans_date,CR_or_DR,amount,description,account_involved,recorded_by,invoice_no)" +
-                    "values(@customer_name,@trans_date,@CR_or_DR,@amount,@description,@account_involved,@recorded_by,@invoice_no)";
-                cmd.Parameters.AddWithValue("@customer_name", customer_name);
-                cmd.Parameters.AddWithValue("@trans_date", tdate);
-                cmd.Parameters.AddWithValue("@CR_or_DR", "CR");
-                cmd.Parameters.AddWithValue("@amount", amount);
-                cmd.Parameters.AddWithValue("@description", "Payment - post-dated cheque " + cheque_no);
-                cmd.Parameters.AddWithValue("@account_involved", "Bank Book");
-                cmd.Parameters.AddWithValue("@recorded_by", dbase.user_fname);
-                cmd.Parameters.AddWithValue("@invoice_no", invoice_no);
-                mqueries.Add(cmd);
-
-                cmd = new OleDbCommand();
-                cmd.CommandText = "update customers set account_balance=account_balance-@amount where customer_name=@customer_name";
-                cmd.Parameters.AddWithValue("@amount", amount);
-                cmd.Parameters.AddWithValue("@customer_name", customer_name);
-                mqueries.Add(cmd);
+                record_bounce_cheque.post_customer(mqueries, customer_name, tdate, "CR", amount, "Payment - post-dated cheque " + cheque_no, invoice_no);
 
                 // The invoice's debt goes down by the cheque, not below 0.
                 foreach (DataRow dr in dset.Tables["CreditInfo"].Rows)

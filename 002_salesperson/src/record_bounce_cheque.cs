@@ -34,6 +34,34 @@ namespace salesperson
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Adds a customers_book line against the Bank Book and moves the customer's
+        /// account_balance: a DR raises what the customer owes, a CR lowers it.
+        /// </summary>
+        public static void post_customer(List<OleDbCommand> mqueries, string customer, string tdate, string cr_or_dr, string amount, string description, string invoice)
+        {
+            OleDbCommand cmd = new OleDbCommand();
+            cmd.CommandText = "insert into customers_book(customer_name,trans_date,CR_or_DR,amount,description,account_involved,recorded_by,invoice_no)" +
+                "values(@customer_name,@trans_date,@CR_or_DR,@amount,@description,@account_involved,@recorded_by,@invoice_no)";
+            cmd.Parameters.AddWithValue("@customer_name", customer);
+            cmd.Parameters.AddWithValue("@trans_date", tdate);
+            cmd.Parameters.AddWithValue("@CR_or_DR", cr_or_dr);
+            cmd.Parameters.AddWithValue("@amount", amount);
+            cmd.Parameters.AddWithValue("@description", description);
+            cmd.Parameters.AddWithValue("@account_involved", "Bank Book");
+            cmd.Parameters.AddWithValue("@recorded_by", dbase.user_fname);
+            cmd.Parameters.AddWithValue("@invoice_no", invoice);
+            mqueries.Add(cmd);
+
+            cmd = new OleDbCommand();
+            cmd.CommandText = cr_or_dr == "DR"
+                ? "update customers set account_balance=account_balance+@amount where customer_name=@customer_name"
+                : "update customers set account_balance=account_balance-@amount where customer_name=@customer_name";
+            cmd.Parameters.AddWithValue("@amount", amount);
+            cmd.Parameters.AddWithValue("@customer_name", customer);
+            mqueries.Add(cmd);
+        }
+
         private void record_bounce_cheque_Load(object sender, EventArgs e)
         {
             try
@@ -87,47 +115,10 @@ namespace salesperson
                 mqueries.Add(cmd);
 
                 //the deposit comes out of the bank again
-                cmd = new OleDbCommand();
-                cmd.CommandText = "insert into bank_book(trans_date,amount,CR_or_DR,cheque_no,description,account_involved,recorded_by,bank_name,invoice_no)" +
-                    "values(@trans_date,@amount,@CR_or_DR,@cheque_no,@description,@account_involved,@recorded_by,@bank_name,@invoice_no)";
-                cmd.Parameters.AddWithValue("@trans_date", tdate);
-                cmd.Parameters.AddWithValue("@amount", amount_tbx.Text);
-                cmd.Parameters.AddWithValue("@CR_or_DR", "CR");
-                cmd.Parameters.AddWithValue("@cheque_no", cheque_no.Text.Trim());
-                cmd.Parameters.AddWithValue("@description", desc);
-                cmd.Parameters.AddWithValue("@account_involved", "Customers Book");
-                cmd.Parameters.AddWithValue("@recorded_by", dbase.user_fname);
-                cmd.Parameters.AddWithValue("@bank_name", bank_name.Text);
-                cmd.Parameters.AddWithValue("@invoice_no", invoice_no.Text.Trim());
-                mqueries.Add(cmd);
-
-                db.update_bank_balance(mqueries, DateTime.Now, amount_tbx.Text, "-");
-
-                cmd = new OleDbCommand();
-                cmd.CommandText = "update bank_info set account_balance=account_balance-@amt where bank_name=@bname";
-                cmd.Parameters.AddWithValue("@amt", amount_tbx.Text);
-                cmd.Parameters.AddWithValue("@bname", bank_name.Text);
-                mqueries.Add(cmd);
+                record_expenditure.post_bank(db, mqueries, tdate, amount_tbx.Text, "CR", cheque_no.Text.Trim(), desc, "Customers Book", bank_name.Text, "invoice_no", invoice_no.Text.Trim());
 
                 //and the customer owes it again
-                cmd = new OleDbCommand();
-                cmd.CommandText = "insert into customers_book(customer_name,trans_date,CR_or_DR,amount,description,account_involved,recorded_by,invoice_no)" +
-                    "values(@customer_name,@trans_date,@CR_or_DR,@amount,@description,@account_involved,@recorded_by,@invoice_no)";
-                cmd.Parameters.AddWithValue("@customer_name", customer_name.Text);
-                cmd.Parameters.AddWithValue("@trans_date", tdate);
-                cmd.Parameters.AddWithValue("@CR_or_DR", "DR");
-                cmd.Parameters.AddWithValue("@amount", amount_tbx.Text);
-                cmd.Parameters.AddWithValue("@description", desc);
-                cmd.Parameters.AddWithValue("@account_involved", "Bank Book");
-                cmd.Parameters.AddWithValue("@recorded_by", dbase.user_fname);
-                cmd.Parameters.AddWithValue("@invoice_no", invoice_no.Text.Trim());
-                mqueries.Add(cmd);
-
-                cmd = new OleDbCommand();
-                cmd.CommandText = "update customers set account_balance=account_balance+@amount where customer_name=@customer_name";
-                cmd.Parameters.AddWithValue("@amount", amount_tbx.Text);
-                cmd.Parameters.AddWithValue("@customer_name", customer_name.Text);
-                mqueries.Add(cmd);
+                post_customer(mqueries, customer_name.Text, tdate, "DR", amount_tbx.Text, desc, invoice_no.Text.Trim());
 
                 bool known_invoice = false;
                 foreach (DataRow dr in dset.Tables["CreditInfo"].Rows)

@@ -8,10 +8,15 @@ using System.Windows.Forms;
 
 namespace salesperson
 {
+    /// <summary>
+    /// Records money paid out, by cash or cheque, against an expense: the expense book and
+    /// balance, then the cash or bank book (post_cash, post_bank). buy_asset is this form with
+    /// asset set: it lists the asset accounts and writes an asset_records line instead.
+    /// </summary>
     public class record_expenditure : Form
     {
         private Label label1;
-        private ComboBox expense_name_comb;
+        private ComboBox account_name_comb;
         private Label label2;
         private DateTimePicker trans_date;
         private Label label3;
@@ -29,9 +34,72 @@ namespace salesperson
         private Button save_btn;
         private IContainer components = null;
 
-        public record_expenditure()
+        bool asset;
+
+        public record_expenditure() : this(false)
         {
+        }
+
+        protected record_expenditure(bool asset)
+        {
+            this.asset = asset;
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Adds a cash_book line and the day's cash balance move: a DR brings the amount in, a CR
+        /// pays it out. ref_col names the column that ties the line to its source (project_name
+        /// or invoice_no).
+        /// </summary>
+        public static void post_cash(dbase db, List<OleDbCommand> mqueries, string tdate, string amount, string cr_or_dr,
+            string description, string account_involved, string receipt_no, string ref_col, string ref_value)
+        {
+            OleDbCommand cmd = new OleDbCommand();
+            cmd.CommandText = "insert into cash_book(trans_date,amount,CR_or_DR,description,account_involved,recorded_by,receipt_no," + ref_col + ")" +
+                "values(@trans_date,@amount,@CR_or_DR,@description,@account_involved,@recorded_by,@receipt_no,@ref)";
+            cmd.Parameters.AddWithValue("@trans_date", tdate);
+            cmd.Parameters.AddWithValue("@amount", amount);
+            cmd.Parameters.AddWithValue("@CR_or_DR", cr_or_dr);
+            cmd.Parameters.AddWithValue("@description", description);
+            cmd.Parameters.AddWithValue("@account_involved", account_involved);
+            cmd.Parameters.AddWithValue("@recorded_by", dbase.user_fname);
+            cmd.Parameters.AddWithValue("@receipt_no", receipt_no);
+            cmd.Parameters.AddWithValue("@ref", ref_value);
+            mqueries.Add(cmd);
+
+            db.update_cash_balance(mqueries, DateTime.Now, amount, cr_or_dr == "DR" ? "+" : "-");
+        }
+
+        /// <summary>
+        /// As post_cash for a bank: a bank_book line, the day's bank balance move and the bank's
+        /// own account_balance in bank_info.
+        /// </summary>
+        public static void post_bank(dbase db, List<OleDbCommand> mqueries, string tdate, string amount, string cr_or_dr,
+            string cheque_no, string description, string account_involved, string bank, string ref_col, string ref_value)
+        {
+            OleDbCommand cmd = new OleDbCommand();
+            cmd.CommandText = "insert into bank_book(trans_date,amount,CR_or_DR,cheque_no,description,account_involved,recorded_by,bank_name," + ref_col + ")" +
+                "values(@trans_date,@amount,@CR_or_DR,@cheque_no,@description,@account_involved,@recorded_by,@bank_name,@ref)";
+            cmd.Parameters.AddWithValue("@trans_date", tdate);
+            cmd.Parameters.AddWithValue("@amount", amount);
+            cmd.Parameters.AddWithValue("@CR_or_DR", cr_or_dr);
+            cmd.Parameters.AddWithValue("@cheque_no", cheque_no);
+            cmd.Parameters.AddWithValue("@description", description);
+            cmd.Parameters.AddWithValue("@account_involved", account_involved);
+            cmd.Parameters.AddWithValue("@recorded_by", dbase.user_fname);
+            cmd.Parameters.AddWithValue("@bank_name", bank);
+            cmd.Parameters.AddWithValue("@ref", ref_value);
+            mqueries.Add(cmd);
+
+            db.update_bank_balance(mqueries, DateTime.Now, amount, cr_or_dr == "DR" ? "+" : "-");
+
+            cmd = new OleDbCommand();
+            cmd.CommandText = cr_or_dr == "DR"
+                ? "update bank_info set account_balance=account_balance+@amt where bank_name=@bname"
+                : "update bank_info set account_balance=account_balance-@amt where bank_name=@bname";
+            cmd.Parameters.AddWithValue("@amt", amount);
+            cmd.Parameters.AddWithValue("@bname", bank);
+            mqueries.Add(cmd);
         }
 
         private void record_expenditure_Load(object sender, EventArgs e)
@@ -39,7 +107,9 @@ namespace salesperson
             try
             {
                 dbase db = new dbase();
-                expense_name_comb.DataSource = db.return_query_result("select expense_name from expenditures order by expense_name");
+                account_name_comb.DataSource = db.return_query_result(asset
+                    ? "select distinct account_name from asset_alcs order by account_name"
+                    : "select expense_name from expenditures order by expense_name");
                 bank_name.DataSource = db.return_query_result("select distinct bank_name from bank_info order by bank_name");
 
                 ArrayList proj = db.return_query_result("select project_name from projects where project_state='active' order by project_name");
@@ -69,13 +139,13 @@ namespace salesperson
             }
         }
 
-        private void save_btn_Click(object sender, EventArgs e)
+        protected void save_btn_Click(object sender, EventArgs e)
         {
             try
             {
-                if (expense_name_comb.Text.Trim() == "")
+                if (account_name_comb.Text.Trim() == "")
                 {
-                    dbase.msg("Select value for [Expense Name] to proceed.", "Invalid Operation", 2);
+                    dbase.msg(asset ? "Select value for [Asset Name] to proceed." : "Select value for [Expense Name] to proceed.", "Invalid Operation", 2);
                     return;
                 }
 
@@ -95,83 +165,68 @@ namespace salesperson
                 dbase db = new dbase();
                 List<OleDbCommand> mqueries = new List<OleDbCommand>();
                 OleDbCommand cmd;
+                string tdate = trans_date.Value.Date.ToString("yyyy/MM/dd");
 
                 string acc_inv = "";
                 if (payment_mode.Text == "Cash") acc_inv = "Cash Book"; else acc_inv = bank_name.Text;
 
-                cmd = new OleDbCommand();
-                cmd.CommandText = "insert into expense_book(expense_name,trans_date,cr_or_dr,remark,account_involved,amount,recorded_by,project_name)" +
-                    "values(@expense_name,@trans_date,@cr_or_dr,@remark,@account_involved,@amount,@recorded_by,@project_name)";
-                cmd.Parameters.AddWithValue("@expense_name", expense_name_comb.Text);
-                cmd.Parameters.AddWithValue("@trans_date", trans_date.Value.Date.ToString("yyyy/MM/dd"));
-                cmd.Parameters.AddWithValue("@cr_or_dr", "DR");
-                cmd.Parameters.AddWithValue("@remark", remark.Text);
-                cmd.Parameters.AddWithValue("@account_involved", acc_inv);
-                cmd.Parameters.AddWithValue("@amount", amount_tbx.Text);
-                cmd.Parameters.AddWithValue("@recorded_by", dbase.user_fname);
-                cmd.Parameters.AddWithValue("@project_name", project_name_comb.Text);
-                mqueries.Add(cmd);
-
-                cmd = new OleDbCommand();
-                cmd.CommandText = "update expenditures set expense_balance=expense_balance+@amount where expense_name=@expense_name";
-                cmd.Parameters.AddWithValue("@amount", amount_tbx.Text);
-                cmd.Parameters.AddWithValue("@expense_name", expense_name_comb.Text);
-                mqueries.Add(cmd);
-
-                string desc = "Expense - " + expense_name_comb.Text + " - " + remark.Text;
-
-                if (payment_mode.Text == "Cash")
+                string desc;
+                if (asset)
                 {
                     cmd = new OleDbCommand();
-                    cmd.CommandText = "insert into cash_book(trans_date,amount,CR_or_DR,description,account_involved,recorded_by,receipt_no,project_name)" +
-                        "values(@trans_date,@amount,@CR_or_DR,@description,@account_involved,@recorded_by,@receipt_no,@project_name)";
-                    cmd.Parameters.AddWithValue("@trans_date", trans_date.Value.Date.ToString("yyyy/MM/dd"));
+                    cmd.CommandText = "insert into asset_records(asset_name,trans_date,amount,cr_or_dr,description,account_involved,recorded_by,project_name)" +
+                        "values(@asset_name,@trans_date,@amount,@cr_or_dr,@description,@account_involved,@recorded_by,@project_name)";
+                    cmd.Parameters.AddWithValue("@asset_name", account_name_comb.Text);
+                    cmd.Parameters.AddWithValue("@trans_date", tdate);
                     cmd.Parameters.AddWithValue("@amount", amount_tbx.Text);
-                    cmd.Parameters.AddWithValue("@CR_or_DR", "CR");
-                    cmd.Parameters.AddWithValue("@description", desc);
-                    cmd.Parameters.AddWithValue("@account_involved", expense_name_comb.Text);
+                    cmd.Parameters.AddWithValue("@cr_or_dr", "DR");
+                    cmd.Parameters.AddWithValue("@description", remark.Text);
+                    cmd.Parameters.AddWithValue("@account_involved", acc_inv);
                     cmd.Parameters.AddWithValue("@recorded_by", dbase.user_fname);
-                    cmd.Parameters.AddWithValue("@receipt_no", reference_no.Text);
                     cmd.Parameters.AddWithValue("@project_name", project_name_comb.Text);
                     mqueries.Add(cmd);
 
-                    db.update_cash_balance(mqueries, DateTime.Now, amount_tbx.Text, "-");
+                    desc = "Purchase of asset - " + account_name_comb.Text;
                 }
                 else
                 {
                     cmd = new OleDbCommand();
-                    cmd.CommandText = "insert into bank_book(trans_date,amount,CR_or_DR,cheque_no,description,account_involved,recorded_by,bank_name,project_name)" +
-                        "values(@trans_date,@amount,@CR_or_DR,@cheque_no,@description,@account_involved,@recorded_by,@bank_name,@project_name)";
-                    cmd.Parameters.AddWithValue("@trans_date", trans_date.Value.Date.ToString("yyyy/MM/dd"));
+                    cmd.CommandText = "insert into expense_book(expense_name,trans_date,cr_or_dr,remark,account_involved,amount,recorded_by,project_name)" +
+                        "values(@expense_name,@trans_date,@cr_or_dr,@remark,@account_involved,@amount,@recorded_by,@project_name)";
+                    cmd.Parameters.AddWithValue("@expense_name", account_name_comb.Text);
+                    cmd.Parameters.AddWithValue("@trans_date", tdate);
+                    cmd.Parameters.AddWithValue("@cr_or_dr", "DR");
+                    cmd.Parameters.AddWithValue("@remark", remark.Text);
+                    cmd.Parameters.AddWithValue("@account_involved", acc_inv);
                     cmd.Parameters.AddWithValue("@amount", amount_tbx.Text);
-                    cmd.Parameters.AddWithValue("@CR_or_DR", "CR");
-                    cmd.Parameters.AddWithValue("@cheque_no", reference_no.Text);
-                    cmd.Parameters.AddWithValue("@description", desc);
-                    cmd.Parameters.AddWithValue("@account_involved", expense_name_comb.Text);
                     cmd.Parameters.AddWithValue("@recorded_by", dbase.user_fname);
-                    cmd.Parameters.AddWithValue("@bank_name", bank_name.Text);
                     cmd.Parameters.AddWithValue("@project_name", project_name_comb.Text);
                     mqueries.Add(cmd);
 
-                    db.update_bank_balance(mqueries, DateTime.Now, amount_tbx.Text, "-");
-
                     cmd = new OleDbCommand();
-                    cmd.CommandText = "update bank_info set account_balance=account_balance-@amt where bank_name=@bname";
-                    cmd.Parameters.AddWithValue("@amt", amount_tbx.Text);
-                    cmd.Parameters.AddWithValue("@bname", bank_name.Text);
+                    cmd.CommandText = "update expenditures set expense_balance=expense_balance+@amount where expense_name=@expense_name";
+                    cmd.Parameters.AddWithValue("@amount", amount_tbx.Text);
+                    cmd.Parameters.AddWithValue("@expense_name", account_name_comb.Text);
                     mqueries.Add(cmd);
+
+                    desc = "Expense - " + account_name_comb.Text + " - " + remark.Text;
                 }
+
+                if (payment_mode.Text == "Cash")
+                    post_cash(db, mqueries, tdate, amount_tbx.Text, "CR", desc, account_name_comb.Text, reference_no.Text, "project_name", project_name_comb.Text);
+                else
+                    post_bank(db, mqueries, tdate, amount_tbx.Text, "CR", reference_no.Text, desc, account_name_comb.Text, bank_name.Text, "project_name", project_name_comb.Text);
 
                 if (db.general_trans_commands(mqueries.ToArray()))
                 {
-                    dbase.msg("Expenditure successfully recorded.", "Success", 1);
+                    dbase.msg(asset ? "Asset purchase successfully recorded." : "Expenditure successfully recorded.", "Success", 1);
                     amount_tbx.Text = "";
                     reference_no.Text = "";
                     remark.Text = "";
                 }
                 else
                 {
-                    dbase.msg("System could not record expenditure; unexpected error occured.", "Failure", 0);
+                    dbase.msg(asset ? "System could not record asset purchase; unexpected error occured." : "System could not record expenditure; unexpected error occured.", "Failure", 0);
                 }
             }
             catch (Exception ex)
@@ -192,7 +247,7 @@ namespace salesperson
         private void InitializeComponent()
         {
             this.label1 = new Label();
-            this.expense_name_comb = new ComboBox();
+            this.account_name_comb = new ComboBox();
             this.label2 = new Label();
             this.trans_date = new DateTimePicker();
             this.label3 = new Label();
@@ -216,16 +271,16 @@ namespace salesperson
             this.label1.ForeColor = Color.DodgerBlue;
             this.label1.Location = new Point(30, 28);
             this.label1.Name = "label1";
-            this.label1.Text = "Expense Name:";
+            this.label1.Text = asset ? "Asset Name:" : "Expense Name:";
             // 
-            // expense_name_comb
+            // account_name_comb
             // 
-            this.expense_name_comb.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.expense_name_comb.FormattingEnabled = true;
-            this.expense_name_comb.Location = new Point(130, 24);
-            this.expense_name_comb.Name = "expense_name_comb";
-            this.expense_name_comb.Size = new Size(248, 21);
-            this.expense_name_comb.TabIndex = 1;
+            this.account_name_comb.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.account_name_comb.FormattingEnabled = true;
+            this.account_name_comb.Location = new Point(130, 24);
+            this.account_name_comb.Name = "account_name_comb";
+            this.account_name_comb.Size = new Size(248, 21);
+            this.account_name_comb.TabIndex = 1;
             // 
             // label2
             // 
@@ -317,7 +372,7 @@ namespace salesperson
             this.label7.ForeColor = Color.DodgerBlue;
             this.label7.Location = new Point(30, 208);
             this.label7.Name = "label7";
-            this.label7.Text = "Remark:";
+            this.label7.Text = asset ? "Description:" : "Remark:";
             // 
             // remark
             // 
@@ -374,12 +429,12 @@ namespace salesperson
             this.Controls.Add(this.label3);
             this.Controls.Add(this.trans_date);
             this.Controls.Add(this.label2);
-            this.Controls.Add(this.expense_name_comb);
+            this.Controls.Add(this.account_name_comb);
             this.Controls.Add(this.label1);
             this.MaximizeBox = false;
-            this.Name = "record_expenditure";
+            this.Name = GetType().Name;
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Record Expenditure Form";
+            this.Text = asset ? "Buy Asset Form" : "Record Expenditure Form";
             this.Load += new EventHandler(this.record_expenditure_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
