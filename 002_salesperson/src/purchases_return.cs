@@ -16,38 +16,42 @@ namespace salesperson
     /// agree with stock_track. The money undoes what the purchase posted: a credit purchase
     /// lowers the creditor, its book and the invoice balance; a cash or cheque purchase brings the
     /// money back into the cash or bank book.
+    /// sales_to_customer_returns is this form for a sales invoice: it gives its own invoices and
+    /// lines (load_data, show_invoice), limit (over_limit) and postings (add_return).
     /// </summary>
     public class purchases_return : Form
     {
         private Label label1;
-        private Label label2;
+        protected Label label2;
         private Label label3;
         private Label label4;
         private Label label5;
         private Label label6;
         private ComboBox invoice_no_comb;
-        private Label supplier_lbl;
+        protected Label party_lbl;
         private Label payment_type_lbl;
         private DateTimePicker return_date;
-        private TextBox reference_no;
-        private DataGridView rgrid;
+        protected TextBox reference_no;
+        protected DataGridView rgrid;
         private Label total_lbl;
-        private Button save_btn;
+        protected Button save_btn;
         private Button close_btn;
         private IContainer components = null;
 
-        DataSet dset = new DataSet();
+        protected DataSet dset = new DataSet();
+        protected string done_text = "Goods successfully returned to supplier.";
 
         public purchases_return()
         {
             InitializeComponent();
         }
 
-        private void load_data()
+        /// <summary>Invoices: the invoices to pick from; Details: their lines.</summary>
+        protected virtual void load_data()
         {
             dbase db = new dbase();
             foreach (DataTable t in dset.Tables) t.Clear();
-            db.moveData("select invoice_no,supplier_name,payment_type,bank_name from purchases order by invoice_no", "Purchases", dset);
+            db.moveData("select invoice_no,supplier_name,payment_type,bank_name from purchases order by invoice_no", "Invoices", dset);
             db.moveData("select invoice_no,item_name,unit_cost,quantity from purchase_details", "Details", dset);
             db.moveData("select item_name,quantity from stock_track", "Stock", dset);
         }
@@ -57,7 +61,7 @@ namespace salesperson
             try
             {
                 load_data();
-                foreach (DataRow dr in dset.Tables["Purchases"].Rows)
+                foreach (DataRow dr in dset.Tables["Invoices"].Rows)
                     invoice_no_comb.Items.Add(dr["invoice_no"].ToString());
             }
             catch (Exception ex)
@@ -66,9 +70,9 @@ namespace salesperson
             }
         }
 
-        private DataRow find_purchase(string invoiceNo)
+        private DataRow find_invoice(string invoiceNo)
         {
-            foreach (DataRow dr in dset.Tables["Purchases"].Rows)
+            foreach (DataRow dr in dset.Tables["Invoices"].Rows)
             {
                 if (dr["invoice_no"].ToString() == invoiceNo)
                     return dr;
@@ -86,19 +90,25 @@ namespace salesperson
             return 0;
         }
 
+        /// <summary>The invoice's party and its lines in the grid.</summary>
+        protected virtual void show_invoice(DataRow purchase)
+        {
+            party_lbl.Text = purchase["supplier_name"].ToString();
+            foreach (DataRow dr in dset.Tables["Details"].Rows)
+            {
+                if (dr["invoice_no"].ToString() == purchase["invoice_no"].ToString())
+                    rgrid.Rows.Add(dr["item_name"], dr["unit_cost"], dr["quantity"], stock_of(dr["item_name"].ToString()), "", "");
+            }
+        }
+
         private void invoice_no_comb_SelectedIndexChanged(object sender, EventArgs e)
         {
             rgrid.Rows.Clear();
             total_lbl.Text = "0.00";
-            DataRow purchase = find_purchase(invoice_no_comb.Text);
-            if (purchase == null) return;
-            supplier_lbl.Text = purchase["supplier_name"].ToString();
-            payment_type_lbl.Text = purchase["payment_type"].ToString();
-            foreach (DataRow dr in dset.Tables["Details"].Rows)
-            {
-                if (dr["invoice_no"].ToString() == invoice_no_comb.Text)
-                    rgrid.Rows.Add(dr["item_name"], dr["unit_cost"], dr["quantity"], stock_of(dr["item_name"].ToString()), "", "");
-            }
+            DataRow invoice = find_invoice(invoice_no_comb.Text);
+            if (invoice == null) return;
+            payment_type_lbl.Text = invoice["payment_type"].ToString();
+            show_invoice(invoice);
         }
 
         private void rgrid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
@@ -120,7 +130,7 @@ namespace salesperson
             {
                 string qty = row.Cells["return_qty_col"].EditedFormattedValue.ToString().Trim();
                 if (qty == "") continue;
-                double value = double.Parse(qty) * double.Parse(row.Cells["unit_cost_col"].Value.ToString());
+                double value = double.Parse(qty) * double.Parse(row.Cells["price_col"].Value.ToString());
                 row.Cells["value_col"].Value = value;
                 total += value;
             }
@@ -129,12 +139,21 @@ namespace salesperson
             return total;
         }
 
-        private void save_btn_Click(object sender, EventArgs e)
+        /// <summary>What a row's return quantity may not exceed, said as the refusal; "" when it is within.</summary>
+        protected virtual string over_limit(DataGridViewRow row, double qty)
+        {
+            if (qty > double.Parse(row.Cells["purchased_col"].Value.ToString()) ||
+                qty > double.Parse(row.Cells["in_stock_col"].Value.ToString()))
+                return "Return quantity cannot exceed the quantity purchased or in stock";
+            return "";
+        }
+
+        protected void save_btn_Click(object sender, EventArgs e)
         {
             try
             {
-                DataRow purchase = find_purchase(invoice_no_comb.Text);
-                if (purchase == null)
+                DataRow invoice = find_invoice(invoice_no_comb.Text);
+                if (invoice == null)
                 {
                     dbase.msg("Select [Invoice #] from the list to proceed.", "", 2);
                     return;
@@ -149,10 +168,10 @@ namespace salesperson
                         dbase.msg("Make sure value provided for return quantity is numeric for Row : " + (i + 1).ToString(), "Wrong Data Format", 2);
                         return;
                     }
-                    if (double.Parse(qty) > double.Parse(rgrid.Rows[i].Cells["purchased_col"].Value.ToString()) ||
-                        double.Parse(qty) > double.Parse(rgrid.Rows[i].Cells["in_stock_col"].Value.ToString()))
+                    string refused = over_limit(rgrid.Rows[i], double.Parse(qty));
+                    if (refused != "")
                     {
-                        dbase.msg("Return quantity cannot exceed the quantity purchased or in stock for Row : " + (i + 1).ToString(), "Invalid Operation", 2);
+                        dbase.msg(refused + " for Row : " + (i + 1).ToString(), "Invalid Operation", 2);
                         return;
                     }
                     if (double.Parse(qty) > 0) lines++;
@@ -162,127 +181,14 @@ namespace salesperson
                     dbase.msg("Enter the quantities to return to proceed.", "Invalid Operation", 2);
                     return;
                 }
-                string total = show_total().ToString();
-                string invoiceNo = invoice_no_comb.Text;
-                string supplier = purchase["supplier_name"].ToString();
-                string paymentType = purchase["payment_type"].ToString();
-                string rdate = return_date.Value.Date.ToString("yyyy/MM/dd");
 
                 dbase db = new dbase();
                 List<OleDbCommand> comms = new List<OleDbCommand>();
-                OleDbCommand cmd = new OleDbCommand();
-                cmd.CommandText = "insert into purchase_returns(supplier_name,return_date,cr_or_dr,reference_no,grand_returns,recorded_by,project_name)" +
-                    "values(@supplier_name,@return_date,'CR',@reference_no,@grand_returns,@recorded_by,@project_name)";
-                cmd.Parameters.AddWithValue("@supplier_name", supplier);
-                cmd.Parameters.AddWithValue("@return_date", rdate);
-                cmd.Parameters.AddWithValue("@reference_no", invoiceNo);
-                cmd.Parameters.AddWithValue("@grand_returns", total);
-                cmd.Parameters.AddWithValue("@recorded_by", dbase.user_fname);
-                cmd.Parameters.AddWithValue("@project_name", "");
-                comms.Add(cmd);
-
-                foreach (DataGridViewRow row in rgrid.Rows)
-                {
-                    string qty = row.Cells["return_qty_col"].EditedFormattedValue.ToString().Trim();
-                    if (qty == "" || double.Parse(qty) == 0) continue;
-                    string item = row.Cells["item_name_col"].Value.ToString();
-
-                    cmd = new OleDbCommand();
-                    cmd.CommandText = "insert into purchase_returns_details(invoice_no,item_name,qty_returned,unit_cost,cost)values(@inv,@iname,@qty,@ucost,@cost)";
-                    cmd.Parameters.AddWithValue("@inv", invoiceNo);
-                    cmd.Parameters.AddWithValue("@iname", item);
-                    cmd.Parameters.AddWithValue("@qty", qty);
-                    cmd.Parameters.AddWithValue("@ucost", row.Cells["unit_cost_col"].Value.ToString());
-                    cmd.Parameters.AddWithValue("@cost", row.Cells["value_col"].Value.ToString());
-                    comms.Add(cmd);
-
-                    cmd = new OleDbCommand();
-                    cmd.CommandText = "update stock_track set quantity=quantity-@qty where item_name=@iname";
-                    cmd.Parameters.AddWithValue("@qty", qty);
-                    cmd.Parameters.AddWithValue("@iname", item);
-                    comms.Add(cmd);
-
-                    cmd = new OleDbCommand();
-                    cmd.CommandText = "update purchase_details set quantity=quantity-@qty where invoice_no=@inv and item_name=@iname";
-                    cmd.Parameters.AddWithValue("@qty", qty);
-                    cmd.Parameters.AddWithValue("@inv", invoiceNo);
-                    cmd.Parameters.AddWithValue("@iname", item);
-                    comms.Add(cmd);
-                }
-
-                if (paymentType == "Credit")
-                {
-                    cmd = new OleDbCommand();
-                    cmd.CommandText = "insert into creditors_book(creditor_name,trans_date,CR_or_DR,description,account_involved,recorded_by,amount,invoice_no)" +
-                        "values(@creditor_name,@trans_date,'DR',@description,@account_involved,@recorded_by,@amount,@invoice_no)";
-                    cmd.Parameters.AddWithValue("@creditor_name", supplier);
-                    cmd.Parameters.AddWithValue("@trans_date", rdate);
-                    cmd.Parameters.AddWithValue("@description", "Return Outwards");
-                    cmd.Parameters.AddWithValue("@account_involved", "Return Outwards");
-                    cmd.Parameters.AddWithValue("@recorded_by", dbase.user_fname);
-                    cmd.Parameters.AddWithValue("@amount", total);
-                    cmd.Parameters.AddWithValue("@invoice_no", invoiceNo);
-                    comms.Add(cmd);
-
-                    cmd = new OleDbCommand();
-                    cmd.CommandText = "update creditors set account_balance=account_balance-@amt where creditor_name=@cred_name";
-                    cmd.Parameters.AddWithValue("@amt", total);
-                    cmd.Parameters.AddWithValue("@cred_name", supplier);
-                    comms.Add(cmd);
-
-                    cmd = new OleDbCommand();
-                    cmd.CommandText = "update creditors_invoice set balance=balance-@amt where invoice_no=@inv";
-                    cmd.Parameters.AddWithValue("@amt", total);
-                    cmd.Parameters.AddWithValue("@inv", invoiceNo);
-                    comms.Add(cmd);
-
-                    // An invoice with nothing left to pay is cleared, as a full payment clears it.
-                    cmd = new OleDbCommand();
-                    cmd.CommandText = "update creditors_invoice set cleared=1 where invoice_no=@inv and balance<=0";
-                    cmd.Parameters.AddWithValue("@inv", invoiceNo);
-                    comms.Add(cmd);
-                }
-                else if (paymentType == "Cash")
-                {
-                    cmd = new OleDbCommand();
-                    cmd.CommandText = "insert into cash_book(trans_date,amount,CR_or_DR,description,account_involved,recorded_by,receipt_no,invoice_no)" +
-                        "values(@trans_date,@amount,'DR',@description,@account_involved,@recorded_by,@receipt_no,@invoice_no)";
-                    cmd.Parameters.AddWithValue("@trans_date", rdate);
-                    cmd.Parameters.AddWithValue("@amount", total);
-                    cmd.Parameters.AddWithValue("@description", "Return Outwards");
-                    cmd.Parameters.AddWithValue("@account_involved", "Return Outwards");
-                    cmd.Parameters.AddWithValue("@recorded_by", dbase.user_fname);
-                    cmd.Parameters.AddWithValue("@receipt_no", reference_no.Text);
-                    cmd.Parameters.AddWithValue("@invoice_no", invoiceNo);
-                    comms.Add(cmd);
-                    db.update_cash_balance(comms, DateTime.Now, total, "+");
-                }
-                else if (paymentType == "Cheque")
-                {
-                    cmd = new OleDbCommand();
-                    cmd.CommandText = "insert into bank_book(trans_date,amount,CR_or_DR,cheque_no,description,account_involved,recorded_by,bank_name,invoice_no)" +
-                        "values(@trans_date,@amount,'DR',@cheque_no,@description,@account_involved,@recorded_by,@bank_name,@invoice_no)";
-                    cmd.Parameters.AddWithValue("@trans_date", rdate);
-                    cmd.Parameters.AddWithValue("@amount", total);
-                    cmd.Parameters.AddWithValue("@cheque_no", reference_no.Text);
-                    cmd.Parameters.AddWithValue("@description", "Return Outwards");
-                    cmd.Parameters.AddWithValue("@account_involved", "Return Outwards");
-                    cmd.Parameters.AddWithValue("@recorded_by", dbase.user_fname);
-                    cmd.Parameters.AddWithValue("@bank_name", purchase["bank_name"].ToString());
-                    cmd.Parameters.AddWithValue("@invoice_no", invoiceNo);
-                    comms.Add(cmd);
-                    db.update_bank_balance(comms, DateTime.Now, total, "+");
-
-                    cmd = new OleDbCommand();
-                    cmd.CommandText = "update bank_info set account_balance=account_balance+@amt where bank_name=@bname";
-                    cmd.Parameters.AddWithValue("@amt", total);
-                    cmd.Parameters.AddWithValue("@bname", purchase["bank_name"].ToString());
-                    comms.Add(cmd);
-                }
+                add_return(db, comms, invoice, show_total().ToString(), return_date.Value.Date.ToString("yyyy/MM/dd"));
 
                 if (db.general_trans_commands(comms.ToArray()))
                 {
-                    dbase.msg("Goods successfully returned to supplier.", "Success", 1);
+                    dbase.msg(done_text, "Success", 1);
                     load_data();
                     invoice_no_comb_SelectedIndexChanged(invoice_no_comb, EventArgs.Empty);
                     reference_no.Text = "";
@@ -293,6 +199,106 @@ namespace salesperson
             catch (Exception ex)
             {
                 dbase.msg(ex.Message, "", 0);
+            }
+        }
+
+        /// <summary>The commands of the return: its header, its lines and the money.</summary>
+        protected virtual void add_return(dbase db, List<OleDbCommand> comms, DataRow purchase, string total, string rdate)
+        {
+            string invoiceNo = purchase["invoice_no"].ToString();
+            string supplier = purchase["supplier_name"].ToString();
+            string paymentType = purchase["payment_type"].ToString();
+
+            OleDbCommand cmd = new OleDbCommand();
+            cmd.CommandText = "insert into purchase_returns(supplier_name,return_date,cr_or_dr,reference_no,grand_returns,recorded_by,project_name)" +
+                "values(@supplier_name,@return_date,'CR',@reference_no,@grand_returns,@recorded_by,@project_name)";
+            cmd.Parameters.AddWithValue("@supplier_name", supplier);
+            cmd.Parameters.AddWithValue("@return_date", rdate);
+            cmd.Parameters.AddWithValue("@reference_no", invoiceNo);
+            cmd.Parameters.AddWithValue("@grand_returns", total);
+            cmd.Parameters.AddWithValue("@recorded_by", dbase.user_fname);
+            cmd.Parameters.AddWithValue("@project_name", "");
+            comms.Add(cmd);
+
+            foreach (DataGridViewRow row in rgrid.Rows)
+            {
+                string qty = row.Cells["return_qty_col"].EditedFormattedValue.ToString().Trim();
+                if (qty == "" || double.Parse(qty) == 0) continue;
+                string item = row.Cells["item_name_col"].Value.ToString();
+
+                cmd = new OleDbCommand();
+                cmd.CommandText = "insert into purchase_returns_details(invoice_no,item_name,qty_returned,unit_cost,cost)values(@inv,@iname,@qty,@ucost,@cost)";
+                cmd.Parameters.AddWithValue("@inv", invoiceNo);
+                cmd.Parameters.AddWithValue("@iname", item);
+                cmd.Parameters.AddWithValue("@qty", qty);
+                cmd.Parameters.AddWithValue("@ucost", row.Cells["price_col"].Value.ToString());
+                cmd.Parameters.AddWithValue("@cost", row.Cells["value_col"].Value.ToString());
+                comms.Add(cmd);
+
+                cmd = new OleDbCommand();
+                cmd.CommandText = "update stock_track set quantity=quantity-@qty where item_name=@iname";
+                cmd.Parameters.AddWithValue("@qty", qty);
+                cmd.Parameters.AddWithValue("@iname", item);
+                comms.Add(cmd);
+
+                cmd = new OleDbCommand();
+                cmd.CommandText = "update purchase_details set quantity=quantity-@qty where invoice_no=@inv and item_name=@iname";
+                cmd.Parameters.AddWithValue("@qty", qty);
+                cmd.Parameters.AddWithValue("@inv", invoiceNo);
+                cmd.Parameters.AddWithValue("@iname", item);
+                comms.Add(cmd);
+            }
+
+            if (paymentType == "Credit")
+            {
+                cmd = new OleDbCommand();
+                cmd.CommandText = "insert into creditors_book(creditor_name,trans_date,CR_or_DR,description,account_involved,recorded_by,amount,invoice_no)" +
+                    "values(@creditor_name,@trans_date,'DR',@description,@account_involved,@recorded_by,@amount,@invoice_no)";
+                cmd.Parameters.AddWithValue("@creditor_name", supplier);
+                cmd.Parameters.AddWithValue("@trans_date", rdate);
+                cmd.Parameters.AddWithValue("@description", "Return Outwards");
+                cmd.Parameters.AddWithValue("@account_involved", "Return Outwards");
+                cmd.Parameters.AddWithValue("@recorded_by", dbase.user_fname);
+                cmd.Parameters.AddWithValue("@amount", total);
+                cmd.Parameters.AddWithValue("@invoice_no", invoiceNo);
+                comms.Add(cmd);
+
+                cmd = new OleDbCommand();
+                cmd.CommandText = "update creditors set account_balance=account_balance-@amt where creditor_name=@cred_name";
+                cmd.Parameters.AddWithValue("@amt", total);
+                cmd.Parameters.AddWithValue("@cred_name", supplier);
+                comms.Add(cmd);
+
+                cmd = new OleDbCommand();
+                cmd.CommandText = "update creditors_invoice set balance=balance-@amt where invoice_no=@inv";
+                cmd.Parameters.AddWithValue("@amt", total);
+                cmd.Parameters.AddWithValue("@inv", invoiceNo);
+                comms.Add(cmd);
+
+                // An invoice with nothing left to pay is cleared, as a full payment clears it.
+                cmd = new OleDbCommand();
+                cmd.CommandText = "update creditors_invoice set cleared=1 where invoice_no=@inv and balance<=0";
+                cmd.Parameters.AddWithValue("@inv", invoiceNo);
+                comms.Add(cmd);
+            }
+            else if (paymentType == "Cash")
+                record_expenditure.post_cash(db, comms, rdate, total, "DR", "Return Outwards", "Return Outwards", reference_no.Text, "invoice_no", invoiceNo);
+            else if (paymentType == "Cheque")
+                record_expenditure.post_bank(db, comms, rdate, total, "DR", reference_no.Text, "Return Outwards", "Return Outwards", purchase["bank_name"].ToString(), "invoice_no", invoiceNo);
+        }
+
+        /// <summary>The grid's columns; the one named return_qty_col is the one to fill in.</summary>
+        protected void set_columns(string[] cols, string[] heads)
+        {
+            rgrid.Columns.Clear();
+            for (int i = 0; i < cols.Length; i++)
+            {
+                DataGridViewTextBoxColumn txtCol = new DataGridViewTextBoxColumn();
+                txtCol.Name = cols[i];
+                txtCol.HeaderText = heads[i];
+                txtCol.Width = i == 0 ? 200 : 80;
+                txtCol.ReadOnly = cols[i] != "return_qty_col";
+                this.rgrid.Columns.Add(txtCol);
             }
         }
 
@@ -319,7 +325,7 @@ namespace salesperson
             this.label5 = new Label();
             this.label6 = new Label();
             this.invoice_no_comb = new ComboBox();
-            this.supplier_lbl = new Label();
+            this.party_lbl = new Label();
             this.payment_type_lbl = new Label();
             this.return_date = new DateTimePicker();
             this.reference_no = new TextBox();
@@ -332,8 +338,8 @@ namespace salesperson
 
             Label[] labels = { label1, label2, label3, label4, label5 };
             string[] texts = { "Invoice #:", "Supplier:", "Payment Type:", "Return Date:", "Receipt/Cheque #:" };
-            Control[] inputs = { invoice_no_comb, supplier_lbl, payment_type_lbl, return_date, reference_no };
-            string[] names = { "invoice_no_comb", "supplier_lbl", "payment_type_lbl", "return_date", "reference_no" };
+            Control[] inputs = { invoice_no_comb, party_lbl, payment_type_lbl, return_date, reference_no };
+            string[] names = { "invoice_no_comb", "party_lbl", "payment_type_lbl", "return_date", "reference_no" };
             for (int i = 0; i < labels.Length; i++)
             {
                 labels[i].AutoSize = true;
@@ -354,17 +360,8 @@ namespace salesperson
             // 
             // rgrid
             // 
-            string[] cols = { "item_name_col", "unit_cost_col", "purchased_col", "in_stock_col", "return_qty_col", "value_col" };
-            string[] heads = { "Item Name", "Unit Cost", "Qty Purchased", "In Stock", "Qty To Return", "Value" };
-            for (int i = 0; i < cols.Length; i++)
-            {
-                DataGridViewTextBoxColumn txtCol = new DataGridViewTextBoxColumn();
-                txtCol.Name = cols[i];
-                txtCol.HeaderText = heads[i];
-                txtCol.Width = i == 0 ? 200 : 80;
-                txtCol.ReadOnly = cols[i] != "return_qty_col";
-                this.rgrid.Columns.Add(txtCol);
-            }
+            set_columns(new string[] { "item_name_col", "price_col", "purchased_col", "in_stock_col", "return_qty_col", "value_col" },
+                new string[] { "Item Name", "Unit Cost", "Qty Purchased", "In Stock", "Qty To Return", "Value" });
             this.rgrid.AllowUserToAddRows = false;
             this.rgrid.AllowUserToDeleteRows = false;
             this.rgrid.BackgroundColor = Color.White;
@@ -421,7 +418,7 @@ namespace salesperson
             this.Controls.Add(this.save_btn);
             this.Controls.Add(this.close_btn);
             this.MaximizeBox = false;
-            this.Name = "purchases_return";
+            this.Name = GetType().Name;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Return Outwards Form";
             this.Load += new EventHandler(this.purchases_return_Load);
