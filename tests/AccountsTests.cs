@@ -12,11 +12,11 @@ public class AccountsTests
     static double Num(string sql, params object[] values) { return Convert.ToDouble(TestSupport.Scalar(sql, values)); }
     static string Str(string sql, params object[] values) { return Convert.ToString(TestSupport.Scalar(sql, values)); }
 
-    static void AddName(Form f, string box, string name, string handler = "add_btn_Click")
+    static void AddName(Form f, string name)
     {
         TestSupport.Open(f);
-        Text(f, box, name);
-        TestSupport.Call(f, handler);
+        Text(f, "name_tbx", name);
+        TestSupport.Call(f, "add_btn_Click");
         f.Close();
     }
 
@@ -26,12 +26,12 @@ public class AccountsTests
         TestSupport.FreshDatabase();
         using (var boxes = new MessageBoxes())
         {
-            AddName(new add_bank(), "bank_name_tbx", "GCB Bank", "add_bank_btn_Click");
-            AddName(new add_asset(), "account_name_tbx", "Delivery Van");
-            AddName(new add_expenditure(), "expense_name_tbx", "Electricity");
-            AddName(new add_liability_frm(), "account_name_tbx", "Bank Loan");
-            AddName(new add_capital_alc_frm(), "account_name_tbx", "Owner Capital");
-            AddName(new new_revenue_frm(), "account_name_tbx", "Rent Income");
+            AddName(new add_bank(), "GCB Bank");
+            AddName(new add_asset(), "Delivery Van");
+            AddName(new add_expenditure(), "Electricity");
+            AddName(new add_liability_frm(), "Bank Loan");
+            AddName(new add_capital_alc_frm(), "Owner Capital");
+            AddName(new new_revenue_frm(), "Rent Income");
             Assert.Equal(6, boxes.Texts.Count(t => t.Contains("successfully added")));
 
             new dbase().moveData("select * from all_rights", "AllRights", dbase.appDset);
@@ -59,11 +59,11 @@ public class AccountsTests
             var bank = TestSupport.Open(new add_bank());
             foreach (string name in new[] { "GCB Bank", " gcb bank " })
             {
-                Text(bank, "bank_name_tbx", name);
-                TestSupport.Call(bank, "add_bank_btn_Click");
+                Text(bank, "name_tbx", name);
+                TestSupport.Call(bank, "add_btn_Click");
             }
             bank.Close();
-            AddName(new add_asset(), "account_name_tbx", "Stock");
+            AddName(new add_asset(), "Stock");
             Assert.Contains("exist in the system", boxes.All);
             Assert.Contains("STOCK is kept by the system", boxes.All);
         }

@@ -211,8 +211,8 @@ public class StockTests
         {
             using (var f = TestSupport.Open(new add_category_frm()))
             {
-                TestSupport.Get<TextBox>(f, "category_tbx").Text = "Food";
-                TestSupport.Call(f, "add_category_btn_Click");
+                TestSupport.Get<TextBox>(f, "name_tbx").Text = "Food";
+                TestSupport.Call(f, "add_btn_Click");
             }
             TestSupport.Execute("update stock_track set category='Food'");
             using (var f = TestSupport.Open(new edit_category()))
@@ -230,8 +230,8 @@ public class StockTests
             }
             using (var f = TestSupport.Open(new add_unit_name_frm()))
             {
-                TestSupport.Get<TextBox>(f, "unit_name_tbx").Text = "Bag";
-                TestSupport.Call(f, "add_unit_btn_Click");
+                TestSupport.Get<TextBox>(f, "name_tbx").Text = "Bag";
+                TestSupport.Call(f, "add_btn_Click");
             }
             Assert.Equal("Bag", TestSupport.Scalar("select unit_name from item_units"));
             using (var f = TestSupport.Open(new one_item_admin_frm("item_units", "unit_name", "delete")))

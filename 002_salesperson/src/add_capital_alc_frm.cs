@@ -1,147 +1,23 @@
-using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Data;
 using System.Data.OleDb;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace salesperson
 {
-    public class add_capital_alc_frm : Form
+    public class add_capital_alc_frm : add_name_frm
     {
-        private Label label1;
-        private Button add_btn;
-        private TextBox account_name_tbx;
-        private IContainer components = null;
-
         public add_capital_alc_frm()
+            : base("Capital Account Name", "Capital Account:", "Add Capital Account", "Add Capital Account Form", "select account_name from capital_alcs")
         {
-            InitializeComponent();
         }
 
-        DataSet dset = new DataSet();
-
-        private void add_capital_alc_frm_Load(object sender, EventArgs e)
+        protected override void add_commands(List<OleDbCommand> comms, string name)
         {
-            try
-            {
-                dbase db = new dbase();
-                string qur = "select account_name from capital_alcs";
-                db.moveData(qur, "Names", dset);
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
-            }
-        }
-
-        private void add_btn_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                if (account_name_tbx.Text.Trim() == "")
-                {
-                    dbase.msg("Provide value for [Capital Account Name] to proceed.", "", 2);
-                    return;
-                }
-
-                //the name must not be there already
-                foreach (DataRow chk in dset.Tables["Names"].Rows)
-                {
-                    if (chk["account_name"].ToString().Trim().ToLower() == account_name_tbx.Text.Trim().ToLower())
-                    {
-                        dbase.msg("Capital Account Name provided exist in the system; provide different name to proceed.", "", 2);
-                        return;
-                    }
-                }
-
-                dbase db = new dbase();
-                OleDbCommand cmd = new OleDbCommand();
-                // The lists read account_name and the trial balance capital_name.
-                cmd.CommandText = "insert into capital_alcs(account_name,capital_name)values(@name,@cname)";
-                cmd.Parameters.AddWithValue("@name", account_name_tbx.Text.Trim());
-                cmd.Parameters.AddWithValue("@cname", account_name_tbx.Text.Trim());
-                List<OleDbCommand> comms = new List<OleDbCommand>();
-                comms.Add(cmd);
-
-                if (db.general_trans_commands(comms.ToArray()))
-                {
-                    dbase.msg("Capital Account Name successfully added.", "Success", 1);
-                    DataRow added = dset.Tables["Names"].NewRow();
-                    added["account_name"] = account_name_tbx.Text.Trim();
-                    dset.Tables["Names"].Rows.Add(added);
-                    account_name_tbx.Text = "";
-                    return;
-                }
-                dbase.msg("System failed to add Capital Account Name to database; make sure data is in right format and try again.", "", 0);
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
-            }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            this.label1 = new Label();
-            this.add_btn = new Button();
-            this.account_name_tbx = new TextBox();
-            this.SuspendLayout();
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.ForeColor = Color.DodgerBlue;
-            this.label1.Location = new Point(42, 46);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(66, 13);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Capital Account:";
-            // 
-            // account_name_tbx
-            // 
-            this.account_name_tbx.Location = new Point(130, 42);
-            this.account_name_tbx.Name = "account_name_tbx";
-            this.account_name_tbx.Size = new Size(248, 20);
-            this.account_name_tbx.TabIndex = 1;
-            // 
-            // add_btn
-            // 
-            this.add_btn.Location = new Point(258, 78);
-            this.add_btn.Margin = new Padding(2);
-            this.add_btn.Name = "add_btn";
-            this.add_btn.Size = new Size(119, 28);
-            this.add_btn.TabIndex = 2;
-            this.add_btn.Text = "Add Capital Account";
-            this.add_btn.UseVisualStyleBackColor = true;
-            this.add_btn.Click += new EventHandler(this.add_btn_Click);
-            // 
-            // add_capital_alc_frm
-            // 
-            this.AutoScaleDimensions = new SizeF(6F, 13F);
-            this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(427, 135);
-            this.Controls.Add(this.account_name_tbx);
-            this.Controls.Add(this.add_btn);
-            this.Controls.Add(this.label1);
-            this.Margin = new Padding(2);
-            this.MaximizeBox = false;
-            this.Name = "add_capital_alc_frm";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Add Capital Account Form";
-            this.Load += new EventHandler(this.add_capital_alc_frm_Load);
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            OleDbCommand cmd = new OleDbCommand();
+            // The lists read account_name and the trial balance capital_name.
+            cmd.CommandText = "insert into capital_alcs(account_name,capital_name)values(@name,@cname)";
+            cmd.Parameters.AddWithValue("@name", name);
+            cmd.Parameters.AddWithValue("@cname", name);
+            comms.Add(cmd);
         }
     }
 }
