@@ -170,14 +170,14 @@ public class StockTests
         {
             using (var f = TestSupport.Open(new drop_sales_item()))
             {
-                TestSupport.Get<ComboBox>(f, "item_name_comb").Text = "SOAP";
-                TestSupport.Call(f, "save_btn_Click");
+                TestSupport.Get<ComboBox>(f, "value_comb").Text = "SOAP";
+                TestSupport.Call(f, "ok_btn_Click");
             }
             Assert.Equal("inactive", TestSupport.Scalar("select item_state from stock_track"));
             using (var f = TestSupport.Open(new renew_sales_item()))
             {
-                TestSupport.Get<ComboBox>(f, "item_name_comb").Text = "SOAP";
-                TestSupport.Call(f, "save_btn_Click");
+                TestSupport.Get<ComboBox>(f, "value_comb").Text = "SOAP";
+                TestSupport.Call(f, "ok_btn_Click");
             }
             Assert.Equal("active", TestSupport.Scalar("select item_state from stock_track"));
         }
@@ -193,8 +193,8 @@ public class StockTests
         using (var boxes = new MessageBoxes())
         using (var f = TestSupport.Open(new delete_sales_item()))
         {
-            TestSupport.Get<ComboBox>(f, "item_name_comb").Text = "SOAP";
-            TestSupport.Call(f, "delete_btn_Click");
+            TestSupport.Get<ComboBox>(f, "value_comb").Text = "SOAP";
+            TestSupport.Call(f, "ok_btn_Click");
             Assert.Equal("Sales Item successfully deleted.", boxes.All);
         }
         Assert.Equal("SUGAR", TestSupport.Scalar("select item_name from stock_track"));
@@ -226,7 +226,7 @@ public class StockTests
             using (var f = TestSupport.Open(new one_item_admin_frm("item_categories", "category", "delete")))
             {
                 TestSupport.Get<ComboBox>(f, "value_comb").Text = "Groceries";
-                TestSupport.Call(f, "delete_btn_Click");
+                TestSupport.Call(f, "ok_btn_Click");
             }
             using (var f = TestSupport.Open(new add_unit_name_frm()))
             {
@@ -237,7 +237,7 @@ public class StockTests
             using (var f = TestSupport.Open(new one_item_admin_frm("item_units", "unit_name", "delete")))
             {
                 TestSupport.Get<ComboBox>(f, "value_comb").Text = "Bag";
-                TestSupport.Call(f, "delete_btn_Click");
+                TestSupport.Call(f, "ok_btn_Click");
             }
             Assert.Equal(5, boxes.Texts.FindAll(t => t.Contains("successfully")).Count);
         }
