@@ -1,17 +1,13 @@
 using System.Collections.Generic;
 using System.Data.OleDb;
-using System.Windows.Forms;
 
 namespace salesperson
 {
     public class add_asset : add_name_frm
     {
-        ComboBox account_class_comb;
-
         public add_asset()
-            : base("Asset Name", "Asset Name:", "Add Asset Now", "Add Asset Account Form", "select account_name from asset_alcs")
+            : base("Asset Name", "Asset Name:", "Add Asset Now", "Add Asset Account Form", "select account_name from asset_alcs", "Current", "Non-current")
         {
-            account_class_comb = add_class_list("Current", "Non-current");
         }
 
         protected override bool accept(string name)

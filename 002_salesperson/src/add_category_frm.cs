@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data.OleDb;
+using System.Drawing;
 
 namespace salesperson
 {
@@ -12,6 +13,9 @@ namespace salesperson
         public add_category_frm()
             : base("Category", "Category:", "Add Category Now", "Add Item Category Form", "select distinct category from item_categories")
         {
+            // as add_branch_frm: the label on white, the button before the box in the tab order
+            label1.BackColor = Color.White;
+            name_tbx.TabIndex = 3;
         }
 
         protected override void add_commands(List<OleDbCommand> comms, string name)

@@ -1,17 +1,13 @@
 using System.Collections.Generic;
 using System.Data.OleDb;
-using System.Windows.Forms;
 
 namespace salesperson
 {
     public class add_liability_frm : add_name_frm
     {
-        ComboBox account_class_comb;
-
         public add_liability_frm()
-            : base("Liability Name", "Liability Name:", "Add Liability Now", "Add Liability Account Form", "select account_name from liability_alcs")
+            : base("Liability Name", "Liability Name:", "Add Liability Now", "Add Liability Account Form", "select account_name from liability_alcs", "Current", "Non-Current")
         {
-            account_class_comb = add_class_list("Current", "Non-Current");
         }
 
         protected override void add_commands(List<OleDbCommand> comms, string name)

@@ -16,9 +16,11 @@ namespace salesperson
     /// </summary>
     public abstract class add_name_frm : Form
     {
-        private Label label1;
-        private TextBox name_tbx;
+        protected Label label1;
+        protected TextBox name_tbx;
         private Button add_btn;
+        private Label label2;
+        protected ComboBox account_class_comb;
         private IContainer components = null;
 
         // what the messages call the name ("Bank Name"), and the query that lists the names there
@@ -27,11 +29,15 @@ namespace salesperson
 
         DataSet dset = new DataSet();
 
-        protected add_name_frm(string caption, string label, string button, string title, string names_sql)
+        /// <summary>
+        /// With classes, a second row lists the account classes (add_asset, add_liability_frm) in
+        /// account_class_comb; the reports select the classes by these exact words.
+        /// </summary>
+        protected add_name_frm(string caption, string label, string button, string title, string names_sql, params string[] classes)
         {
             this.caption = caption;
             this.names_sql = names_sql;
-            InitializeComponent();
+            InitializeComponent(classes);
             label1.Text = label;
             add_btn.Text = button;
             Text = title;
@@ -103,38 +109,6 @@ namespace salesperson
             }
         }
 
-        /// <summary>
-        /// A second row with a list of account classes (add_asset, add_liability_frm); the reports
-        /// select the classes by these exact words. The first is selected.
-        /// </summary>
-        protected ComboBox add_class_list(params string[] classes)
-        {
-            Label label2 = new Label();
-            label2.AutoSize = true;
-            label2.ForeColor = Color.DodgerBlue;
-            label2.Location = new Point(42, 78);
-            label2.Name = "label2";
-            label2.TabIndex = 3;
-            label2.Text = "Account Class:";
-
-            ComboBox account_class_comb = new ComboBox();
-            account_class_comb.DropDownStyle = ComboBoxStyle.DropDownList;
-            account_class_comb.FormattingEnabled = true;
-            account_class_comb.Items.AddRange(classes);
-            account_class_comb.Location = new Point(130, 74);
-            account_class_comb.Name = "account_class_comb";
-            account_class_comb.Size = new Size(248, 21);
-            account_class_comb.TabIndex = 4;
-            account_class_comb.SelectedIndex = 0;
-
-            add_btn.Location = new Point(258, 110);
-            add_btn.TabIndex = 5;
-            ClientSize = new Size(427, 167);
-            Controls.Add(account_class_comb);
-            Controls.Add(label2);
-            return account_class_comb;
-        }
-
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -144,7 +118,40 @@ namespace salesperson
             base.Dispose(disposing);
         }
 
-        private void InitializeComponent()
+        private void add_class_list(string[] classes)
+        {
+            this.label2 = new Label();
+            this.account_class_comb = new ComboBox();
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.ForeColor = Color.DodgerBlue;
+            this.label2.Location = new Point(42, 78);
+            this.label2.Name = "label2";
+            this.label2.Size = new Size(75, 13);
+            this.label2.TabIndex = 3;
+            this.label2.Text = "Account Class:";
+            // 
+            // account_class_comb
+            // 
+            this.account_class_comb.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.account_class_comb.FormattingEnabled = true;
+            this.account_class_comb.Items.AddRange(classes);
+            this.account_class_comb.Location = new Point(130, 74);
+            this.account_class_comb.Name = "account_class_comb";
+            this.account_class_comb.Size = new Size(248, 21);
+            this.account_class_comb.TabIndex = 4;
+            this.account_class_comb.SelectedIndex = 0;
+
+            this.add_btn.Location = new Point(258, 110);
+            this.add_btn.TabIndex = 5;
+            this.ClientSize = new Size(427, 167);
+            this.Controls.Add(this.account_class_comb);
+            this.Controls.Add(this.label2);
+        }
+
+        private void InitializeComponent(string[] classes)
         {
             this.label1 = new Label();
             this.add_btn = new Button();
@@ -185,6 +192,8 @@ namespace salesperson
             this.Controls.Add(this.name_tbx);
             this.Controls.Add(this.add_btn);
             this.Controls.Add(this.label1);
+            if (classes.Length > 0)
+                add_class_list(classes);
             this.Margin = new Padding(2);
             this.MaximizeBox = false;
             this.Name = GetType().Name;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data.OleDb;
+using System.Drawing;
 
 namespace salesperson
 {
@@ -11,6 +12,9 @@ namespace salesperson
         public add_unit_name_frm()
             : base("Unit Name", "Unit Name:", "Add Unit Name Now", "Add Unit Name Form", "select distinct unit_name from item_units")
         {
+            // as add_branch_frm: the label on white, the button before the box in the tab order
+            label1.BackColor = Color.White;
+            name_tbx.TabIndex = 3;
         }
 
         protected override void add_commands(List<OleDbCommand> comms, string name)
