@@ -1,5 +1,7 @@
 // People, users and settings: each job through its form's own controls on a fresh database.
 using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using salesperson;
 using Xunit;
@@ -10,6 +12,8 @@ public class PeopleTests
     static void Set(Form f, string control, string text) { Get<Control>(f, control).Text = text; }
 
     static int Count(string sql, params object[] values) { return Convert.ToInt32(Scalar(sql, values)); }
+
+    static object[] Items(ComboBox c) { return c.Items.Cast<object>().ToArray(); }
 
     [Fact]
     public void CustomerOpeningBalanceGoesIntoTheBooks()
@@ -30,6 +34,19 @@ public class PeopleTests
         Assert.Equal(250.0, Convert.ToDouble(Scalar("select account_balance from customers where customer_name='Ama Boateng' and state='active'")));
         Assert.Equal(1, Count("select count(*) from customers_book where customer_name='Ama Boateng' and CR_or_DR='DR' and amount=250"));
         Assert.Equal(250.0, Convert.ToDouble(Scalar("select debt_balance from credit_info where customer_name='Ama Boateng'")));
+        using (new MessageBoxes())
+        {
+            using (var sell = Open(new sell_item_frm()))
+                Assert.Contains("Ama Boateng", Items(Get<ComboBox>(sell, "customer_name")));
+            using (var pay = Open(new cr_sale_pymt_frm()))
+            {
+                var customer = Get<ComboBox>(pay, "customer_tbx");
+                Assert.Contains("Ama Boateng", customer.Items.Cast<System.Data.DataRowView>().Select(r => r["customer_name"]));
+                customer.SelectedIndex = -1;
+                customer.Text = "Ama Boateng";
+                Assert.Equal("250", Get<TextBox>(pay, "current_bal").Text);
+            }
+        }
     }
 
     [Fact]
@@ -65,6 +82,29 @@ public class PeopleTests
         Assert.Equal(1, Count("select count(*) from creditors where creditor_name='Tema Wholesale' and creditor_type='supplier' and account_balance=1200.5"));
         Assert.Equal(1, Count("select count(*) from creditors_book where creditor_name='Tema Wholesale' and CR_or_DR='CR' and amount=1200.5"));
         Assert.Equal(1, Count("select count(*) from creditors_invoice where creditor_name='Tema Wholesale' and cleared=0 and balance=1200.5"));
+        using (var boxes = new MessageBoxes())
+        {
+            using (var buy = new purchase())
+            {
+                Call(buy, "purchase_Load");
+                Assert.Contains("Tema Wholesale", Items(Get<ComboBox>(buy, "supplier_name")));
+            }
+            using (var pay = Open(new payment_to_creditors()))
+            {
+                Assert.Equal(new object[] { "Tema Wholesale" }, Items(Get<ComboBox>(pay, "creditor_name")));
+                var grid = Get<DataGridView>(pay, "invoice_grid");
+                grid.Rows.Add();
+                grid.Rows[0].Cells[0].Value = "BF-Tema Wholesale";
+                Call(pay, "invoice_grid_CellEndEdit", grid, new DataGridViewCellEventArgs(0, 0));
+                Get<ComboBox>(pay, "payment_mode").Text = "Cash";
+                Get<TextBox>(pay, "reference_no").Text = "PV-0001";
+                Get<TextBox>(pay, "amount").Text = "1200.50";
+                Call(pay, "button1_Click");
+            }
+            Assert.Equal("Payment to creditor successfully recorded.", boxes.All);
+        }
+        Assert.Equal(0.0, Convert.ToDouble(Scalar("select account_balance from creditors where creditor_name='Tema Wholesale'")));
+        Assert.Equal(1, Count("select cleared from creditors_invoice where invoice_no='BF-Tema Wholesale' and balance=0"));
     }
 
     [Fact]
@@ -206,6 +246,25 @@ public class PeopleTests
         Assert.Equal("Adom Pharmacy$0302 123456$Kumasi",
             new dbase().return_query_result("select company_name,telephones,location from company_info", "$")[0]);
         Assert.Equal(1, Count("select count(*) from company_info"));
+
+        // A customer payment receipt carries the new name.
+        Execute("insert into customers(customer_name,account_balance,state)values('Kofi Mensah',100,'active')");
+        Execute("insert into credit_info(customer_name,invoice_no,initial_credit,due_date,debt_balance)values('Kofi Mensah','INV-0001',100,?,100)", DateTime.Today);
+        CrystalDecisions.CrystalReports.Engine.ReportDocument.PrintFolder = Path.Combine(Path.GetTempPath(), "people-prints-" + Guid.NewGuid().ToString("N"));
+        using (new MessageBoxes())
+        using (var pay = Open(new cr_sale_pymt_frm()))
+        {
+            var customer = Get<ComboBox>(pay, "customer_tbx");
+            customer.SelectedIndex = -1;
+            customer.Text = "Kofi Mensah";
+            Get<TextBox>(pay, "received_from_tbx").Text = "Kofi Mensah";
+            Get<ComboBox>(pay, "payment_type_cmb").Text = "Cash";
+            Get<TextBox>(pay, "amount_tbx").Text = "100";
+            Get<CheckBox>(pay, "print_receipt_chx").Checked = true;
+            Call(pay, "button1_Click");
+        }
+        string receipt = File.ReadAllText(Directory.GetFiles(CrystalDecisions.CrystalReports.Engine.ReportDocument.PrintFolder).Single());
+        Assert.Contains("company_name: Adom Pharmacy", receipt);
     }
 
     [Fact]
