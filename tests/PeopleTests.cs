@@ -132,8 +132,8 @@ public class PeopleTests
         {
             using (var f = Open(new add_sales_agent()))
             {
-                Set(f, "agent_name_tbx", "Yaw Asante");
-                Call(f, "add_agent_btn_Click");
+                Set(f, "name_tbx", "Yaw Asante");
+                Call(f, "add_btn_Click");
             }
             using (var f = Open(new edit_sales_agent()))
             {
@@ -142,7 +142,7 @@ public class PeopleTests
                 Get<ComboBox>(f, "state_cmb").SelectedItem = "inactive";
                 Call(f, "save_btn_Click");
             }
-            Assert.Equal(new[] { "Sales Agent successfully added.", "Sales Agent successfully updated." }, boxes.Texts);
+            Assert.Equal(new[] { "Agent Name successfully added.", "Sales Agent successfully updated." }, boxes.Texts);
         }
         Assert.Equal("inactive", Scalar("select state from sales_agents where agent_name='Yaw Asante'"));
     }
@@ -155,11 +155,11 @@ public class PeopleTests
         {
             using (var f = Open(new add_login_type_frm()))
             {
-                Set(f, "login_type_tbx", "Cashier");
-                Call(f, "add_login_type_btn_Click");
+                Set(f, "name_tbx", "Cashier");
+                Call(f, "add_btn_Click");
                 // The seeded supervisor type is taken in any letters.
-                Set(f, "login_type_tbx", "SUPERVISOR");
-                Call(f, "add_login_type_btn_Click");
+                Set(f, "name_tbx", "SUPERVISOR");
+                Call(f, "add_btn_Click");
             }
             using (var f = Open(new add_system_user_frm()))
             {
@@ -275,12 +275,12 @@ public class PeopleTests
         {
             using (var f = Open(new add_project_frm()))
             {
-                Set(f, "project_name_tbx", "all");
-                Call(f, "add_project_btn_Click");
-                Set(f, "project_name_tbx", "Ejisu Branch Build");
-                Call(f, "add_project_btn_Click");
+                Set(f, "name_tbx", "all");
+                Call(f, "add_btn_Click");
+                Set(f, "name_tbx", "Ejisu Branch Build");
+                Call(f, "add_btn_Click");
             }
-            Assert.Equal(new[] { "[Project Name] cannot be All.", "Project successfully added." }, boxes.Texts);
+            Assert.Equal(new[] { "[Project Name] cannot be All.", "Project Name successfully added." }, boxes.Texts);
             using (var r = Open(new main_reports()))
                 Assert.Equal(new object[] { "All", "Ejisu Branch Build" }, System.Linq.Enumerable.Cast<object>(Get<ComboBox>(r, "proj_selector_comb").Items));
         }
