@@ -1183,7 +1183,9 @@ namespace salesperson
         /// </summary>
         private void pgrid_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            pgrid.Rows[e.RowIndex].Cells["row_no_col"].Value = (e.RowIndex + 1).ToString();
+            // Not on the new row: Mono keeps no value there, so each write repainted it without end.
+            if (!pgrid.Rows[e.RowIndex].IsNewRow)
+                pgrid.Rows[e.RowIndex].Cells["row_no_col"].Value = (e.RowIndex + 1).ToString();
         }
     }
 }
