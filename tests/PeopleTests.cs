@@ -223,7 +223,7 @@ public class PeopleTests
         {
             Get<ComboBox>(f, "user_name_cmb").SelectedItem = "Kwame Ofori";
             Assert.Equal("Cashier", Get<Label>(f, "login_type_lbl").Text);
-            Call(f, "drop_btn_Click");
+            Call(f, "save_btn_Click");
             Assert.Equal("User successfully dropped.", boxes.All);
         }
         Assert.Equal("dropped", Scalar("select state from sales_logger where sp_fullname='Kwame Ofori'"));

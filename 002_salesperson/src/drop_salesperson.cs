@@ -1,5 +1,5 @@
 using System;
-using System.ComponentModel;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
@@ -11,7 +11,7 @@ namespace salesperson
     /// Drops a system user: the sales_logger row stays (reports still name the user in their
     /// records) but its state becomes 'dropped', and the login accepts only 'active' users.
     /// </summary>
-    public class drop_salesperson : Form
+    public class drop_salesperson : pick_row_frm
     {
         private Label label1;
         private Label label2;
@@ -19,85 +19,38 @@ namespace salesperson
         private Label login_type_lbl;
         private Button drop_btn;
         private Button cancel_btn;
-        private IContainer components = null;
 
         public drop_salesperson()
+            : base("User Name", "Users", "sp_fullname", "select sp_fullname,lg_type_name from sales_logger where state='active' order by sp_fullname",
+                "User successfully dropped.", "System could not drop User, unexpected error occured.")
         {
             InitializeComponent();
         }
 
-        DataSet dset = new DataSet();
+        protected override ComboBox names { get { return user_name_cmb; } }
 
-        private void drop_salesperson_Load(object sender, EventArgs e)
+        protected override void show_row(DataRow drw)
         {
-            try
-            {
-                dbase db = new dbase();
-                db.moveData("select sp_fullname,lg_type_name from sales_logger where state='active' order by sp_fullname", "Users", dset);
-                foreach (DataRow drw in dset.Tables["Users"].Rows)
-                    user_name_cmb.Items.Add(drw["sp_fullname"].ToString());
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
-            }
+            if (drw == null) return;
+            login_type_lbl.Text = drw["lg_type_name"].ToString();
         }
 
-        private void user_name_cmb_SelectedIndexChanged(object sender, EventArgs e)
+        protected override void add_commands(List<OleDbCommand> comms, DataRow drw)
         {
-            foreach (DataRow drw in dset.Tables["Users"].Rows)
-            {
-                if (drw["sp_fullname"].ToString() == user_name_cmb.Text)
-                {
-                    login_type_lbl.Text = drw["lg_type_name"].ToString();
-                    break;
-                }
-            }
+            OleDbCommand cmd = new OleDbCommand();
+            cmd.CommandText = "update sales_logger set state=@state where sp_fullname=@uname";
+            cmd.Parameters.AddWithValue("@state", "dropped");
+            cmd.Parameters.AddWithValue("@uname", user_name_cmb.Text);
+            comms.Add(cmd);
         }
 
-        private void cancel_btn_Click(object sender, EventArgs e)
+        /// <summary>A dropped user leaves the list and its rows.</summary>
+        protected override void saved(dbase db, DataRow drw)
         {
-            this.Close();
-        }
-
-        private void drop_btn_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                if (!user_name_cmb.Items.Contains(user_name_cmb.Text))
-                {
-                    dbase.msg("Select [User Name] from the list to proceed.", "", 2);
-                    return;
-                }
-                OleDbCommand cmd = new OleDbCommand();
-                cmd.CommandText = "update sales_logger set state=@state where sp_fullname=@uname";
-                cmd.Parameters.AddWithValue("@state", "dropped");
-                cmd.Parameters.AddWithValue("@uname", user_name_cmb.Text);
-
-                dbase db = new dbase();
-                if (db.general_trans_commands(new OleDbCommand[] { cmd }))
-                {
-                    dbase.msg("User successfully dropped.", "Success", 1);
-                    user_name_cmb.Items.Remove(user_name_cmb.Text);
-                    user_name_cmb.Text = "";
-                    login_type_lbl.Text = "";
-                    return;
-                }
-                dbase.msg("System could not drop User, unexpected error occured.", "", 0);
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
-            }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            dset.Tables["Users"].Rows.Remove(drw);
+            user_name_cmb.Items.Remove(user_name_cmb.Text);
+            user_name_cmb.Text = "";
+            login_type_lbl.Text = "";
         }
 
         private void InitializeComponent()
@@ -134,7 +87,7 @@ namespace salesperson
             this.user_name_cmb.Name = "user_name_cmb";
             this.user_name_cmb.Size = new Size(248, 21);
             this.user_name_cmb.TabIndex = 0;
-            this.user_name_cmb.SelectedIndexChanged += new EventHandler(this.user_name_cmb_SelectedIndexChanged);
+            this.user_name_cmb.SelectedIndexChanged += new EventHandler(this.names_SelectedIndexChanged);
             // 
             // login_type_lbl
             // 
@@ -150,7 +103,7 @@ namespace salesperson
             this.drop_btn.TabIndex = 1;
             this.drop_btn.Text = "Drop User";
             this.drop_btn.UseVisualStyleBackColor = true;
-            this.drop_btn.Click += new EventHandler(this.drop_btn_Click);
+            this.drop_btn.Click += new EventHandler(this.save_btn_Click);
             // 
             // cancel_btn
             // 
@@ -160,7 +113,7 @@ namespace salesperson
             this.cancel_btn.TabIndex = 2;
             this.cancel_btn.Text = "Close";
             this.cancel_btn.UseVisualStyleBackColor = true;
-            this.cancel_btn.Click += new EventHandler(this.cancel_btn_Click);
+            this.cancel_btn.Click += new EventHandler(this.close_btn_Click);
             // 
             // drop_salesperson
             // 
@@ -177,7 +130,7 @@ namespace salesperson
             this.Name = "drop_salesperson";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Drop Salesperson Form";
-            this.Load += new EventHandler(this.drop_salesperson_Load);
+            this.Load += new EventHandler(this.rows_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

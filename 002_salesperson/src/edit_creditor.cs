@@ -1,5 +1,5 @@
 using System;
-using System.ComponentModel;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
@@ -11,7 +11,7 @@ namespace salesperson
     /// Changes the type of a creditor: only a 'supplier' shows in the purchase forms. The balance
     /// is shown only: postings change it.
     /// </summary>
-    public class edit_creditor : Form
+    public class edit_creditor : pick_row_frm
     {
         private Label label1;
         private Label label2;
@@ -21,88 +21,35 @@ namespace salesperson
         private Label balance_lbl;
         private Button save_btn;
         private Button cancel_btn;
-        private IContainer components = null;
 
         public edit_creditor()
+            : base("Creditor Name", "Creditors", "creditor_name", "select creditor_name,creditor_type,account_balance from creditors order by creditor_name",
+                "Creditor details successfully updated.", "System failed to update Creditor details; make sure data is in right format and try again.")
         {
             InitializeComponent();
         }
 
-        DataSet dset = new DataSet();
+        protected override ComboBox names { get { return creditor_name_cmb; } }
 
-        private void edit_creditor_Load(object sender, EventArgs e)
+        protected override void show_row(DataRow drw)
         {
-            try
-            {
-                dbase db = new dbase();
-                db.moveData("select creditor_name,creditor_type,account_balance from creditors order by creditor_name", "Creditors", dset);
-                foreach (DataRow drw in dset.Tables["Creditors"].Rows)
-                    creditor_name_cmb.Items.Add(drw["creditor_name"].ToString());
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
-            }
+            if (drw == null) return;
+            creditor_type_cmb.Text = drw["creditor_type"].ToString().Trim().ToLower() == "supplier" ? "supplier" : "other";
+            balance_lbl.Text = drw["account_balance"].ToString();
         }
 
-        private void creditor_name_cmb_SelectedIndexChanged(object sender, EventArgs e)
+        protected override void add_commands(List<OleDbCommand> comms, DataRow drw)
         {
-            foreach (DataRow drw in dset.Tables["Creditors"].Rows)
-            {
-                if (drw["creditor_name"].ToString() == creditor_name_cmb.Text)
-                {
-                    creditor_type_cmb.Text = drw["creditor_type"].ToString().Trim().ToLower() == "supplier" ? "supplier" : "other";
-                    balance_lbl.Text = drw["account_balance"].ToString();
-                    break;
-                }
-            }
+            OleDbCommand cmd = new OleDbCommand();
+            cmd.CommandText = "update creditors set creditor_type=@ctype where creditor_name=@cname";
+            cmd.Parameters.AddWithValue("@ctype", creditor_type_cmb.Text);
+            cmd.Parameters.AddWithValue("@cname", creditor_name_cmb.Text);
+            comms.Add(cmd);
         }
 
-        private void cancel_btn_Click(object sender, EventArgs e)
+        protected override void saved(dbase db, DataRow drw)
         {
-            this.Close();
-        }
-
-        private void save_btn_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                if (!creditor_name_cmb.Items.Contains(creditor_name_cmb.Text))
-                {
-                    dbase.msg("Select [Creditor Name] from the list to proceed.", "", 2);
-                    return;
-                }
-                OleDbCommand cmd = new OleDbCommand();
-                cmd.CommandText = "update creditors set creditor_type=@ctype where creditor_name=@cname";
-                cmd.Parameters.AddWithValue("@ctype", creditor_type_cmb.Text);
-                cmd.Parameters.AddWithValue("@cname", creditor_name_cmb.Text);
-
-                dbase db = new dbase();
-                if (db.general_trans_commands(new OleDbCommand[] { cmd }))
-                {
-                    foreach (DataRow drw in dset.Tables["Creditors"].Rows)
-                    {
-                        if (drw["creditor_name"].ToString() == creditor_name_cmb.Text)
-                            drw["creditor_type"] = creditor_type_cmb.Text;
-                    }
-                    dbase.msg("Creditor details successfully updated.", "Success", 1);
-                    return;
-                }
-                dbase.msg("System failed to update Creditor details; make sure data is in right format and try again.", "", 0);
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
-            }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            drw["creditor_type"] = creditor_type_cmb.Text;
         }
 
         private void InitializeComponent()
@@ -139,7 +86,7 @@ namespace salesperson
             this.creditor_name_cmb.Name = "creditor_name_cmb";
             this.creditor_name_cmb.Size = new Size(248, 21);
             this.creditor_name_cmb.TabIndex = 0;
-            this.creditor_name_cmb.SelectedIndexChanged += new EventHandler(this.creditor_name_cmb_SelectedIndexChanged);
+            this.creditor_name_cmb.SelectedIndexChanged += new EventHandler(this.names_SelectedIndexChanged);
             // 
             // creditor_type_cmb
             // 
@@ -175,7 +122,7 @@ namespace salesperson
             this.cancel_btn.TabIndex = 3;
             this.cancel_btn.Text = "Close";
             this.cancel_btn.UseVisualStyleBackColor = true;
-            this.cancel_btn.Click += new EventHandler(this.cancel_btn_Click);
+            this.cancel_btn.Click += new EventHandler(this.close_btn_Click);
             // 
             // edit_creditor
             // 
@@ -191,7 +138,7 @@ namespace salesperson
             this.Name = "edit_creditor";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Edit Creditor Form";
-            this.Load += new EventHandler(this.edit_creditor_Load);
+            this.Load += new EventHandler(this.rows_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -1,5 +1,5 @@
 using System;
-using System.ComponentModel;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
@@ -12,7 +12,7 @@ namespace salesperson
     /// the sales form and the aging report. The balance is shown only: postings change it.
     /// Branch rows are left out, since their name must stay equal to the branch name.
     /// </summary>
-    public class edit_customer : Form
+    public class edit_customer : pick_row_frm
     {
         private Label label1;
         private Label label2;
@@ -28,99 +28,45 @@ namespace salesperson
         private Label balance_lbl;
         private Button save_btn;
         private Button cancel_btn;
-        private IContainer components = null;
 
         public edit_customer()
+            : base("Customer Name", "Customers", "customer_name",
+                "select customer_name,account_balance,telephone_no,mobile_no,current_address,state from customers where state<>'branch' order by customer_name",
+                "Customer details successfully updated.", "System failed to update Customer details; make sure data is in right format and try again.")
         {
             InitializeComponent();
         }
 
-        DataSet dset = new DataSet();
+        protected override ComboBox names { get { return customer_name_cmb; } }
 
-        private void edit_customer_Load(object sender, EventArgs e)
+        protected override void show_row(DataRow drw)
         {
-            try
-            {
-                dbase db = new dbase();
-                db.moveData("select customer_name,account_balance,telephone_no,mobile_no,current_address,state from customers where state<>'branch' order by customer_name", "Customers", dset);
-                foreach (DataRow drw in dset.Tables["Customers"].Rows)
-                    customer_name_cmb.Items.Add(drw["customer_name"].ToString());
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
-            }
+            if (drw == null) return;
+            telephone_tbx.Text = drw["telephone_no"].ToString();
+            mobile_tbx.Text = drw["mobile_no"].ToString();
+            address_tbx.Text = drw["current_address"].ToString();
+            state_cmb.Text = drw["state"].ToString().Trim().ToLower() == "inactive" ? "inactive" : "active";
+            balance_lbl.Text = drw["account_balance"].ToString();
         }
 
-        private void customer_name_cmb_SelectedIndexChanged(object sender, EventArgs e)
+        protected override void add_commands(List<OleDbCommand> comms, DataRow drw)
         {
-            foreach (DataRow drw in dset.Tables["Customers"].Rows)
-            {
-                if (drw["customer_name"].ToString() == customer_name_cmb.Text)
-                {
-                    telephone_tbx.Text = drw["telephone_no"].ToString();
-                    mobile_tbx.Text = drw["mobile_no"].ToString();
-                    address_tbx.Text = drw["current_address"].ToString();
-                    state_cmb.Text = drw["state"].ToString().Trim().ToLower() == "inactive" ? "inactive" : "active";
-                    balance_lbl.Text = drw["account_balance"].ToString();
-                    break;
-                }
-            }
+            OleDbCommand cmd = new OleDbCommand();
+            cmd.CommandText = "update customers set telephone_no=@tel,mobile_no=@mob,current_address=@addr,state=@state where customer_name=@cname";
+            cmd.Parameters.AddWithValue("@tel", telephone_tbx.Text.Trim());
+            cmd.Parameters.AddWithValue("@mob", mobile_tbx.Text.Trim());
+            cmd.Parameters.AddWithValue("@addr", address_tbx.Text.Trim());
+            cmd.Parameters.AddWithValue("@state", state_cmb.Text);
+            cmd.Parameters.AddWithValue("@cname", customer_name_cmb.Text);
+            comms.Add(cmd);
         }
 
-        private void cancel_btn_Click(object sender, EventArgs e)
+        protected override void saved(dbase db, DataRow drw)
         {
-            this.Close();
-        }
-
-        private void save_btn_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                if (!customer_name_cmb.Items.Contains(customer_name_cmb.Text))
-                {
-                    dbase.msg("Select [Customer Name] from the list to proceed.", "", 2);
-                    return;
-                }
-                OleDbCommand cmd = new OleDbCommand();
-                cmd.CommandText = "update customers set telephone_no=@tel,mobile_no=@mob,current_address=@addr,state=@state where customer_name=@cname";
-                cmd.Parameters.AddWithValue("@tel", telephone_tbx.Text.Trim());
-                cmd.Parameters.AddWithValue("@mob", mobile_tbx.Text.Trim());
-                cmd.Parameters.AddWithValue("@addr", address_tbx.Text.Trim());
-                cmd.Parameters.AddWithValue("@state", state_cmb.Text);
-                cmd.Parameters.AddWithValue("@cname", customer_name_cmb.Text);
-
-                dbase db = new dbase();
-                if (db.general_trans_commands(new OleDbCommand[] { cmd }))
-                {
-                    foreach (DataRow drw in dset.Tables["Customers"].Rows)
-                    {
-                        if (drw["customer_name"].ToString() == customer_name_cmb.Text)
-                        {
-                            drw["telephone_no"] = telephone_tbx.Text.Trim();
-                            drw["mobile_no"] = mobile_tbx.Text.Trim();
-                            drw["current_address"] = address_tbx.Text.Trim();
-                            drw["state"] = state_cmb.Text;
-                        }
-                    }
-                    dbase.msg("Customer details successfully updated.", "Success", 1);
-                    return;
-                }
-                dbase.msg("System failed to update Customer details; make sure data is in right format and try again.", "", 0);
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
-            }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            drw["telephone_no"] = telephone_tbx.Text.Trim();
+            drw["mobile_no"] = mobile_tbx.Text.Trim();
+            drw["current_address"] = address_tbx.Text.Trim();
+            drw["state"] = state_cmb.Text;
         }
 
         private void InitializeComponent()
@@ -163,7 +109,7 @@ namespace salesperson
             this.customer_name_cmb.Name = "customer_name_cmb";
             this.customer_name_cmb.Size = new Size(248, 21);
             this.customer_name_cmb.TabIndex = 0;
-            this.customer_name_cmb.SelectedIndexChanged += new EventHandler(this.customer_name_cmb_SelectedIndexChanged);
+            this.customer_name_cmb.SelectedIndexChanged += new EventHandler(this.names_SelectedIndexChanged);
             // 
             // text boxes
             // 
@@ -212,7 +158,7 @@ namespace salesperson
             this.cancel_btn.TabIndex = 6;
             this.cancel_btn.Text = "Close";
             this.cancel_btn.UseVisualStyleBackColor = true;
-            this.cancel_btn.Click += new EventHandler(this.cancel_btn_Click);
+            this.cancel_btn.Click += new EventHandler(this.close_btn_Click);
             // 
             // edit_customer
             // 
@@ -228,7 +174,7 @@ namespace salesperson
             this.Name = "edit_customer";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Edit Customer Form";
-            this.Load += new EventHandler(this.edit_customer_Load);
+            this.Load += new EventHandler(this.rows_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

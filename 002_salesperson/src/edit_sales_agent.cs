@@ -1,5 +1,5 @@
 using System;
-using System.ComponentModel;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
@@ -11,7 +11,7 @@ namespace salesperson
     /// Switches a sales agent between active and inactive. The payment forms list only active
     /// agents.
     /// </summary>
-    public class edit_sales_agent : Form
+    public class edit_sales_agent : pick_row_frm
     {
         private Label label1;
         private Label label2;
@@ -19,87 +19,34 @@ namespace salesperson
         private ComboBox state_cmb;
         private Button save_btn;
         private Button cancel_btn;
-        private IContainer components = null;
 
         public edit_sales_agent()
+            : base("Agent Name", "Agents", "agent_name", "select agent_name,state from sales_agents order by agent_name",
+                "Sales Agent successfully updated.", "System failed to update Sales Agent; make sure data is in right format and try again.")
         {
             InitializeComponent();
         }
 
-        DataSet dset = new DataSet();
+        protected override ComboBox names { get { return agent_name_cmb; } }
 
-        private void edit_sales_agent_Load(object sender, EventArgs e)
+        protected override void show_row(DataRow drw)
         {
-            try
-            {
-                dbase db = new dbase();
-                db.moveData("select agent_name,state from sales_agents order by agent_name", "Agents", dset);
-                foreach (DataRow drw in dset.Tables["Agents"].Rows)
-                    agent_name_cmb.Items.Add(drw["agent_name"].ToString());
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
-            }
+            if (drw == null) return;
+            state_cmb.Text = drw["state"].ToString().Trim().ToLower() == "inactive" ? "inactive" : "active";
         }
 
-        private void agent_name_cmb_SelectedIndexChanged(object sender, EventArgs e)
+        protected override void add_commands(List<OleDbCommand> comms, DataRow drw)
         {
-            foreach (DataRow drw in dset.Tables["Agents"].Rows)
-            {
-                if (drw["agent_name"].ToString() == agent_name_cmb.Text)
-                {
-                    state_cmb.Text = drw["state"].ToString().Trim().ToLower() == "inactive" ? "inactive" : "active";
-                    break;
-                }
-            }
+            OleDbCommand cmd = new OleDbCommand();
+            cmd.CommandText = "update sales_agents set state=@state where agent_name=@aname";
+            cmd.Parameters.AddWithValue("@state", state_cmb.Text);
+            cmd.Parameters.AddWithValue("@aname", agent_name_cmb.Text);
+            comms.Add(cmd);
         }
 
-        private void cancel_btn_Click(object sender, EventArgs e)
+        protected override void saved(dbase db, DataRow drw)
         {
-            this.Close();
-        }
-
-        private void save_btn_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                if (!agent_name_cmb.Items.Contains(agent_name_cmb.Text))
-                {
-                    dbase.msg("Select [Agent Name] from the list to proceed.", "", 2);
-                    return;
-                }
-                OleDbCommand cmd = new OleDbCommand();
-                cmd.CommandText = "update sales_agents set state=@state where agent_name=@aname";
-                cmd.Parameters.AddWithValue("@state", state_cmb.Text);
-                cmd.Parameters.AddWithValue("@aname", agent_name_cmb.Text);
-
-                dbase db = new dbase();
-                if (db.general_trans_commands(new OleDbCommand[] { cmd }))
-                {
-                    foreach (DataRow drw in dset.Tables["Agents"].Rows)
-                    {
-                        if (drw["agent_name"].ToString() == agent_name_cmb.Text)
-                            drw["state"] = state_cmb.Text;
-                    }
-                    dbase.msg("Sales Agent successfully updated.", "Success", 1);
-                    return;
-                }
-                dbase.msg("System failed to update Sales Agent; make sure data is in right format and try again.", "", 0);
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
-            }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            drw["state"] = state_cmb.Text;
         }
 
         private void InitializeComponent()
@@ -136,7 +83,7 @@ namespace salesperson
             this.agent_name_cmb.Name = "agent_name_cmb";
             this.agent_name_cmb.Size = new Size(248, 21);
             this.agent_name_cmb.TabIndex = 0;
-            this.agent_name_cmb.SelectedIndexChanged += new EventHandler(this.agent_name_cmb_SelectedIndexChanged);
+            this.agent_name_cmb.SelectedIndexChanged += new EventHandler(this.names_SelectedIndexChanged);
             // 
             // state_cmb
             // 
@@ -165,7 +112,7 @@ namespace salesperson
             this.cancel_btn.TabIndex = 3;
             this.cancel_btn.Text = "Close";
             this.cancel_btn.UseVisualStyleBackColor = true;
-            this.cancel_btn.Click += new EventHandler(this.cancel_btn_Click);
+            this.cancel_btn.Click += new EventHandler(this.close_btn_Click);
             // 
             // edit_sales_agent
             // 
@@ -182,7 +129,7 @@ namespace salesperson
             this.Name = "edit_sales_agent";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Edit Sales Agent Form";
-            this.Load += new EventHandler(this.edit_sales_agent_Load);
+            this.Load += new EventHandler(this.rows_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
@@ -13,7 +12,7 @@ namespace salesperson
     /// is the key other tables join on, so it is picked here and not changed; prices are changed
     /// in edit_unit_price.
     /// </summary>
-    public class edit_sales_item : Form
+    public class edit_sales_item : pick_row_frm
     {
         private Label label1;
         private Label label2;
@@ -33,46 +32,25 @@ namespace salesperson
         private TextBox qty_name_whls_tbx;
         private Button save_btn;
         private Button close_btn;
-        private IContainer components = null;
 
         public edit_sales_item()
+            : base("Item Name", "Items", "item_name",
+                "select item_code,item_name,category,unit_name,sales_qty,sales_qty_whls,sales_qty_name_rtl,sales_qty_name_whls from stock_track order by item_name",
+                "Sales Item successfully updated.", "System could not update Sales Item, unexpected error occured.")
         {
             InitializeComponent();
         }
 
-        DataSet dset = new DataSet();
-        const string items_query = "select item_code,item_name,category,unit_name,sales_qty,sales_qty_whls,sales_qty_name_rtl,sales_qty_name_whls from stock_track order by item_name";
+        protected override ComboBox names { get { return item_name_comb; } }
 
-        private void edit_sales_item_Load(object sender, EventArgs e)
+        protected override void load_lists(dbase db)
         {
-            try
-            {
-                dbase db = new dbase();
-                db.moveData(items_query, "Items", dset);
-                category_comb.DataSource = db.return_query_result("select distinct category from item_categories order by category");
-                unit_name_comb.DataSource = db.return_query_result("select distinct unit_name from item_units order by unit_name");
-                foreach (DataRow dr in dset.Tables["Items"].Rows)
-                    item_name_comb.Items.Add(dr["item_name"].ToString());
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
-            }
+            category_comb.DataSource = db.return_query_result("select distinct category from item_categories order by category");
+            unit_name_comb.DataSource = db.return_query_result("select distinct unit_name from item_units order by unit_name");
         }
 
-        private DataRow find_item(string itemName)
+        protected override void show_row(DataRow dr)
         {
-            foreach (DataRow dr in dset.Tables["Items"].Rows)
-            {
-                if (dr["item_name"].ToString() == itemName)
-                    return dr;
-            }
-            return null;
-        }
-
-        private void item_name_comb_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            DataRow dr = find_item(item_name_comb.Text);
             if (dr == null) return;
             item_code_tbx.Text = dr["item_code"].ToString();
             category_comb.Text = dr["category"].ToString();
@@ -83,89 +61,59 @@ namespace salesperson
             qty_name_whls_tbx.Text = dr["sales_qty_name_whls"].ToString();
         }
 
-        private void save_btn_Click(object sender, EventArgs e)
+        protected override bool accept(DataRow item)
         {
-            try
+            if (item_code_tbx.Text.Trim() == "" || category_comb.Text.Trim() == "" || unit_name_comb.Text.Trim() == "")
             {
-                DataRow item = find_item(item_name_comb.Text);
-                if (item == null)
+                dbase.msg("Provide values for [Item Code], [Category] and [Unit Name] to proceed.", "", 2);
+                return false;
+            }
+            if (!validator.isDecimal(sales_qty_tbx.Text) || !validator.isDecimal(sales_qty_whls_tbx.Text) ||
+                double.Parse(sales_qty_tbx.Text) <= 0 || double.Parse(sales_qty_whls_tbx.Text) <= 0)
+            {
+                dbase.msg("Sales quantities must be numbers greater than zero.", "Wrong Data Format", 2);
+                return false;
+            }
+            foreach (DataRow dr in dset.Tables["Items"].Rows)
+            {
+                if (dr != item && dr["item_code"].ToString().Trim().ToLower() == item_code_tbx.Text.Trim().ToLower())
                 {
-                    dbase.msg("Select [Item Name] from the list to proceed.", "", 2);
-                    return;
+                    dbase.msg("Item Code provided is used by " + dr["item_name"].ToString() + "; provide different code to proceed.", "", 2);
+                    return false;
                 }
-                if (item_code_tbx.Text.Trim() == "" || category_comb.Text.Trim() == "" || unit_name_comb.Text.Trim() == "")
-                {
-                    dbase.msg("Provide values for [Item Code], [Category] and [Unit Name] to proceed.", "", 2);
-                    return;
-                }
-                if (!validator.isDecimal(sales_qty_tbx.Text) || !validator.isDecimal(sales_qty_whls_tbx.Text) ||
-                    double.Parse(sales_qty_tbx.Text) <= 0 || double.Parse(sales_qty_whls_tbx.Text) <= 0)
-                {
-                    dbase.msg("Sales quantities must be numbers greater than zero.", "Wrong Data Format", 2);
-                    return;
-                }
-                foreach (DataRow dr in dset.Tables["Items"].Rows)
-                {
-                    if (dr != item && dr["item_code"].ToString().Trim().ToLower() == item_code_tbx.Text.Trim().ToLower())
-                    {
-                        dbase.msg("Item Code provided is used by " + dr["item_name"].ToString() + "; provide different code to proceed.", "", 2);
-                        return;
-                    }
-                }
+            }
+            return true;
+        }
 
-                dbase db = new dbase();
-                List<OleDbCommand> comms = new List<OleDbCommand>();
-                OleDbCommand cmd = new OleDbCommand();
-                cmd.CommandText = "update stock_track set item_code=@code,category=@cat,unit_name=@unit,sales_qty=@sqty,sales_qty_whls=@sqtyw," +
-                    "sales_qty_name_rtl=@qname,sales_qty_name_whls=@qnamew where item_name=@name";
+        protected override void add_commands(List<OleDbCommand> comms, DataRow item)
+        {
+            OleDbCommand cmd = new OleDbCommand();
+            cmd.CommandText = "update stock_track set item_code=@code,category=@cat,unit_name=@unit,sales_qty=@sqty,sales_qty_whls=@sqtyw," +
+                "sales_qty_name_rtl=@qname,sales_qty_name_whls=@qnamew where item_name=@name";
+            cmd.Parameters.AddWithValue("@code", item_code_tbx.Text.Trim());
+            cmd.Parameters.AddWithValue("@cat", category_comb.Text);
+            cmd.Parameters.AddWithValue("@unit", unit_name_comb.Text);
+            cmd.Parameters.AddWithValue("@sqty", sales_qty_tbx.Text.Trim());
+            cmd.Parameters.AddWithValue("@sqtyw", sales_qty_whls_tbx.Text.Trim());
+            cmd.Parameters.AddWithValue("@qname", qty_name_rtl_tbx.Text.Trim());
+            cmd.Parameters.AddWithValue("@qnamew", qty_name_whls_tbx.Text.Trim());
+            cmd.Parameters.AddWithValue("@name", item_name_comb.Text);
+            comms.Add(cmd);
+
+            // Barcodes point at the item by its code, so they follow a changed code.
+            if (item["item_code"].ToString() != item_code_tbx.Text.Trim())
+            {
+                cmd = new OleDbCommand();
+                cmd.CommandText = "update barcodes set item_code=@code where item_code=@oldcode";
                 cmd.Parameters.AddWithValue("@code", item_code_tbx.Text.Trim());
-                cmd.Parameters.AddWithValue("@cat", category_comb.Text);
-                cmd.Parameters.AddWithValue("@unit", unit_name_comb.Text);
-                cmd.Parameters.AddWithValue("@sqty", sales_qty_tbx.Text.Trim());
-                cmd.Parameters.AddWithValue("@sqtyw", sales_qty_whls_tbx.Text.Trim());
-                cmd.Parameters.AddWithValue("@qname", qty_name_rtl_tbx.Text.Trim());
-                cmd.Parameters.AddWithValue("@qnamew", qty_name_whls_tbx.Text.Trim());
-                cmd.Parameters.AddWithValue("@name", item_name_comb.Text);
+                cmd.Parameters.AddWithValue("@oldcode", item["item_code"].ToString());
                 comms.Add(cmd);
-
-                // Barcodes point at the item by its code, so they follow a changed code.
-                if (item["item_code"].ToString() != item_code_tbx.Text.Trim())
-                {
-                    cmd = new OleDbCommand();
-                    cmd.CommandText = "update barcodes set item_code=@code where item_code=@oldcode";
-                    cmd.Parameters.AddWithValue("@code", item_code_tbx.Text.Trim());
-                    cmd.Parameters.AddWithValue("@oldcode", item["item_code"].ToString());
-                    comms.Add(cmd);
-                }
-
-                if (db.general_trans_commands(comms.ToArray()))
-                {
-                    dbase.msg("Sales Item successfully updated.", "Success", 1);
-                    // Reread so a second edit compares against the saved values.
-                    dset.Tables["Items"].Clear();
-                    db.moveData(items_query, "Items", dset);
-                    return;
-                }
-                dbase.msg("System could not update Sales Item, unexpected error occured.", "", 0);
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
             }
         }
 
-        private void close_btn_Click(object sender, EventArgs e)
+        protected override void saved(dbase db, DataRow item)
         {
-            this.Close();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            reload(db);
         }
 
         private void InitializeComponent()
@@ -213,7 +161,7 @@ namespace salesperson
             }
             this.item_name_comb.AutoCompleteMode = AutoCompleteMode.Suggest;
             this.item_name_comb.AutoCompleteSource = AutoCompleteSource.ListItems;
-            this.item_name_comb.SelectedIndexChanged += new EventHandler(this.item_name_comb_SelectedIndexChanged);
+            this.item_name_comb.SelectedIndexChanged += new EventHandler(this.names_SelectedIndexChanged);
             this.category_comb.DropDownStyle = ComboBoxStyle.DropDownList;
             this.unit_name_comb.DropDownStyle = ComboBoxStyle.DropDownList;
             // 
@@ -248,7 +196,7 @@ namespace salesperson
             this.Name = "edit_sales_item";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Edit Sales Item Form";
-            this.Load += new EventHandler(this.edit_sales_item_Load);
+            this.Load += new EventHandler(this.rows_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

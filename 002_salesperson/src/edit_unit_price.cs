@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
@@ -12,7 +11,7 @@ namespace salesperson
     /// Changes the three selling prices of an item in stock_track: retail_price (the 'Cash' price
     /// type), whls_price and whls_price_credit. The sell form rereads them after this dialog.
     /// </summary>
-    public class edit_unit_price : Form
+    public class edit_unit_price : pick_row_frm
     {
         private Label label1;
         private Label label2;
@@ -24,100 +23,49 @@ namespace salesperson
         private TextBox whls_price_credit_tbx;
         private Button save_btn;
         private Button close_btn;
-        private IContainer components = null;
 
         public edit_unit_price()
+            : base("Item Name", "Prices", "item_name", "select item_name,retail_price,whls_price,whls_price_credit from stock_track order by item_name",
+                "Item prices successfully changed.", "System could not change item prices, unexpected error occured.")
         {
             InitializeComponent();
         }
 
-        DataSet dset = new DataSet();
+        protected override ComboBox names { get { return item_name_comb; } }
 
-        private void edit_unit_price_Load(object sender, EventArgs e)
+        protected override void show_row(DataRow dr)
         {
-            try
-            {
-                dbase db = new dbase();
-                db.moveData("select item_name,retail_price,whls_price,whls_price_credit from stock_track order by item_name", "Prices", dset);
-                foreach (DataRow dr in dset.Tables["Prices"].Rows)
-                    item_name_comb.Items.Add(dr["item_name"].ToString());
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
-            }
-        }
-
-        private DataRow find_item(string itemName)
-        {
-            foreach (DataRow dr in dset.Tables["Prices"].Rows)
-            {
-                if (dr["item_name"].ToString() == itemName)
-                    return dr;
-            }
-            return null;
-        }
-
-        private void item_name_comb_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            DataRow dr = find_item(item_name_comb.Text);
             if (dr == null) return;
             retail_price_tbx.Text = dr["retail_price"].ToString();
             whls_price_tbx.Text = dr["whls_price"].ToString();
             whls_price_credit_tbx.Text = dr["whls_price_credit"].ToString();
         }
 
-        private void save_btn_Click(object sender, EventArgs e)
+        protected override bool accept(DataRow dr)
         {
-            try
+            if (!validator.isDecimal(retail_price_tbx.Text) || !validator.isDecimal(whls_price_tbx.Text) ||
+                !validator.isDecimal(whls_price_credit_tbx.Text))
             {
-                if (find_item(item_name_comb.Text) == null)
-                {
-                    dbase.msg("Select [Item Name] from the list to proceed.", "", 2);
-                    return;
-                }
-                if (!validator.isDecimal(retail_price_tbx.Text) || !validator.isDecimal(whls_price_tbx.Text) ||
-                    !validator.isDecimal(whls_price_credit_tbx.Text))
-                {
-                    dbase.msg("Make sure values provided for prices are numeric.", "Wrong Data Format", 2);
-                    return;
-                }
-
-                dbase db = new dbase();
-                OleDbCommand cmd = new OleDbCommand();
-                cmd.CommandText = "update stock_track set retail_price=@rprice,whls_price=@wprice,whls_price_credit=@wcprice where item_name=@name";
-                cmd.Parameters.AddWithValue("@rprice", retail_price_tbx.Text.Trim());
-                cmd.Parameters.AddWithValue("@wprice", whls_price_tbx.Text.Trim());
-                cmd.Parameters.AddWithValue("@wcprice", whls_price_credit_tbx.Text.Trim());
-                cmd.Parameters.AddWithValue("@name", item_name_comb.Text);
-
-                if (db.general_trans_commands(new OleDbCommand[] { cmd }))
-                {
-                    dbase.msg("Item prices successfully changed.", "Success", 1);
-                    dset.Tables["Prices"].Clear();
-                    db.moveData("select item_name,retail_price,whls_price,whls_price_credit from stock_track order by item_name", "Prices", dset);
-                    return;
-                }
-                dbase.msg("System could not change item prices, unexpected error occured.", "", 0);
+                dbase.msg("Make sure values provided for prices are numeric.", "Wrong Data Format", 2);
+                return false;
             }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
-            }
+            return true;
         }
 
-        private void close_btn_Click(object sender, EventArgs e)
+        protected override void add_commands(List<OleDbCommand> comms, DataRow dr)
         {
-            this.Close();
+            OleDbCommand cmd = new OleDbCommand();
+            cmd.CommandText = "update stock_track set retail_price=@rprice,whls_price=@wprice,whls_price_credit=@wcprice where item_name=@name";
+            cmd.Parameters.AddWithValue("@rprice", retail_price_tbx.Text.Trim());
+            cmd.Parameters.AddWithValue("@wprice", whls_price_tbx.Text.Trim());
+            cmd.Parameters.AddWithValue("@wcprice", whls_price_credit_tbx.Text.Trim());
+            cmd.Parameters.AddWithValue("@name", item_name_comb.Text);
+            comms.Add(cmd);
         }
 
-        protected override void Dispose(bool disposing)
+        protected override void saved(dbase db, DataRow dr)
         {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            reload(db);
         }
 
         private void InitializeComponent()
@@ -154,7 +102,7 @@ namespace salesperson
             }
             this.item_name_comb.AutoCompleteMode = AutoCompleteMode.Suggest;
             this.item_name_comb.AutoCompleteSource = AutoCompleteSource.ListItems;
-            this.item_name_comb.SelectedIndexChanged += new EventHandler(this.item_name_comb_SelectedIndexChanged);
+            this.item_name_comb.SelectedIndexChanged += new EventHandler(this.names_SelectedIndexChanged);
             // 
             // save_btn
             // 
@@ -187,7 +135,7 @@ namespace salesperson
             this.Name = "edit_unit_price";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Change Item Prices Form";
-            this.Load += new EventHandler(this.edit_unit_price_Load);
+            this.Load += new EventHandler(this.rows_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

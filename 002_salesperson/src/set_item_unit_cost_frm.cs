@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
@@ -12,7 +11,7 @@ namespace salesperson
     /// Keeps one item_unit_cost row per item (updated, or inserted when missing). The purchase
     /// forms read these costs when an item is picked in their grids.
     /// </summary>
-    public class set_item_unit_cost_frm : Form
+    public class set_item_unit_cost_frm : pick_row_frm
     {
         private Label label1;
         private Label label2;
@@ -20,33 +19,21 @@ namespace salesperson
         private TextBox unit_cost_tbx;
         private Button save_btn;
         private Button close_btn;
-        private IContainer components = null;
 
         public set_item_unit_cost_frm()
+            : base("Item Name", "ItemsUnitCost", "item_name", "select item_name,unit_cost from item_unit_cost",
+                "Item Unit Cost successfully set.", "System could not set Item Unit Cost, unexpected error occured.")
         {
+            list_sql = "select distinct item_name from stock_track order by item_name";
             InitializeComponent();
         }
 
-        DataSet dset = new DataSet();
-
-        private void set_item_unit_cost_frm_Load(object sender, EventArgs e)
-        {
-            try
-            {
-                dbase db = new dbase();
-                db.moveData("select item_name,unit_cost from item_unit_cost", "ItemsUnitCost", dset);
-                item_name_comb.Items.AddRange(db.return_query_result("select distinct item_name from stock_track order by item_name").ToArray());
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
-            }
-        }
+        protected override ComboBox names { get { return item_name_comb; } }
 
         /// <summary>
         /// The first row whose trimmed name matches, as the purchase forms take it.
         /// </summary>
-        private DataRow find_cost(string itemName)
+        protected override DataRow find_row(string itemName)
         {
             foreach (DataRow dr in dset.Tables["ItemsUnitCost"].Rows)
             {
@@ -56,69 +43,43 @@ namespace salesperson
             return null;
         }
 
-        private void item_name_comb_SelectedIndexChanged(object sender, EventArgs e)
+        protected override void show_row(DataRow dr)
         {
-            DataRow dr = find_cost(item_name_comb.Text);
             unit_cost_tbx.Text = dr == null ? "" : dr["unit_cost"].ToString();
         }
 
-        private void save_btn_Click(object sender, EventArgs e)
+        protected override bool accept(DataRow dr)
         {
-            try
+            if (!validator.isDecimal(unit_cost_tbx.Text))
             {
-                if (!item_name_comb.Items.Contains(item_name_comb.Text))
-                {
-                    dbase.msg("Select [Item Name] from the list to proceed.", "", 2);
-                    return;
-                }
-                if (!validator.isDecimal(unit_cost_tbx.Text))
-                {
-                    dbase.msg("Make sure value provided for Unit Cost is numeric.", "Wrong Data Format", 2);
-                    return;
-                }
-
-                dbase db = new dbase();
-                OleDbCommand cmd = new OleDbCommand();
-                if (find_cost(item_name_comb.Text) != null)
-                {
-                    cmd.CommandText = "update item_unit_cost set unit_cost=@ucost where item_name=@name";
-                    cmd.Parameters.AddWithValue("@ucost", unit_cost_tbx.Text.Trim());
-                    cmd.Parameters.AddWithValue("@name", item_name_comb.Text);
-                }
-                else
-                {
-                    cmd.CommandText = "insert into item_unit_cost(item_name,unit_cost)values(@name,@ucost)";
-                    cmd.Parameters.AddWithValue("@name", item_name_comb.Text);
-                    cmd.Parameters.AddWithValue("@ucost", unit_cost_tbx.Text.Trim());
-                }
-
-                if (db.general_trans_commands(new OleDbCommand[] { cmd }))
-                {
-                    dbase.msg("Item Unit Cost successfully set.", "Success", 1);
-                    dset.Tables["ItemsUnitCost"].Clear();
-                    db.moveData("select item_name,unit_cost from item_unit_cost", "ItemsUnitCost", dset);
-                    return;
-                }
-                dbase.msg("System could not set Item Unit Cost, unexpected error occured.", "", 0);
+                dbase.msg("Make sure value provided for Unit Cost is numeric.", "Wrong Data Format", 2);
+                return false;
             }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
-            }
+            return true;
         }
 
-        private void close_btn_Click(object sender, EventArgs e)
+        /// <summary>The item's cost row is updated, or added when it has none.</summary>
+        protected override void add_commands(List<OleDbCommand> comms, DataRow dr)
         {
-            this.Close();
+            OleDbCommand cmd = new OleDbCommand();
+            if (dr != null)
+            {
+                cmd.CommandText = "update item_unit_cost set unit_cost=@ucost where item_name=@name";
+                cmd.Parameters.AddWithValue("@ucost", unit_cost_tbx.Text.Trim());
+                cmd.Parameters.AddWithValue("@name", item_name_comb.Text);
+            }
+            else
+            {
+                cmd.CommandText = "insert into item_unit_cost(item_name,unit_cost)values(@name,@ucost)";
+                cmd.Parameters.AddWithValue("@name", item_name_comb.Text);
+                cmd.Parameters.AddWithValue("@ucost", unit_cost_tbx.Text.Trim());
+            }
+            comms.Add(cmd);
         }
 
-        protected override void Dispose(bool disposing)
+        protected override void saved(dbase db, DataRow dr)
         {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            reload(db);
         }
 
         private void InitializeComponent()
@@ -151,7 +112,7 @@ namespace salesperson
             }
             this.item_name_comb.AutoCompleteMode = AutoCompleteMode.Suggest;
             this.item_name_comb.AutoCompleteSource = AutoCompleteSource.ListItems;
-            this.item_name_comb.SelectedIndexChanged += new EventHandler(this.item_name_comb_SelectedIndexChanged);
+            this.item_name_comb.SelectedIndexChanged += new EventHandler(this.names_SelectedIndexChanged);
             // 
             // save_btn
             // 
@@ -184,7 +145,7 @@ namespace salesperson
             this.Name = "set_item_unit_cost_frm";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Set Item Unit Cost Form";
-            this.Load += new EventHandler(this.set_item_unit_cost_frm_Load);
+            this.Load += new EventHandler(this.rows_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
