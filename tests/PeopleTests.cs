@@ -25,10 +25,10 @@ public class PeopleTests
             Set(f, "customer_name_tbx", "Ama Boateng");
             Set(f, "mobile_tbx", "0244000111");
             Set(f, "opening_balance_tbx", "250");
-            Call(f, "add_customer_btn_Click");
+            Call(f, "add_btn_Click");
             // The same name again, in other letters, is refused.
             Set(f, "customer_name_tbx", "ama boateng ");
-            Call(f, "add_customer_btn_Click");
+            Call(f, "add_btn_Click");
             Assert.Equal(new[] { "Customer successfully added.", "Customer Name provided exist in the system; provide different name to proceed." }, boxes.Texts);
         }
         Assert.Equal(250.0, Convert.ToDouble(Scalar("select account_balance from customers where customer_name='Ama Boateng' and state='active'")));
@@ -76,7 +76,7 @@ public class PeopleTests
         {
             Set(f, "creditor_name_tbx", "Tema Wholesale");
             Set(f, "opening_balance_tbx", "1200.50");
-            Call(f, "add_creditor_btn_Click");
+            Call(f, "add_btn_Click");
             Assert.Equal("Creditor successfully added.", boxes.All);
         }
         Assert.Equal(1, Count("select count(*) from creditors where creditor_name='Tema Wholesale' and creditor_type='supplier' and account_balance=1200.5"));
@@ -167,7 +167,7 @@ public class PeopleTests
                 Set(f, "password_tbx", "pass12");
                 Set(f, "confirm_password_tbx", "pass12");
                 Get<ComboBox>(f, "login_type_cmb").SelectedItem = "Cashier";
-                Call(f, "add_user_btn_Click");
+                Call(f, "add_btn_Click");
             }
             using (var f = Open(new assign_user_rights_frm()))
             {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
@@ -14,7 +13,7 @@ namespace salesperson
     /// creditors_book as CR and into creditors_invoice, so payment_to_creditors can pay it. A
     /// negative balance is an advance: a DR book row only.
     /// </summary>
-    public class add_creditor : Form
+    public class add_creditor : add_person_frm
     {
         private Label label1;
         private Label label2;
@@ -26,132 +25,56 @@ namespace salesperson
         private DateTimePicker balance_date_dt;
         private Button add_creditor_btn;
         private Button cancel_btn;
-        private IContainer components = null;
 
         public add_creditor()
+            : base("Creditor Name", "Creditor", "select creditor_name from creditors")
         {
             InitializeComponent();
         }
 
-        DataSet dset = new DataSet();
+        protected override TextBox name_box { get { return creditor_name_tbx; } }
 
-        private void add_creditor_Load(object sender, EventArgs e)
+        protected override bool accept(string cname)
         {
-            try
-            {
-                dbase db = new dbase();
-                db.moveData("select creditor_name from creditors", "Creditors", dset);
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
-            }
+            return balance_typed(opening_balance_tbx);
         }
 
-        private void cancel_btn_Click(object sender, EventArgs e)
+        protected override void add_commands(List<OleDbCommand> comms, string cname)
         {
-            this.Close();
-        }
+            double balance = double.Parse(opening_balance_tbx.Text.Trim());
+            string bdate = balance_date_dt.Value.Date.ToString("yyyy/MM/dd");
+            // payment_to_creditors finds an invoice by its number alone, so it must be unique.
+            string invoice_no = "BF-" + cname;
 
-        private void add_creditor_btn_Click(object sender, EventArgs e)
-        {
-            try
+            OleDbCommand cmd = new OleDbCommand();
+            cmd.CommandText = "insert into creditors(creditor_name,creditor_type,account_balance)values(@cname,@ctype,@bal)";
+            cmd.Parameters.AddWithValue("@cname", cname);
+            cmd.Parameters.AddWithValue("@ctype", creditor_type_cmb.Text);
+            cmd.Parameters.AddWithValue("@bal", balance);
+            comms.Add(cmd);
+
+            if (balance != 0)
+                comms.Add(balance_bf("creditors_book", "creditor_name", cname, bdate, balance > 0 ? "CR" : "DR", Math.Abs(balance), invoice_no));
+            if (balance > 0)
             {
-                string cname = creditor_name_tbx.Text.Trim();
-                if (cname == "")
-                {
-                    dbase.msg("Provide value for [Creditor Name] to proceed.", "", 2);
-                    return;
-                }
-                // Reports split their result rows on these characters.
-                if (cname.IndexOfAny(new char[] { ',', '$', '~' }) >= 0)
-                {
-                    dbase.msg("[Creditor Name] cannot contain , $ or ~.", "", 2);
-                    return;
-                }
-                foreach (DataRow chk in dset.Tables["Creditors"].Rows)
-                {
-                    if (chk["creditor_name"].ToString().Trim().ToLower() == cname.ToLower())
-                    {
-                        dbase.msg("Creditor Name provided exist in the system; provide different name to proceed.", "", 2);
-                        return;
-                    }
-                }
-                if (opening_balance_tbx.Text.Trim() == "")
-                    opening_balance_tbx.Text = "0";
-                if (!validator.isDecimal(opening_balance_tbx.Text.Trim()))
-                {
-                    dbase.msg("Provide valid numeric value for [Opening Balance] to proceed.", "", 2);
-                    return;
-                }
-                double balance = double.Parse(opening_balance_tbx.Text.Trim());
-                string bdate = balance_date_dt.Value.Date.ToString("yyyy/MM/dd");
-                // payment_to_creditors finds an invoice by its number alone, so it must be unique.
-                string invoice_no = "BF-" + cname;
-
-                List<OleDbCommand> comms = new List<OleDbCommand>();
-                OleDbCommand cmd = new OleDbCommand();
-                cmd.CommandText = "insert into creditors(creditor_name,creditor_type,account_balance)values(@cname,@ctype,@bal)";
-                cmd.Parameters.AddWithValue("@cname", cname);
-                cmd.Parameters.AddWithValue("@ctype", creditor_type_cmb.Text);
+                // payment_to_creditors lists only creditors with an uncleared invoice.
+                cmd = new OleDbCommand();
+                cmd.CommandText = "insert into creditors_invoice(invoice_no,amount,date_received,due_date,creditor_name,remark,recorded_by,balance)values(@invno,@amt,@rcvdt,@duedt,@creditor,@remark,@recby,@bal)";
+                cmd.Parameters.AddWithValue("@invno", invoice_no);
+                cmd.Parameters.AddWithValue("@amt", balance);
+                cmd.Parameters.AddWithValue("@rcvdt", bdate);
+                cmd.Parameters.AddWithValue("@duedt", bdate);
+                cmd.Parameters.AddWithValue("@creditor", cname);
+                cmd.Parameters.AddWithValue("@remark", "Balance b/f");
+                cmd.Parameters.AddWithValue("@recby", dbase.user_fname);
                 cmd.Parameters.AddWithValue("@bal", balance);
                 comms.Add(cmd);
-
-                if (balance != 0)
-                {
-                    cmd = new OleDbCommand();
-                    cmd.CommandText = "insert into creditors_book(creditor_name,trans_date,CR_or_DR,amount,description,account_involved,recorded_by,invoice_no)values(@cname,@tdate,@crdr,@amt,@desc,@alc,@recby,@invno)";
-                    cmd.Parameters.AddWithValue("@cname", cname);
-                    cmd.Parameters.AddWithValue("@tdate", bdate);
-                    cmd.Parameters.AddWithValue("@crdr", balance > 0 ? "CR" : "DR");
-                    cmd.Parameters.AddWithValue("@amt", Math.Abs(balance));
-                    cmd.Parameters.AddWithValue("@desc", "Balance b/f");
-                    cmd.Parameters.AddWithValue("@alc", "Opening Balance");
-                    cmd.Parameters.AddWithValue("@recby", dbase.user_fname);
-                    cmd.Parameters.AddWithValue("@invno", invoice_no);
-                    comms.Add(cmd);
-                }
-                if (balance > 0)
-                {
-                    // payment_to_creditors lists only creditors with an uncleared invoice.
-                    cmd = new OleDbCommand();
-                    cmd.CommandText = "insert into creditors_invoice(invoice_no,amount,date_received,due_date,creditor_name,remark,recorded_by,balance)values(@invno,@amt,@rcvdt,@duedt,@creditor,@remark,@recby,@bal)";
-                    cmd.Parameters.AddWithValue("@invno", invoice_no);
-                    cmd.Parameters.AddWithValue("@amt", balance);
-                    cmd.Parameters.AddWithValue("@rcvdt", bdate);
-                    cmd.Parameters.AddWithValue("@duedt", bdate);
-                    cmd.Parameters.AddWithValue("@creditor", cname);
-                    cmd.Parameters.AddWithValue("@remark", "Balance b/f");
-                    cmd.Parameters.AddWithValue("@recby", dbase.user_fname);
-                    cmd.Parameters.AddWithValue("@bal", balance);
-                    comms.Add(cmd);
-                }
-
-                dbase db = new dbase();
-                if (db.general_trans_commands(comms.ToArray()))
-                {
-                    dbase.msg("Creditor successfully added.", "Success", 1);
-                    DataRow added = dset.Tables["Creditors"].NewRow();
-                    added["creditor_name"] = cname;
-                    dset.Tables["Creditors"].Rows.Add(added);
-                    creditor_name_tbx.Text = ""; opening_balance_tbx.Text = "0";
-                    return;
-                }
-                dbase.msg("System failed to add Creditor to database; make sure data is in right format and try again.", "", 0);
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
             }
         }
 
-        protected override void Dispose(bool disposing)
+        protected override void clear()
         {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            creditor_name_tbx.Text = ""; opening_balance_tbx.Text = "0";
         }
 
         private void InitializeComponent()
@@ -223,7 +146,7 @@ namespace salesperson
             this.add_creditor_btn.TabIndex = 4;
             this.add_creditor_btn.Text = "Add Creditor";
             this.add_creditor_btn.UseVisualStyleBackColor = true;
-            this.add_creditor_btn.Click += new EventHandler(this.add_creditor_btn_Click);
+            this.add_creditor_btn.Click += new EventHandler(this.add_btn_Click);
             // 
             // cancel_btn
             // 
@@ -233,7 +156,7 @@ namespace salesperson
             this.cancel_btn.TabIndex = 5;
             this.cancel_btn.Text = "Close";
             this.cancel_btn.UseVisualStyleBackColor = true;
-            this.cancel_btn.Click += new EventHandler(this.cancel_btn_Click);
+            this.cancel_btn.Click += new EventHandler(this.close_btn_Click);
             // 
             // add_creditor
             // 
@@ -250,7 +173,7 @@ namespace salesperson
             this.Name = "add_creditor";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Add Creditor Form";
-            this.Load += new EventHandler(this.add_creditor_Load);
+            this.Load += new EventHandler(this.names_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
@@ -13,7 +12,7 @@ namespace salesperson
     /// the customer owes: it goes into customers_book as DR and into credit_info, so the customer
     /// payment form can collect it. A negative balance is an advance: a CR book row only.
     /// </summary>
-    public class add_customer : Form
+    public class add_customer : add_person_frm
     {
         private Label label1;
         private Label label2;
@@ -29,131 +28,55 @@ namespace salesperson
         private DateTimePicker balance_date_dt;
         private Button add_customer_btn;
         private Button cancel_btn;
-        private IContainer components = null;
 
         public add_customer()
+            : base("Customer Name", "Customer", "select customer_name from customers")
         {
             InitializeComponent();
         }
 
-        DataSet dset = new DataSet();
+        protected override TextBox name_box { get { return customer_name_tbx; } }
 
-        private void add_customer_Load(object sender, EventArgs e)
+        protected override bool accept(string cname)
         {
-            try
-            {
-                dbase db = new dbase();
-                db.moveData("select customer_name from customers", "Customers", dset);
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
-            }
+            return balance_typed(opening_balance_tbx);
         }
 
-        private void cancel_btn_Click(object sender, EventArgs e)
+        protected override void add_commands(List<OleDbCommand> comms, string cname)
         {
-            this.Close();
-        }
+            double balance = double.Parse(opening_balance_tbx.Text.Trim());
+            string bdate = balance_date_dt.Value.Date.ToString("yyyy/MM/dd");
 
-        private void add_customer_btn_Click(object sender, EventArgs e)
-        {
-            try
+            OleDbCommand cmd = new OleDbCommand();
+            cmd.CommandText = "insert into customers(customer_name,account_balance,telephone_no,mobile_no,current_address,state)values(@cname,@bal,@tel,@mob,@addr,@state)";
+            cmd.Parameters.AddWithValue("@cname", cname);
+            cmd.Parameters.AddWithValue("@bal", balance);
+            cmd.Parameters.AddWithValue("@tel", telephone_tbx.Text.Trim());
+            cmd.Parameters.AddWithValue("@mob", mobile_tbx.Text.Trim());
+            cmd.Parameters.AddWithValue("@addr", address_tbx.Text.Trim());
+            cmd.Parameters.AddWithValue("@state", "active");
+            comms.Add(cmd);
+
+            if (balance != 0)
+                comms.Add(balance_bf("customers_book", "customer_name", cname, bdate, balance > 0 ? "DR" : "CR", Math.Abs(balance), "BF-" + cname));
+            if (balance > 0)
             {
-                string cname = customer_name_tbx.Text.Trim();
-                if (cname == "")
-                {
-                    dbase.msg("Provide value for [Customer Name] to proceed.", "", 2);
-                    return;
-                }
-                // Reports split their result rows on these characters.
-                if (cname.IndexOfAny(new char[] { ',', '$', '~' }) >= 0)
-                {
-                    dbase.msg("[Customer Name] cannot contain , $ or ~.", "", 2);
-                    return;
-                }
-                foreach (DataRow chk in dset.Tables["Customers"].Rows)
-                {
-                    if (chk["customer_name"].ToString().Trim().ToLower() == cname.ToLower())
-                    {
-                        dbase.msg("Customer Name provided exist in the system; provide different name to proceed.", "", 2);
-                        return;
-                    }
-                }
-                if (opening_balance_tbx.Text.Trim() == "")
-                    opening_balance_tbx.Text = "0";
-                if (!validator.isDecimal(opening_balance_tbx.Text.Trim()))
-                {
-                    dbase.msg("Provide valid numeric value for [Opening Balance] to proceed.", "", 2);
-                    return;
-                }
-                double balance = double.Parse(opening_balance_tbx.Text.Trim());
-                string bdate = balance_date_dt.Value.Date.ToString("yyyy/MM/dd");
-
-                List<OleDbCommand> comms = new List<OleDbCommand>();
-                OleDbCommand cmd = new OleDbCommand();
-                cmd.CommandText = "insert into customers(customer_name,account_balance,telephone_no,mobile_no,current_address,state)values(@cname,@bal,@tel,@mob,@addr,@state)";
+                // The customer payment form lists only customers found in credit_info.
+                cmd = new OleDbCommand();
+                cmd.CommandText = "insert into credit_info(customer_name,invoice_no,initial_credit,due_date,debt_balance)values(@cname,@invno,@credit,@due,@debt)";
                 cmd.Parameters.AddWithValue("@cname", cname);
-                cmd.Parameters.AddWithValue("@bal", balance);
-                cmd.Parameters.AddWithValue("@tel", telephone_tbx.Text.Trim());
-                cmd.Parameters.AddWithValue("@mob", mobile_tbx.Text.Trim());
-                cmd.Parameters.AddWithValue("@addr", address_tbx.Text.Trim());
-                cmd.Parameters.AddWithValue("@state", "active");
+                cmd.Parameters.AddWithValue("@invno", "BF-" + cname);
+                cmd.Parameters.AddWithValue("@credit", balance);
+                cmd.Parameters.AddWithValue("@due", bdate);
+                cmd.Parameters.AddWithValue("@debt", balance);
                 comms.Add(cmd);
-
-                if (balance != 0)
-                {
-                    cmd = new OleDbCommand();
-                    cmd.CommandText = "insert into customers_book(customer_name,trans_date,CR_or_DR,amount,description,account_involved,recorded_by,invoice_no)values(@cname,@tdate,@crdr,@amt,@desc,@alc,@recby,@invno)";
-                    cmd.Parameters.AddWithValue("@cname", cname);
-                    cmd.Parameters.AddWithValue("@tdate", bdate);
-                    cmd.Parameters.AddWithValue("@crdr", balance > 0 ? "DR" : "CR");
-                    cmd.Parameters.AddWithValue("@amt", Math.Abs(balance));
-                    cmd.Parameters.AddWithValue("@desc", "Balance b/f");
-                    cmd.Parameters.AddWithValue("@alc", "Opening Balance");
-                    cmd.Parameters.AddWithValue("@recby", dbase.user_fname);
-                    cmd.Parameters.AddWithValue("@invno", "BF-" + cname);
-                    comms.Add(cmd);
-                }
-                if (balance > 0)
-                {
-                    // The customer payment form lists only customers found in credit_info.
-                    cmd = new OleDbCommand();
-                    cmd.CommandText = "insert into credit_info(customer_name,invoice_no,initial_credit,due_date,debt_balance)values(@cname,@invno,@credit,@due,@debt)";
-                    cmd.Parameters.AddWithValue("@cname", cname);
-                    cmd.Parameters.AddWithValue("@invno", "BF-" + cname);
-                    cmd.Parameters.AddWithValue("@credit", balance);
-                    cmd.Parameters.AddWithValue("@due", bdate);
-                    cmd.Parameters.AddWithValue("@debt", balance);
-                    comms.Add(cmd);
-                }
-
-                dbase db = new dbase();
-                if (db.general_trans_commands(comms.ToArray()))
-                {
-                    dbase.msg("Customer successfully added.", "Success", 1);
-                    DataRow added = dset.Tables["Customers"].NewRow();
-                    added["customer_name"] = cname;
-                    dset.Tables["Customers"].Rows.Add(added);
-                    customer_name_tbx.Text = ""; telephone_tbx.Text = ""; mobile_tbx.Text = "";
-                    address_tbx.Text = ""; opening_balance_tbx.Text = "0";
-                    return;
-                }
-                dbase.msg("System failed to add Customer to database; make sure data is in right format and try again.", "", 0);
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
             }
         }
 
-        protected override void Dispose(bool disposing)
+        protected override void clear()
         {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            customer_name_tbx.Text = ""; telephone_tbx.Text = ""; mobile_tbx.Text = "";
+            address_tbx.Text = ""; opening_balance_tbx.Text = "0";
         }
 
         private void InitializeComponent()
@@ -218,7 +141,7 @@ namespace salesperson
             this.add_customer_btn.TabIndex = 6;
             this.add_customer_btn.Text = "Add Customer";
             this.add_customer_btn.UseVisualStyleBackColor = true;
-            this.add_customer_btn.Click += new EventHandler(this.add_customer_btn_Click);
+            this.add_customer_btn.Click += new EventHandler(this.add_btn_Click);
             // 
             // cancel_btn
             // 
@@ -228,7 +151,7 @@ namespace salesperson
             this.cancel_btn.TabIndex = 7;
             this.cancel_btn.Text = "Close";
             this.cancel_btn.UseVisualStyleBackColor = true;
-            this.cancel_btn.Click += new EventHandler(this.cancel_btn_Click);
+            this.cancel_btn.Click += new EventHandler(this.close_btn_Click);
             // 
             // add_customer
             // 
@@ -242,7 +165,7 @@ namespace salesperson
             this.Name = "add_customer";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Add Customer Form";
-            this.Load += new EventHandler(this.add_customer_Load);
+            this.Load += new EventHandler(this.names_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

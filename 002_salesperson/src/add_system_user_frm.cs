@@ -1,5 +1,5 @@
 using System;
-using System.ComponentModel;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
@@ -12,7 +12,7 @@ namespace salesperson
     /// recorded_by), sp_password (allutilities.encryption.encrypt of the password, as the login
     /// compares it), lg_type_name (the login type whose rights apply) and state 'active'.
     /// </summary>
-    public class add_system_user_frm : Form
+    public class add_system_user_frm : add_person_frm
     {
         private Label label1;
         private Label label2;
@@ -24,113 +24,61 @@ namespace salesperson
         private ComboBox login_type_cmb;
         private Button add_user_btn;
         private Button cancel_btn;
-        private IContainer components = null;
 
         public add_system_user_frm()
+            : base("Full Name", "System User", "select sp_fullname from sales_logger")
         {
             InitializeComponent();
         }
 
-        DataSet dset = new DataSet();
+        protected override TextBox name_box { get { return full_name_tbx; } }
 
-        private void add_system_user_frm_Load(object sender, EventArgs e)
+        protected override void load_lists(dbase db)
         {
-            try
-            {
-                dbase db = new dbase();
-                db.moveData("select sp_fullname from sales_logger", "Users", dset);
-                login_type_cmb.DataSource = db.return_query_result("select lg_type_name from login_types order by lg_type_name");
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
-            }
+            login_type_cmb.DataSource = db.return_query_result("select lg_type_name from login_types order by lg_type_name");
         }
 
-        private void cancel_btn_Click(object sender, EventArgs e)
+        protected override bool accept(string uname)
         {
-            this.Close();
+            if (login_type_cmb.Text.Trim() == "")
+            {
+                dbase.msg("Select [Login Type] to proceed.", "", 2);
+                return false;
+            }
+            if (validator.GetCleanPassword(password_tbx.Text) == null)
+                return false;
+            // encrypt keeps three digits a character, so only character codes below 1000
+            // come back; the login types ASCII.
+            foreach (char c in password_tbx.Text)
+            {
+                if (c > 127)
+                {
+                    dbase.msg("[Password] can hold only plain keyboard characters.", "", 2);
+                    return false;
+                }
+            }
+            if (password_tbx.Text != confirm_password_tbx.Text)
+            {
+                dbase.msg("[Password] and [Confirm Password] do not match.", "", 2);
+                return false;
+            }
+            return true;
         }
 
-        private void add_user_btn_Click(object sender, EventArgs e)
+        protected override void add_commands(List<OleDbCommand> comms, string uname)
         {
-            try
-            {
-                string uname = full_name_tbx.Text.Trim();
-                if (uname == "")
-                {
-                    dbase.msg("Provide value for [Full Name] to proceed.", "", 2);
-                    return;
-                }
-                // Reports split their result rows on these characters.
-                if (uname.IndexOfAny(new char[] { ',', '$', '~' }) >= 0)
-                {
-                    dbase.msg("[Full Name] cannot contain , $ or ~.", "", 2);
-                    return;
-                }
-                foreach (DataRow chk in dset.Tables["Users"].Rows)
-                {
-                    if (chk["sp_fullname"].ToString().Trim().ToLower() == uname.ToLower())
-                    {
-                        dbase.msg("Full Name provided exist in the system; provide different name to proceed.", "", 2);
-                        return;
-                    }
-                }
-                if (login_type_cmb.Text.Trim() == "")
-                {
-                    dbase.msg("Select [Login Type] to proceed.", "", 2);
-                    return;
-                }
-                if (validator.GetCleanPassword(password_tbx.Text) == null)
-                    return;
-                // encrypt keeps three digits a character, so only character codes below 1000
-                // come back; the login types ASCII.
-                foreach (char c in password_tbx.Text)
-                {
-                    if (c > 127)
-                    {
-                        dbase.msg("[Password] can hold only plain keyboard characters.", "", 2);
-                        return;
-                    }
-                }
-                if (password_tbx.Text != confirm_password_tbx.Text)
-                {
-                    dbase.msg("[Password] and [Confirm Password] do not match.", "", 2);
-                    return;
-                }
-
-                OleDbCommand cmd = new OleDbCommand();
-                cmd.CommandText = "insert into sales_logger(sp_fullname,sp_password,lg_type_name,state)values(@uname,@pwd,@ltype,@state)";
-                cmd.Parameters.AddWithValue("@uname", uname);
-                cmd.Parameters.AddWithValue("@pwd", allutilities.encryption.encrypt(password_tbx.Text));
-                cmd.Parameters.AddWithValue("@ltype", login_type_cmb.Text.Trim());
-                cmd.Parameters.AddWithValue("@state", "active");
-
-                dbase db = new dbase();
-                if (db.general_trans_commands(new OleDbCommand[] { cmd }))
-                {
-                    dbase.msg("System User successfully added.", "Success", 1);
-                    DataRow added = dset.Tables["Users"].NewRow();
-                    added["sp_fullname"] = uname;
-                    dset.Tables["Users"].Rows.Add(added);
-                    full_name_tbx.Text = ""; password_tbx.Text = ""; confirm_password_tbx.Text = "";
-                    return;
-                }
-                dbase.msg("System failed to add System User to database; make sure data is in right format and try again.", "", 0);
-            }
-            catch (Exception ex)
-            {
-                dbase.msg(ex.Message, "", 0);
-            }
+            OleDbCommand cmd = new OleDbCommand();
+            cmd.CommandText = "insert into sales_logger(sp_fullname,sp_password,lg_type_name,state)values(@uname,@pwd,@ltype,@state)";
+            cmd.Parameters.AddWithValue("@uname", uname);
+            cmd.Parameters.AddWithValue("@pwd", allutilities.encryption.encrypt(password_tbx.Text));
+            cmd.Parameters.AddWithValue("@ltype", login_type_cmb.Text.Trim());
+            cmd.Parameters.AddWithValue("@state", "active");
+            comms.Add(cmd);
         }
 
-        protected override void Dispose(bool disposing)
+        protected override void clear()
         {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            full_name_tbx.Text = ""; password_tbx.Text = ""; confirm_password_tbx.Text = "";
         }
 
         private void InitializeComponent()
@@ -192,7 +140,7 @@ namespace salesperson
             this.add_user_btn.TabIndex = 4;
             this.add_user_btn.Text = "Add User";
             this.add_user_btn.UseVisualStyleBackColor = true;
-            this.add_user_btn.Click += new EventHandler(this.add_user_btn_Click);
+            this.add_user_btn.Click += new EventHandler(this.add_btn_Click);
             // 
             // cancel_btn
             // 
@@ -202,7 +150,7 @@ namespace salesperson
             this.cancel_btn.TabIndex = 5;
             this.cancel_btn.Text = "Close";
             this.cancel_btn.UseVisualStyleBackColor = true;
-            this.cancel_btn.Click += new EventHandler(this.cancel_btn_Click);
+            this.cancel_btn.Click += new EventHandler(this.close_btn_Click);
             // 
             // add_system_user_frm
             // 
@@ -216,7 +164,7 @@ namespace salesperson
             this.Name = "add_system_user_frm";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Add System User Form";
-            this.Load += new EventHandler(this.add_system_user_frm_Load);
+            this.Load += new EventHandler(this.names_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
