@@ -45,24 +45,7 @@ namespace salesperson
                 dbase.msg("Select [Login Type] to proceed.", "", 2);
                 return false;
             }
-            if (validator.GetCleanPassword(password_tbx.Text) == null)
-                return false;
-            // encrypt keeps three digits a character, so only character codes below 1000
-            // come back; the login types ASCII.
-            foreach (char c in password_tbx.Text)
-            {
-                if (c > 127)
-                {
-                    dbase.msg("[Password] can hold only plain keyboard characters.", "", 2);
-                    return false;
-                }
-            }
-            if (password_tbx.Text != confirm_password_tbx.Text)
-            {
-                dbase.msg("[Password] and [Confirm Password] do not match.", "", 2);
-                return false;
-            }
-            return true;
+            return change_password.password_ok(password_tbx.Text, confirm_password_tbx.Text, "Password");
         }
 
         protected override void add_commands(List<OleDbCommand> comms, string uname)

@@ -28,6 +28,33 @@ namespace salesperson
             InitializeComponent();
         }
 
+        /// <summary>
+        /// A new password (here and in add_system_user_frm) passes validator.GetCleanPassword,
+        /// holds plain keyboard characters only and matches its confirmation; false, said so
+        /// under the caption of its box, when not.
+        /// </summary>
+        internal static bool password_ok(string password, string confirm, string caption)
+        {
+            if (validator.GetCleanPassword(password) == null)
+                return false;
+            // encrypt keeps three digits a character, so only character codes below 1000
+            // come back; the login types ASCII.
+            foreach (char c in password)
+            {
+                if (c > 127)
+                {
+                    dbase.msg("[" + caption + "] can hold only plain keyboard characters.", "", 2);
+                    return false;
+                }
+            }
+            if (password != confirm)
+            {
+                dbase.msg("[" + caption + "] and [Confirm Password] do not match.", "", 2);
+                return false;
+            }
+            return true;
+        }
+
         private void cancel_btn_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -53,23 +80,8 @@ namespace salesperson
                     dbase.msg("The old password provided is not correct.", "", 2);
                     return;
                 }
-                if (validator.GetCleanPassword(new_password_tbx.Text) == null)
+                if (!password_ok(new_password_tbx.Text, confirm_password_tbx.Text, "New Password"))
                     return;
-                // encrypt keeps three digits a character, so only character codes below 1000
-                // come back; the login types ASCII.
-                foreach (char c in new_password_tbx.Text)
-                {
-                    if (c > 127)
-                    {
-                        dbase.msg("[New Password] can hold only plain keyboard characters.", "", 2);
-                        return;
-                    }
-                }
-                if (new_password_tbx.Text != confirm_password_tbx.Text)
-                {
-                    dbase.msg("[New Password] and [Confirm Password] do not match.", "", 2);
-                    return;
-                }
 
                 cmd = new OleDbCommand();
                 cmd.CommandText = "update sales_logger set sp_password=@pwd where sp_fullname=@uname";

@@ -52,14 +52,7 @@ namespace salesperson
         {
             try
             {
-                OleDbCommand cmd = new OleDbCommand();
-                if (regime_exist)
-                    cmd.CommandText = "update codes set last_id=@regime where code_id=@code";
-                else
-                    cmd.CommandText = "insert into codes(last_id,code_id)values(@regime,@code)";
-                cmd.Parameters.AddWithValue("@regime", regime_cmb.SelectedIndex);
-                cmd.Parameters.AddWithValue("@code", "sales tax regime");
-
+                OleDbCommand cmd = set_vat_rates.code_command("sales tax regime", regime_cmb.SelectedIndex, regime_exist);
                 dbase db = new dbase();
                 if (db.general_trans_commands(new OleDbCommand[] { cmd }))
                 {

@@ -60,14 +60,17 @@ namespace salesperson
             return false;
         }
 
-        private OleDbCommand rate_command(string code_id, string rate)
+        /// <summary>
+        /// Updates the codes row, or adds it when there is none yet (sales_tax_settings_frm too).
+        /// </summary>
+        internal static OleDbCommand code_command(string code_id, int value, bool exists)
         {
             OleDbCommand cmd = new OleDbCommand();
-            if (rate_exist(code_id))
-                cmd.CommandText = "update codes set last_id=@rate where code_id=@code";
+            if (exists)
+                cmd.CommandText = "update codes set last_id=@value where code_id=@code";
             else
-                cmd.CommandText = "insert into codes(last_id,code_id)values(@rate,@code)";
-            cmd.Parameters.AddWithValue("@rate", int.Parse(rate));
+                cmd.CommandText = "insert into codes(last_id,code_id)values(@value,@code)";
+            cmd.Parameters.AddWithValue("@value", value);
             cmd.Parameters.AddWithValue("@code", code_id);
             return cmd;
         }
@@ -89,8 +92,8 @@ namespace salesperson
                     return;
 
                 List<OleDbCommand> comms = new List<OleDbCommand>();
-                comms.Add(rate_command("vat rate", vat_rate));
-                comms.Add(rate_command("vat flat rate", flat_rate));
+                comms.Add(code_command("vat rate", int.Parse(vat_rate), rate_exist("vat rate")));
+                comms.Add(code_command("vat flat rate", int.Parse(flat_rate), rate_exist("vat flat rate")));
 
                 dbase db = new dbase();
                 if (db.general_trans_commands(comms.ToArray()))
