@@ -105,9 +105,8 @@ public class StockTests
                 TestSupport.Get<TextBox>(f, "whls_price_credit_tbx").Text = "5.5";
                 TestSupport.Call(f, "save_btn_Click");
             }
-            using (var sell = new sell_by_name_frm())
+            using (var sell = TestSupport.Open(new sell_by_name_frm()))
             {
-                TestSupport.Call(sell, "sell_by_name_frm_Load");
                 DataSet dset = TestSupport.Get<DataSet>(sell, "dset");
                 Assert.Equal(6.0, sell_by_name_frm.get_price("PARACETAMOL", "Cash", dset));
                 Assert.Equal(5.5, sell_by_name_frm.get_price("PARACETAMOL", "Credit", dset));

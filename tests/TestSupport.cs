@@ -96,13 +96,15 @@ public static class TestSupport
     }
 
     /// <summary>
-    /// Calls a form's (private) method by name, e.g. a button's Click handler. With no
+    /// Calls a form's (private, also a base form's) method by name, e.g. a button's Click handler. With no
     /// arguments given, an event handler gets (form, EventArgs.Empty). An exception thrown by
     /// the method comes out as itself.
     /// </summary>
     public static object Call(object target, string method, params object[] args)
     {
-        MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+        MethodInfo m = null;
+        for (Type t = target.GetType(); m == null && t != null; t = t.BaseType)
+            m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
         if (m == null) throw new MissingMethodException(target.GetType().Name, method);
         if (args.Length == 0 && m.GetParameters().Length == 2) args = new object[] { target, EventArgs.Empty };
         try { return m.Invoke(m.IsStatic ? null : target, args); }

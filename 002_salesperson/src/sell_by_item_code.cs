@@ -1,19 +1,16 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace salesperson
 {
     /// <summary>
-    /// The sell screen with an item code row: a quantity and a typed item code (matched against
-    /// StockState) add the item to the grid. The rest is the sell screen of sell_by_name_frm.
+    /// The sell screen with an item code row in place of the barcode row: a quantity and a typed
+    /// item code (matched against StockState) add the item to the grid.
     /// </summary>
     public class sell_by_item_code : sell_by_name_frm
     {
-        private Label label2;
         private TextBox code_qty_tbx;
-        private Label label3;
         private TextBox item_code_tbx;
         private Button add_code_btn;
 
@@ -65,47 +62,34 @@ namespace salesperson
                 check_and_display_item_by_code();
         }
 
+        /// <summary>
+        /// The row takes the places of the barcode row's quantity box, barcode box and Add button
+        /// (already scaled by the base form); the two labels of that row are shown again.
+        /// </summary>
         private void InitializeComponent()
         {
-            this.label2 = new Label();
             this.code_qty_tbx = new TextBox();
-            this.label3 = new Label();
             this.item_code_tbx = new TextBox();
             this.add_code_btn = new Button();
             this.SuspendLayout();
-            this.label2.AutoSize = true;
-            this.label2.Location = new Point(56, 44);
-            this.label2.Name = "label2";
-            this.label2.Text = "Quantity : ";
-            this.code_qty_tbx.Location = new Point(176, 44);
+            this.code_qty_tbx.Bounds = this.Controls["qty_tbx"].Bounds;
             this.code_qty_tbx.Name = "code_qty_tbx";
-            this.code_qty_tbx.Size = new Size(148, 31);
             this.code_qty_tbx.TabIndex = 0;
             this.code_qty_tbx.Text = "1";
-            this.label3.AutoSize = true;
-            this.label3.Location = new Point(356, 50);
-            this.label3.Name = "label3";
-            this.label3.Text = "Item Code : ";
-            this.item_code_tbx.Location = new Point(476, 50);
+            this.item_code_tbx.Bounds = this.Controls["barcode_tbx"].Bounds;
             this.item_code_tbx.Name = "item_code_tbx";
-            this.item_code_tbx.Size = new Size(208, 31);
             this.item_code_tbx.TabIndex = 1;
             this.item_code_tbx.KeyPress += new KeyPressEventHandler(this.item_code_tbx_KeyPress);
-            this.add_code_btn.Location = new Point(722, 48);
+            this.add_code_btn.Bounds = this.Controls["add_item_btn"].Bounds;
             this.add_code_btn.Name = "add_code_btn";
-            this.add_code_btn.Size = new Size(112, 40);
             this.add_code_btn.TabIndex = 2;
             this.add_code_btn.Text = "Add";
             this.add_code_btn.UseVisualStyleBackColor = true;
             this.add_code_btn.Click += new EventHandler(this.add_code_btn_Click);
-            Control[] row = new Control[] { this.label2, this.code_qty_tbx, this.label3, this.item_code_tbx, this.add_code_btn };
-            // Laid out in the sell screen's design units (12 x 25 a character), which the base form
-            // has already scaled to the font in use.
-            SizeF factor = new SizeF(CurrentAutoScaleDimensions.Width / 12F, CurrentAutoScaleDimensions.Height / 25F);
-            foreach (Control c in row)
-                c.Scale(factor);
-            this.Controls.AddRange(row);
-            this.Name = "sell_by_item_code";
+            this.Controls["label2"].Visible = true;
+            this.Controls["label3"].Visible = true;
+            this.Controls["label3"].Text = "Item Code : ";
+            this.Controls.AddRange(new Control[] { this.code_qty_tbx, this.item_code_tbx, this.add_code_btn });
             this.Text = "Sales Form - Sell by Item Code";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -12,7 +12,7 @@ namespace salesperson
 {
     public partial class sell_item_frm : Form
     {
-        DataSet dset = new DataSet();
+        protected DataSet dset = new DataSet();
         string invoice_no = "";
         double price = 0;
         /// <summary>
@@ -91,7 +91,7 @@ namespace salesperson
         /// row is appended from StockState. A code not found in StockState, including an empty one,
         /// adds nothing.
         /// </summary>
-        private void display_item(string itemCode, double qty)
+        protected void display_item(string itemCode, double qty)
         {
             try
             {
