@@ -118,6 +118,11 @@ namespace salesperson
                 net -= disc * qty;
             row.Cells["price_col"].Value = price;
             row.Cells["net_amount_col"].Value = Math.Round(net, 2);
+            show_total();
+        }
+
+        private void show_total()
+        {
             double total = 0;
             foreach (DataGridViewRow dRow in sales_grid.Rows)
                 total += double.Parse(dRow.Cells["net_amount_col"].Value.ToString());
@@ -138,10 +143,7 @@ namespace salesperson
 
         private void sales_grid_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
         {
-            double total = 0;
-            foreach (DataGridViewRow dRow in sales_grid.Rows)
-                total += double.Parse(dRow.Cells["net_amount_col"].Value.ToString());
-            total_lbl.Text = Math.Round(total, 2).ToString();
+            show_total();
         }
 
         /// <summary>

@@ -301,33 +301,8 @@ namespace salesperson
                 }
 
                 if (debt > 0)
-                {
-                    cmd = new OleDbCommand();
-                    cmd.CommandText = "insert into customers_book(customer_name,trans_date,CR_or_DR,description,account_involved,recorded_by,agent_name,amount,invoice_no)values(@cname,@tdate,'DR',@desc,'Customer Sales',@rby,@agent,@amount,@inv)";
-                    cmd.Parameters.AddWithValue("@cname", customer_name.Text);
-                    cmd.Parameters.AddWithValue("@tdate", transDate);
-                    cmd.Parameters.AddWithValue("@desc", payType == "Credit" ? "Credit sales to customer" : "Credit Sales");
-                    cmd.Parameters.AddWithValue("@rby", dbase.user_fname);
-                    cmd.Parameters.AddWithValue("@agent", sales_agent.Text);
-                    cmd.Parameters.AddWithValue("@amount", debt);
-                    cmd.Parameters.AddWithValue("@inv", invoiceNo);
-                    comms.Add(cmd);
-
-                    cmd = new OleDbCommand();
-                    cmd.CommandText = "update customers set account_balance=account_balance+@amount where customer_name=@cname";
-                    cmd.Parameters.AddWithValue("@amount", debt);
-                    cmd.Parameters.AddWithValue("@cname", customer_name.Text);
-                    comms.Add(cmd);
-
-                    cmd = new OleDbCommand();
-                    cmd.CommandText = "insert into credit_info(customer_name,invoice_no,initial_credit,due_date,debt_balance)values(@cname,@inv,@credit,@due,@bal)";
-                    cmd.Parameters.AddWithValue("@cname", customer_name.Text);
-                    cmd.Parameters.AddWithValue("@inv", invoiceNo);
-                    cmd.Parameters.AddWithValue("@credit", debt);
-                    cmd.Parameters.AddWithValue("@due", credit_deadline_dt.Value.Date.ToString("yyyy/MM/dd"));
-                    cmd.Parameters.AddWithValue("@bal", debt);
-                    comms.Add(cmd);
-                }
+                    addDebt(comms, customer_name.Text, transDate, payType == "Credit" ? "Credit sales to customer" : "Credit Sales", sales_agent.Text,
+                        debt, invoiceNo, credit_deadline_dt.Value.Date.ToString("yyyy/MM/dd"));
 
                 cmd = new OleDbCommand();
                 cmd.CommandText = "update sales_id set last_id=@sid";
@@ -425,6 +400,41 @@ namespace salesperson
             {
                 dbase.msg(ex.Message, "Unexpected Error", 0);
             }
+        }
+
+        /// <summary>
+        /// Makes amount the customer's debt on the invoice: a DR row in customers_book, the
+        /// customer's account balance, and the credit_info row (due on dueDate, yyyy/MM/dd) that
+        /// payments settle. processSales and sell_to_branch_frm record debts through it.
+        /// </summary>
+        public static void addDebt(List<OleDbCommand> comms, string customerName, string transDate, string description, string agentName,
+            double amount, string invoiceNo, string dueDate)
+        {
+            OleDbCommand cmd = new OleDbCommand();
+            cmd.CommandText = "insert into customers_book(customer_name,trans_date,CR_or_DR,description,account_involved,recorded_by,agent_name,amount,invoice_no)values(@cname,@tdate,'DR',@desc,'Customer Sales',@rby,@agent,@amount,@inv)";
+            cmd.Parameters.AddWithValue("@cname", customerName);
+            cmd.Parameters.AddWithValue("@tdate", transDate);
+            cmd.Parameters.AddWithValue("@desc", description);
+            cmd.Parameters.AddWithValue("@rby", dbase.user_fname);
+            cmd.Parameters.AddWithValue("@agent", agentName);
+            cmd.Parameters.AddWithValue("@amount", amount);
+            cmd.Parameters.AddWithValue("@inv", invoiceNo);
+            comms.Add(cmd);
+
+            cmd = new OleDbCommand();
+            cmd.CommandText = "update customers set account_balance=account_balance+@amount where customer_name=@cname";
+            cmd.Parameters.AddWithValue("@amount", amount);
+            cmd.Parameters.AddWithValue("@cname", customerName);
+            comms.Add(cmd);
+
+            cmd = new OleDbCommand();
+            cmd.CommandText = "insert into credit_info(customer_name,invoice_no,initial_credit,due_date,debt_balance)values(@cname,@inv,@credit,@due,@bal)";
+            cmd.Parameters.AddWithValue("@cname", customerName);
+            cmd.Parameters.AddWithValue("@inv", invoiceNo);
+            cmd.Parameters.AddWithValue("@credit", amount);
+            cmd.Parameters.AddWithValue("@due", dueDate);
+            cmd.Parameters.AddWithValue("@bal", amount);
+            comms.Add(cmd);
         }
 
         /// <summary>

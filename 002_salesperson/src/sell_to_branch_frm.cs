@@ -234,29 +234,7 @@ namespace salesperson
                     comms.Add(cmd);
                 }
 
-                cmd = new OleDbCommand();
-                cmd.CommandText = "insert into customers_book(customer_name,trans_date,CR_or_DR,description,account_involved,recorded_by,agent_name,amount,invoice_no)values(@cname,@tdate,'DR','Sales to branch','Customer Sales',@rby,'',@amount,@inv)";
-                cmd.Parameters.AddWithValue("@cname", branch);
-                cmd.Parameters.AddWithValue("@tdate", transDate);
-                cmd.Parameters.AddWithValue("@rby", dbase.user_fname);
-                cmd.Parameters.AddWithValue("@amount", grand);
-                cmd.Parameters.AddWithValue("@inv", invoiceNo);
-                comms.Add(cmd);
-
-                cmd = new OleDbCommand();
-                cmd.CommandText = "update customers set account_balance=account_balance+@amount where customer_name=@cname";
-                cmd.Parameters.AddWithValue("@amount", grand);
-                cmd.Parameters.AddWithValue("@cname", branch);
-                comms.Add(cmd);
-
-                cmd = new OleDbCommand();
-                cmd.CommandText = "insert into credit_info(customer_name,invoice_no,initial_credit,due_date,debt_balance)values(@cname,@inv,@credit,@due,@bal)";
-                cmd.Parameters.AddWithValue("@cname", branch);
-                cmd.Parameters.AddWithValue("@inv", invoiceNo);
-                cmd.Parameters.AddWithValue("@credit", grand);
-                cmd.Parameters.AddWithValue("@due", due_date.Value.Date.ToString("yyyy/MM/dd"));
-                cmd.Parameters.AddWithValue("@bal", grand);
-                comms.Add(cmd);
+                sell_by_name_frm.addDebt(comms, branch, transDate, "Sales to branch", "", grand, invoiceNo, due_date.Value.Date.ToString("yyyy/MM/dd"));
 
                 dbase db = new dbase();
                 if (!db.general_trans_commands(comms.ToArray()))
