@@ -245,6 +245,31 @@ public class AccountsTests
     }
 
     [Fact]
+    public void CustomerPaymentByChequeKeepsTheChequeNumberInTheBankBook()
+    {
+        TestSupport.FreshDatabase();
+        TestSupport.Execute("insert into bank_info(bank_name,account_balance)values(?,?)", "GCB Bank", 0.0);
+        TestSupport.Execute("insert into customers(customer_name,account_balance)values(?,?)", "Kofi Mensah", 300.0);
+        TestSupport.Execute("insert into credit_info(customer_name,invoice_no,initial_credit,due_date,debt_balance)values(?,?,?,?,?)", "Kofi Mensah", "INV-0301", 300.0, DateTime.Today, 300.0);
+        using (var boxes = new MessageBoxes())
+        {
+            var f = TestSupport.Open(new cr_sale_pymt_frm());
+            var customer = Field<ComboBox>(f, "customer_tbx");
+            customer.SelectedIndex = -1;
+            customer.Text = "Kofi Mensah";
+            Text(f, "received_from_tbx", "Kofi Mensah");
+            Text(f, "payment_type_cmb", "Cheque");
+            Text(f, "bank_cmb", "GCB Bank");
+            Text(f, "cheque_no_tbx", "CHQ-7788");
+            Text(f, "amount_tbx", "300");
+            TestSupport.Call(f, "button1_Click");
+            f.Close();
+            Assert.Contains("Payment successfully recorded", boxes.All);
+        }
+        Assert.Equal("CHQ-7788", Str("select cheque_no from bank_book where cr_or_dr='DR' and amount=300"));
+    }
+
+    [Fact]
     public void BranchPaymentByCheque()
     {
         TestSupport.FreshDatabase();
@@ -269,6 +294,7 @@ public class AccountsTests
         Assert.Equal(1249.5, Num("select debt_balance from credit_info"));
         Assert.Equal("CR", Str("select cr_or_dr from customers_book where customer_name='Kumasi Branch' and amount=750.5"));
         Assert.Equal("GCB Bank", Str("select bank_name from bank_book where cr_or_dr='DR' and amount=750.5"));
+        Assert.Equal("CHQ-3131", Str("select cheque_no from bank_book where cr_or_dr='DR' and amount=750.5"));
         Assert.Equal(750.5, Num("select balance from bank_balance where bal_date=?", DateTime.Today));
     }
 

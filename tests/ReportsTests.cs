@@ -132,6 +132,21 @@ public class ReportsTests
     }
 
     [Fact]
+    public void UnitSalesByAmountSumEachLinesNetCost()
+    {
+        TestSupport.FreshDatabase();
+        Sql("insert into customer_sales(customer_name,trans_date,grand_cost,invoice_no)values('Kofi',?,500,'INV-1')", D("2024/02/15"));
+        string line = "insert into customer_sales_details(item_name,quantity,net_cost,invoice_no)values(?,?,?,'INV-1')";
+        Sql(line, "SUGAR", 5, 100);
+        Sql(line, "RICE", 4, 400);
+        using (var boxes = new MessageBoxes(typeof(Form)))
+        {
+            ReportDocument r = Run(boxes, "unit_sales_by_amt_chx", "2024/02/01", "2024/02/29");
+            Assert.Equal(new[] { new object[] { "RICE", "4", 400.0 }, new object[] { "SUGAR", "5", 100.0 } }, Rows(r));
+        }
+    }
+
+    [Fact]
     public void AgingAnalysisPutsEachDebtInTheBandOfItsDaysPastDue()
     {
         TestSupport.FreshDatabase();

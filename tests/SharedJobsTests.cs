@@ -107,11 +107,14 @@ public class SharedJobsTests
             TestSupport.Call(f, "button1_Click");
             qty.Text = "1";
             TestSupport.Call(f, "button1_Click");
-            Assert.Equal(new[] { "The maximum transferable quantity is 2. Change value to continue.", "Group To Singles Transfer was successful." }, boxes.Texts);
+            qty.Text = "1";
+            TestSupport.Call(f, "button1_Click");
+            Assert.Equal(new[] { "The maximum transferable quantity is 2. Change value to continue.", "Group To Singles Transfer was successful.", "Group To Singles Transfer was successful." }, boxes.Texts);
         }
-        Assert.Equal(1.0, Convert.ToDouble(TestSupport.Scalar("select quantity from stock_track where item_name='Coke Crate'")));
-        Assert.Equal(27.0, Convert.ToDouble(TestSupport.Scalar("select quantity from stock_track where item_name='Coke Bottle'")));
+        Assert.Equal(0.0, Convert.ToDouble(TestSupport.Scalar("select quantity from stock_track where item_name='Coke Crate'")));
+        Assert.Equal(51.0, Convert.ToDouble(TestSupport.Scalar("select quantity from stock_track where item_name='Coke Bottle'")));
         Assert.Equal(2.5, Convert.ToDouble(TestSupport.Scalar("select unit_cost from purchase_details where item_name='Coke Bottle' and invoice_no='GTS000001' and quantity=24")));
+        Assert.Equal(24.0, Convert.ToDouble(TestSupport.Scalar("select quantity from purchase_details where item_name='Coke Bottle' and invoice_no='GTS000002'")));
     }
 
     [Fact]

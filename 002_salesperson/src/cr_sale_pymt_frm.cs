@@ -476,7 +476,7 @@ namespace salesperson
                     cmd.Parameters.AddWithValue("@amount", amount_tbx.Text);
                     cmd.Parameters.AddWithValue("@description", "Payment from " + customer_tbx.Text + " - " + receipt_tbx.Text);
                     cmd.Parameters.AddWithValue("@recorded_by", dbase.user_fname);
-                    cmd.Parameters.AddWithValue("@cheque_no", receipt_tbx.Text);
+                    cmd.Parameters.AddWithValue("@cheque_no", cheque_no_tbx.Text);
                     cmd.Parameters.AddWithValue("@bank_name", bank_cmb.Text);
                     cmd.Parameters.AddWithValue("@invoice_no", receipt_tbx.Text);
 

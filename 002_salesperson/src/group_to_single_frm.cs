@@ -100,7 +100,7 @@ namespace salesperson
             //lets carry out the purchase storing
             ArrayList retval = db.return_query_result("select last_id from codes where code_id='GTS'");
             // With no stored counter, the first code is built from "0" (GTS000001), and a codes
-            // row is queued instead of an increment.
+            // row holding 1 is queued instead of an increment.
             if (retval.Count > 0 && retval[0].ToString().Trim() != "")
             {
                 newInvoiceCode = getTransferCode(retval[0].ToString(), db);
@@ -113,7 +113,7 @@ namespace salesperson
                 newInvoiceCode = getTransferCode("0", db);
 
                 cmd = new OleDbCommand();
-                cmd.CommandText = "insert into codes(code_id,last_id)values('GTS',0)";
+                cmd.CommandText = "insert into codes(code_id,last_id)values('GTS',1)";
                 cmdList.Add(cmd);
             }
 
@@ -309,7 +309,7 @@ namespace salesperson
                     newInvoiceCode = getTransferCode("0", db);
 
                     cmd = new OleDbCommand();
-                    cmd.CommandText = "insert into codes(code_id,last_id)values('GTS',0)";
+                    cmd.CommandText = "insert into codes(code_id,last_id)values('GTS',1)";
                     cmdList.Add(cmd);
                 }
 

@@ -549,7 +549,7 @@ namespace salesperson
                 {
                     // Quantity is summed per item name across sales in the range. The rows are
                     // sorted by that quantity, highest first.
-                    query = "SELECT customer_sales_details.item_name, Sum(customer_sales_details.quantity) AS qty, Sum(customer_sales.grand_cost) AS sales FROM customer_sales INNER JOIN customer_sales_details ON customer_sales.invoice_no = customer_sales_details.invoice_no where customer_sales.trans_date between  #" +
+                    query = "SELECT customer_sales_details.item_name, Sum(customer_sales_details.quantity) AS qty, Sum(customer_sales_details.net_cost) AS sales FROM customer_sales INNER JOIN customer_sales_details ON customer_sales.invoice_no = customer_sales_details.invoice_no where customer_sales.trans_date between  #" +
                         start_date.Value.Date.ToString("yyyy/MM/dd") + "# and #" +
                         end_date.Value.Date.ToString("yyyy/MM/dd") + "# GROUP BY customer_sales_details.item_name order by Sum(customer_sales_details.quantity) desc; ";
                     dbase dbs = new dbase();
@@ -574,10 +574,10 @@ namespace salesperson
                 else if (unit_sales_by_amt_chx.Checked)
                 {
                     // Same query as the quantity version. Only the ORDER BY differs: it ranks by
-                    // summed grand_cost, highest first.
-                    query = "SELECT customer_sales_details.item_name, Sum(customer_sales_details.quantity) AS qty, Sum(customer_sales.grand_cost) AS sales FROM customer_sales INNER JOIN customer_sales_details ON customer_sales.invoice_no = customer_sales_details.invoice_no where customer_sales.trans_date between  #" +
+                    // summed net_cost, highest first.
+                    query = "SELECT customer_sales_details.item_name, Sum(customer_sales_details.quantity) AS qty, Sum(customer_sales_details.net_cost) AS sales FROM customer_sales INNER JOIN customer_sales_details ON customer_sales.invoice_no = customer_sales_details.invoice_no where customer_sales.trans_date between  #" +
                         start_date.Value.Date.ToString("yyyy/MM/dd") + "# and #" +
-                        end_date.Value.Date.ToString("yyyy/MM/dd") + "# GROUP BY customer_sales_details.item_name order by Sum(customer_sales.grand_cost) desc; ";
+                        end_date.Value.Date.ToString("yyyy/MM/dd") + "# GROUP BY customer_sales_details.item_name order by Sum(customer_sales_details.net_cost) desc; ";
                     dbase dbs = new dbase();
                     System.Collections.ArrayList result = dbs.return_query_result2(query);
                     unit_sales_dset dset = new unit_sales_dset();

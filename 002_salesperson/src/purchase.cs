@@ -895,7 +895,7 @@ namespace salesperson
                         myCmd.Parameters.AddWithValue("@invoice_no", invoice_no.Text.Trim() );
                         
                         DateTime expd;
-                        DateTime.TryParse(pgrid.Rows[i].Cells["expire_col"].EditedFormattedValue.ToString(), out expd);
+                        DateTime.TryParseExact(pgrid.Rows[i].Cells["expire_col"].EditedFormattedValue.ToString(), "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out expd);
                         // Written as year/month/day without leading zeros, unlike the yyyy/MM/dd
                         // used for purchase_date. The same string goes to stock_group_id below.
                         myCmd.Parameters.AddWithValue("@expire_date", expd.Year + "/" + expd.Month + "/" + expd.Day);
@@ -1417,9 +1417,10 @@ namespace salesperson
         private void pgrid_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             // Renumbered on every paint, so numbers close up after a row is deleted.
-            // Not on the new row: Mono keeps no value there, so each write repainted it without end.
-            if (!pgrid.Rows[e.RowIndex].IsNewRow)
-                pgrid.Rows[e.RowIndex].Cells["row_no_col"].Value = (e.RowIndex + 1).ToString();
+            // Written only when it differs, and not on the new row: under Mono each write repaints the row.
+            string row_no = (e.RowIndex + 1).ToString();
+            if (!pgrid.Rows[e.RowIndex].IsNewRow && !row_no.Equals(pgrid.Rows[e.RowIndex].Cells["row_no_col"].Value))
+                pgrid.Rows[e.RowIndex].Cells["row_no_col"].Value = row_no;
         }
     }
 }
