@@ -420,6 +420,49 @@ public class StockTests
     }
 
     [Fact]
+    public void PurchaseExpiryDateIsReadDayFirstInAnyCulture()
+    {
+        TestSupport.FreshDatabase();
+        Item("PARACETAMOL", 0, 3.25);
+        TestSupport.Execute("insert into creditors(creditor_name,creditor_type,account_balance)values('ACME','supplier',0)");
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+        try
+        {
+            using (var boxes = new MessageBoxes())
+            using (var p = new purchase())
+            {
+                TestSupport.Call(p, "purchase_Load");
+                TestSupport.Get<ComboBox>(p, "supplier_name").Text = "ACME";
+                TestSupport.Get<TextBox>(p, "invoice_no").Text = "A4";
+                Line(p, "PARACETAMOL", "10").Cells["expire_col"].Value = "13/12/2029";
+                TestSupport.Call(p, "button1_Click");
+                Assert.Equal("Purchases successfully recorded.", boxes.All);
+            }
+        }
+        finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        Assert.Equal(new DateTime(2029, 12, 13), TestSupport.Scalar("select expire_date from purchase_details where invoice_no='A4'"));
+        Assert.Equal(new DateTime(2029, 12, 13), TestSupport.Scalar("select expire_date from stock_group_id where invoice_no='A4'"));
+    }
+
+    [Fact]
+    public void ReconcileStockKeepsBranchTransfersAndBranchSalesOut()
+    {
+        TestSupport.FreshDatabase();
+        Item("PARACETAMOL", 99, 3);
+        TestSupport.Execute("insert into purchase_details(purchase_id,item_name,quantity)values(1,'PARACETAMOL',11)");
+        TestSupport.Execute("insert into customer_sales_details(item_name,quantity,invoice_no)values('PARACETAMOL',1,'S1')");
+        TestSupport.Execute("insert into branch_transfer(transfer_id,branch_name,item_name,quantity)values('T1','KUMASI','PARACETAMOL',4)");
+        TestSupport.Execute("insert into customer_sales_details_branch(invoice_no,item_name,quantity)values('B1','PARACETAMOL',2)");
+        using (var boxes = new MessageBoxes())
+        {
+            new dbase().UpdateQuantities();
+            Assert.Equal("Stock quantities successfully reconciled.", boxes.All);
+        }
+        Assert.Equal(4.0, Stock("PARACETAMOL"));
+    }
+
+    [Fact]
     public void BarcodePurchasePostsTheScannedValue()
     {
         TestSupport.FreshDatabase();

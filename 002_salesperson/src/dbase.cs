@@ -451,20 +451,24 @@ namespace salesperson
         // ---------------------------------------------------------------- maintenance
 
         /// <summary>
-        /// Reconcile Stock: each item's quantity becomes what was purchased less what was sold
-        /// (the stock reports' rule).
+        /// Reconcile Stock: each item's quantity becomes what was purchased less what was sold,
+        /// sent to branches and sold to branches.
         /// </summary>
         public void UpdateQuantities()
         {
             try
             {
                 Dictionary<string, string> purchased = return_query_result_hash("select item_name,sum(quantity) from purchase_details group by item_name", "#");
-                Dictionary<string, string> sold = return_query_result_hash("select item_name,sum(quantity) from customer_sales_details group by item_name", "#");
+                // Stock leaves by sales, by transfers to branches and by sales to branches.
+                List<Dictionary<string, string>> left = new List<Dictionary<string, string>>();
+                foreach (string table in new string[] { "customer_sales_details", "branch_transfer", "customer_sales_details_branch" })
+                    left.Add(return_query_result_hash("select item_name,sum(quantity) from " + table + " group by item_name", "#"));
                 List<OleDbCommand> commands = new List<OleDbCommand>();
                 foreach (string item in return_query_result("select item_name from stock_track"))
                 {
-                    double qty = (purchased.ContainsKey(item) && purchased[item] != "" ? double.Parse(purchased[item]) : 0)
-                        - (sold.ContainsKey(item) && sold[item] != "" ? double.Parse(sold[item]) : 0);
+                    double qty = purchased.ContainsKey(item) && purchased[item] != "" ? double.Parse(purchased[item]) : 0;
+                    foreach (Dictionary<string, string> sold in left)
+                        qty -= sold.ContainsKey(item) && sold[item] != "" ? double.Parse(sold[item]) : 0;
                     OleDbCommand cmd = new OleDbCommand("update stock_track set quantity=@quantity where item_name=@item_name");
                     cmd.Parameters.AddWithValue("@quantity", qty);
                     cmd.Parameters.AddWithValue("@item_name", item);

@@ -1183,9 +1183,10 @@ namespace salesperson
         /// </summary>
         private void pgrid_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            // Not on the new row: Mono keeps no value there, so each write repainted it without end.
-            if (!pgrid.Rows[e.RowIndex].IsNewRow)
-                pgrid.Rows[e.RowIndex].Cells["row_no_col"].Value = (e.RowIndex + 1).ToString();
+            // Written only when it differs, and not on the new row: under Mono each write repaints the row.
+            string row_no = (e.RowIndex + 1).ToString();
+            if (!pgrid.Rows[e.RowIndex].IsNewRow && !row_no.Equals(pgrid.Rows[e.RowIndex].Cells["row_no_col"].Value))
+                pgrid.Rows[e.RowIndex].Cells["row_no_col"].Value = row_no;
         }
     }
 }

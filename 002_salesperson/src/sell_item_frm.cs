@@ -900,9 +900,10 @@ namespace salesperson
         /// </summary>
         private void sales_grid_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            // Not on the new row: Mono keeps no value there, so each write repainted it without end.
-            if (!sales_grid.Rows[e.RowIndex].IsNewRow)
-                sales_grid.Rows[e.RowIndex].Cells["row_no_col"].Value = (e.RowIndex + 1).ToString();
+            // Written only when it differs, and not on the new row: under Mono each write repaints the row.
+            string row_no = (e.RowIndex + 1).ToString();
+            if (!sales_grid.Rows[e.RowIndex].IsNewRow && !row_no.Equals(sales_grid.Rows[e.RowIndex].Cells["row_no_col"].Value))
+                sales_grid.Rows[e.RowIndex].Cells["row_no_col"].Value = row_no;
         }
         /// <summary>
         /// StockState is reloaded after the price dialog, and each matching row is rerun through
