@@ -398,29 +398,7 @@ public class StockTests
     }
 
     [Fact]
-    public void PurchaseOnCreditRaisesStockAndTheCreditor()
-    {
-        TestSupport.FreshDatabase();
-        Item("PARACETAMOL", 0, 3.25);
-        TestSupport.Execute("insert into creditors(creditor_name,creditor_type,account_balance)values('ACME','supplier',0)");
-        using (var boxes = new MessageBoxes())
-        using (var p = new purchase())
-        {
-            TestSupport.Call(p, "purchase_Load");
-            TestSupport.Get<ComboBox>(p, "supplier_name").Text = "ACME";
-            TestSupport.Get<TextBox>(p, "invoice_no").Text = "A1";
-            Line(p, "PARACETAMOL", "10");
-            TestSupport.Call(p, "button1_Click");
-            Assert.Equal("Purchases successfully recorded.", boxes.All);
-        }
-        Assert.Equal(10.0, Stock("PARACETAMOL"));
-        Assert.Equal(32.5, Num("select account_balance from creditors"));
-        Assert.Equal(32.5, Num("select balance from creditors_invoice where invoice_no='A1'"));
-        Assert.Equal("B00001", TestSupport.Scalar("select group_id from stock_group_id where invoice_no='A1'"));
-    }
-
-    [Fact]
-    public void PurchaseExpiryDateIsReadDayFirstInAnyCulture()
+    public void PurchaseOnCreditRaisesStockAndTheCreditorAndReadsTheExpiryDayFirst()
     {
         TestSupport.FreshDatabase();
         Item("PARACETAMOL", 0, 3.25);
@@ -434,15 +412,19 @@ public class StockTests
             {
                 TestSupport.Call(p, "purchase_Load");
                 TestSupport.Get<ComboBox>(p, "supplier_name").Text = "ACME";
-                TestSupport.Get<TextBox>(p, "invoice_no").Text = "A4";
+                TestSupport.Get<TextBox>(p, "invoice_no").Text = "A1";
                 Line(p, "PARACETAMOL", "10").Cells["expire_col"].Value = "13/12/2029";
                 TestSupport.Call(p, "button1_Click");
                 Assert.Equal("Purchases successfully recorded.", boxes.All);
             }
         }
         finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
-        Assert.Equal(new DateTime(2029, 12, 13), TestSupport.Scalar("select expire_date from purchase_details where invoice_no='A4'"));
-        Assert.Equal(new DateTime(2029, 12, 13), TestSupport.Scalar("select expire_date from stock_group_id where invoice_no='A4'"));
+        Assert.Equal(new DateTime(2029, 12, 13), TestSupport.Scalar("select expire_date from purchase_details where invoice_no='A1'"));
+        Assert.Equal(new DateTime(2029, 12, 13), TestSupport.Scalar("select expire_date from stock_group_id where invoice_no='A1'"));
+        Assert.Equal(10.0, Stock("PARACETAMOL"));
+        Assert.Equal(32.5, Num("select account_balance from creditors"));
+        Assert.Equal(32.5, Num("select balance from creditors_invoice where invoice_no='A1'"));
+        Assert.Equal("B00001", TestSupport.Scalar("select group_id from stock_group_id where invoice_no='A1'"));
     }
 
     [Fact]

@@ -459,7 +459,6 @@ namespace salesperson
             try
             {
                 Dictionary<string, string> purchased = return_query_result_hash("select item_name,sum(quantity) from purchase_details group by item_name", "#");
-                // Stock leaves by sales, by transfers to branches and by sales to branches.
                 List<Dictionary<string, string>> left = new List<Dictionary<string, string>>();
                 foreach (string table in new string[] { "customer_sales_details", "branch_transfer", "customer_sales_details_branch" })
                     left.Add(return_query_result_hash("select item_name,sum(quantity) from " + table + " group by item_name", "#"));
