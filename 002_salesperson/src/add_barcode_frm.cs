@@ -50,6 +50,8 @@ namespace salesperson
 				string cmdstr = "select distinct item_name,item_code from stock_track order by item_name";
 				dbase dbse = new dbase();
 				dbse.moveData(cmdstr, "Items", dset);
+				// The query already orders by name; a bound combo cannot be sorted.
+				applied_item_comb.Sorted = false;
 				applied_item_comb.DataSource = dset.Tables["Items"].DefaultView;
 				applied_item_comb.DisplayMember = "item_name";
 				// The value member is the name, so the item code is found by matching the name,
@@ -118,9 +120,10 @@ namespace salesperson
 			try
 			{
 				string bcode = barcode_tbx.Text.Trim();
-				string itemCode = item_code_tbx.Text.Trim();
-				// Only the barcode and item text are required; the read-only code box is filled
-				// from the item selection.
+				string itemCode = get_item_code(applied_item_comb.Text).Trim();
+				item_code_tbx.Text = itemCode;
+				// Only the barcode and item text are required; the item code is looked up from
+				// the item text.
 				if (barcode_tbx.Text.Trim() == "" || applied_item_comb.Text.Trim() == "")
 				{
 					dbase.msg("Provide values for 'BarCode' and 'Apply To' fields to continue.", "Incomplete Form", 2);
