@@ -115,9 +115,9 @@ namespace salesperson
 						debts_grid.Rows[num].DefaultCellStyle.ForeColor = Color.White;
 					}
 				}
-				// Blue band: 31 to 60 days past due. A debt 45 days overdue lands here, and one 75
-				// days overdue matches no band.
-				sql = "select customer_name,due_date,invoice_no,initial_credit,debt_balance from credit_info where DateDiff('d',due_date,'" + DateTime.Now.Date.ToString("yyyy/MM/dd") + "')>=31 and DateDiff('d',due_date,'" + DateTime.Now.Date.ToString("yyyy/MM/dd") + "')<=60 and debt_balance>0";
+				// Blue band: 31 to 90 days past due. A debt 45 or 75 days overdue lands here, up to
+				// where the red band begins.
+				sql = "select customer_name,due_date,invoice_no,initial_credit,debt_balance from credit_info where DateDiff('d',due_date,'" + DateTime.Now.Date.ToString("yyyy/MM/dd") + "')>=31 and DateDiff('d',due_date,'" + DateTime.Now.Date.ToString("yyyy/MM/dd") + "')<=90 and debt_balance>0";
 				arrayList = dbase.return_query_result2(sql);
 				if (arrayList.Count > 0 && arrayList[0].ToString().Trim() != "")
 				{
