@@ -1295,7 +1295,7 @@ namespace salesperson
                             oc.CommandText = query;
                             mqries.Add(oc);
 
-                            query = "update stock_track set quantity=quantity-@qty where item_name=@itmName";
+                            query = "update stock_track set quantity=quantity-@qty/sales_qty where item_name=@itmName";
                             oc = new OleDbCommand();
                             oc.CommandText = query;
                             oc.Parameters.AddWithValue("@qty", dr2["quantity"].ToString());
@@ -1314,6 +1314,7 @@ namespace salesperson
                         mqries.Add(oc);
 
                         dob.update_cash_balance(mqries, DateTime.Now, dr["amount_paid"].ToString(), "+");
+                        reverse_creditor_entries(mqries, dr);
                     }
                     else if (dr["payment_type"].ToString().ToLower() == "cheque")
                     {
@@ -1324,6 +1325,7 @@ namespace salesperson
                         mqries.Add(oc);
 
                         dob.update_bank_balance(mqries, DateTime.Now, dr["amount_paid"].ToString(), "+");
+                        reverse_creditor_entries(mqries, dr);
 
                         query = "update bank_info set account_balance=account_balance+@amt where bank_name=@bname";
                         oc = new OleDbCommand();
@@ -1352,6 +1354,23 @@ namespace salesperson
             }
         }
                
+        internal static void reverse_creditor_entries(List<OleDbCommand> mqries, DataRow dr)
+        {
+            double diff = double.Parse(dr["grand_cost"].ToString()) - double.Parse(dr["amount_paid"].ToString());
+            if (diff == 0)
+                return;
+            OleDbCommand oc = new OleDbCommand();
+            oc.CommandText = "delete from creditors_book where invoice_no=@invNo";
+            oc.Parameters.AddWithValue("@invNo", dr["invoice_no"].ToString());
+            mqries.Add(oc);
+
+            oc = new OleDbCommand();
+            oc.CommandText = "update creditors set account_balance=account_balance-@amt where creditor_name=@supName";
+            oc.Parameters.AddWithValue("@amt", diff.ToString());
+            oc.Parameters.AddWithValue("@supName", dr["supplier_name"].ToString());
+            mqries.Add(oc);
+        }
+
         private void button1_Click_1(object sender, EventArgs e)
         {
             try
