@@ -227,9 +227,8 @@ namespace salesperson
             {
                 dbase db = new dbase();
                 // SalesSummary covers trans_date from 30 days ago through today, both ends
-                // included; OleDb date literals go between # marks. form_edit_query copies every
-                // column listed here out of the DataRow by name, so a column dropped from this
-                // select makes that copy throw.
+                // included; OleDb date literals go between # marks. form_edit_query reads these
+                // same columns with its own select, without the date range.
                 string query = "select sales_id,customer_name,reference_no,payment_type,amount_paid,"
                 + "total_cost,sales_type,agent_name,bank_name,trans_date,recorded_by,"
                 + "discount,VAT,grand_cost,invoice_no,received_by,paid_by,record_date,cr_or_dr"
@@ -310,9 +309,9 @@ namespace salesperson
 
         /// <summary>
         /// Recomputes the footer totals from the grid. It sums column 3, the cost before each row's
-        /// discount; the net cost in column 6 is not added, and the discount here is always 0.
-        /// Example: costs of 100.40 and 20 give a total of 120.40, and with "Apply VAT" the VAT is
-        /// 18.06 and the grand cost 138.46.
+        /// discount, and the discount is cost minus the net cost in column 6 for rows that have one.
+        /// Example: costs of 100.40 and 20 with no discounts give a total of 120.40, and with
+        /// "Apply VAT" the VAT is 18.06 and the grand cost 138.46.
         /// </summary>
         public void display_total_cost()
         {
@@ -330,6 +329,9 @@ namespace salesperson
                     if (grid.Rows[r].Cells[3].EditedFormattedValue.ToString().Trim() != "")
                     {
                         total_cost = total_cost + double.Parse(grid.Rows[r].Cells[3].EditedFormattedValue.ToString());
+                        if (grid.Rows[r].Cells[6].EditedFormattedValue.ToString().Trim() != "")
+                            discount = discount + double.Parse(grid.Rows[r].Cells[3].EditedFormattedValue.ToString())
+                                - double.Parse(grid.Rows[r].Cells[6].EditedFormattedValue.ToString());
 
                     }
                 }
@@ -1431,8 +1433,15 @@ namespace salesperson
             string sql = "insert into edited_customer_sales(customer_name,payment_type,reference_no,amount_paid,total_cost,vat,discount,grand_cost,sales_type,agent_name,bank_name,trans_date,record_date,sales_id,recorded_by,received_by,paid_by,invoice_no,cr_or_dr,edited_by)values(@customer_name,@payment_type,@reference_no,@amount_paid,@total_cost,@vat,@discount,@grand_cost,@sales_type,@agent_name,@bank_name,@trans_date,@record_date,@sales_id,@recorded_by,@received_by,@paid_by,@invoice_no,@cr_or_dr,@edited_by)";
             query.CommandText = sql;
 
+            dbase db = new dbase();
+            System.Data.DataSet current = new System.Data.DataSet();
+            db.moveData("select sales_id,customer_name,reference_no,payment_type,amount_paid,"
+                + "total_cost,sales_type,agent_name,bank_name,trans_date,recorded_by,"
+                + "discount,VAT,grand_cost,invoice_no,received_by,paid_by,record_date,cr_or_dr"
+                + " from customer_sales", "SalesSummary", current);
+            db.moveData("select sales_id,price_type,quantity,cost,item_name,disc_type,disc_value,net_cost,invoice_no from customer_sales_details", "SalesDetails", current);
 
-            foreach (System.Data.DataRow dr in dset.Tables["SalesSummary"].Rows)
+            foreach (System.Data.DataRow dr in current.Tables["SalesSummary"].Rows)
             {
                 if (dr["invoice_no"].ToString() == invoice_no_comb.Text)
                 {
@@ -1459,7 +1468,7 @@ namespace salesperson
 
                     mqries.Add(query);
 
-                    foreach (System.Data.DataRow det in dset.Tables["SalesDetails"].Rows)
+                    foreach (System.Data.DataRow det in current.Tables["SalesDetails"].Rows)
                     {
                         if (det["sales_id"].ToString() == dr["sales_id"].ToString())
                         {
@@ -1491,8 +1500,12 @@ namespace salesperson
                         }
                     }
                     string sql_query;
-                    // Payment types compare in lower case. Cash deletes its cash_book rows. Cheque
-                    // deletes its bank_book rows and takes amount_paid back off the bank. Credit
+                    // Payment types compare in lower case. Cash deletes its cash_book and
+                    // customers_book rows, takes amount_paid back off the cash balance and grand
+                    // cost less amount paid off the customer's balance. Cheque, when bank_book
+                    // holds the cheque, takes amount_paid back off the bank and grand cost less
+                    // amount paid off the customer; a post-dated cheque takes the grand cost off
+                    // the customer. It then deletes its bank_book and customers_book rows. Credit
                     // deletes its customers_book rows and takes grand_cost back off the customer's
                     // balance. Any other payment type leaves the ledgers untouched.
                     if (dr["payment_type"].ToString().ToLower() == "cash")
@@ -1502,21 +1515,30 @@ namespace salesperson
                         query.CommandText = sql_query;
                         query.Parameters.AddWithValue("@invoice_no", dr["invoice_no"].ToString());
                         mqries.Add(query);
+
+                        mqries.Add(sql_command("delete from customers_book where invoice_no=?", dr["invoice_no"].ToString()));
+                        double owed = double.Parse(dr["grand_cost"].ToString()) - double.Parse(dr["amount_paid"].ToString());
+                        mqries.Add(sql_command("update customers set account_balance=account_balance-? where customer_name=?",
+                            owed.ToString(), dr["customer_name"].ToString()));
+                        db.update_cash_balance(mqries, System.DateTime.Now, dr["amount_paid"].ToString(), "-");
                     }
                     else if (dr["payment_type"].ToString().ToLower() == "cheque")
                     {
+                        double owed = double.Parse(dr["grand_cost"].ToString()) - double.Parse(dr["amount_paid"].ToString());
+                        mqries.Add(sql_command("update bank_info set account_balance=account_balance-? where bank_name=? and exists (select * from bank_book where invoice_no=?)",
+                            dr["amount_paid"].ToString(), dr["bank_name"].ToString(), dr["invoice_no"].ToString()));
+                        mqries.Add(sql_command("update customers set account_balance=account_balance-? where customer_name=? and exists (select * from bank_book where invoice_no=?)",
+                            owed.ToString(), dr["customer_name"].ToString(), dr["invoice_no"].ToString()));
+                        mqries.Add(sql_command("update customers set account_balance=account_balance-? where customer_name=? and not exists (select * from bank_book where invoice_no=?)",
+                            dr["grand_cost"].ToString(), dr["customer_name"].ToString(), dr["invoice_no"].ToString()));
+
                         sql_query = "delete from bank_book where invoice_no=@invoice_no";
                         query = new OleDbCommand();
                         query.CommandText = sql_query;
                         query.Parameters.AddWithValue("@invoice_no", dr["invoice_no"].ToString());
                         mqries.Add(query);
 
-                        sql_query = "update bank_info set account_balance=account_balance-@amount_paid where bank_name=@bank_name";
-                        query = new OleDbCommand();
-                        query.CommandText = sql_query;
-                        query.Parameters.AddWithValue("@amount_paid", dr["amount_paid"].ToString());
-                        query.Parameters.AddWithValue("@bank_name", dr["bank_name"].ToString());
-                        mqries.Add(query);
+                        mqries.Add(sql_command("delete from customers_book where invoice_no=?", dr["invoice_no"].ToString()));
                     }
                     else if (dr["payment_type"].ToString().ToLower() == "credit")
                     {
@@ -2086,8 +2108,8 @@ namespace salesperson
                 List<OleDbCommand> data = new List<OleDbCommand>();
 
 
-                // The archive and reversal use the rows cached in dset when the form loaded, not a
-                // fresh read from the database.
+                // The archive and reversal read the invoice's current rows from the database, not
+                // the rows cached in dset when the form loaded.
                 form_edit_query(data);//records updated as edited sales
                 // These deletes are queued after the archive commands and before form_sales_query
                 // appends the new rows. That way they remove the old rows for this invoice and
