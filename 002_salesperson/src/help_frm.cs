@@ -18,9 +18,9 @@ namespace salesperson
             try
             {
                 //lets create the path
-                string path = "file://" + Directory.GetCurrentDirectory() + "/manual/index.html";
-                // The manual is resolved against the current working directory, not the
-                // executable's folder. A malformed path throws and is reported.
+                string path = "file://" + Application.StartupPath + "/manual/index.html";
+                // The manual is resolved against the executable's folder, not the
+                // current working directory. A malformed path throws and is reported.
                 webBrowser1.Url = new Uri(path);
             }
             catch(Exception ex){dbase.msg(ex.Message, "", dbase.error);}
