@@ -569,6 +569,8 @@ namespace salesperson
 
         private void toCreditorsToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if(!paymentToolStripMenuItem.Enabled)
+            { return; }
             payment_to_creditors frm = new payment_to_creditors();
             frm.ShowDialog();
         }
@@ -589,6 +591,8 @@ namespace salesperson
 
         private void fromDebtorsToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if(!creditSalesToolStripMenuItem.Enabled)
+            { return; }
             cr_sale_pymt_frm fd = new cr_sale_pymt_frm();
             fd.ShowDialog();
         }
