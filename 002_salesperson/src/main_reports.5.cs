@@ -43,9 +43,11 @@ namespace salesperson{
                     rt_90 = 0;
                     rt_91_plus = 0;
 
-                    // Each row comes back as one comma-joined string. A customer name must hold no
-                    // comma, or index 1 is no longer the balance and the parse throws.
-                    split_vals = rw.ToString().Split(',');
+                    // Each row comes back as one comma-joined string. The balance is the last field,
+                    // so the name is everything before the last comma, commas included.
+                    string rw_text = rw.ToString();
+                    int last_comma = rw_text.LastIndexOf(',');
+                    split_vals = new string[] { rw_text.Substring(0, last_comma), rw_text.Substring(last_comma + 1) };
                     
                     acc_name = split_vals[0];
 
