@@ -125,6 +125,11 @@ namespace salesperson
                         return;
                     }
                 }
+                else
+                {
+                    dbase.msg("Provide correct values for all required fields.", "Invalid Input", 2);
+                    return;
+                }
 
                 // Every row is checked against all the others, so a payment naming one invoice
                 // twice is refused before anything is written.
