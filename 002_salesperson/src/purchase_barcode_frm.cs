@@ -267,11 +267,10 @@ namespace salesperson
 
                 // If part does not exist in the table then add new row for it
                 
-                pgrid.Rows.Add();
-                // lastRowId must equal the number of item rows already in the grid. Rows.Add puts
-                // the new row just above the empty new-row placeholder, which is index lastRowId
-                // only while that count holds. Rows are added only here; a user delete decrements
-                // the count and a save resets it.
+                lastRowId = pgrid.Rows.Add();
+                // lastRowId is set to the index Rows.Add returns for the new row, which sits just
+                // above the empty new-row placeholder. A user delete decrements the count and a
+                // save resets it.
                 pgrid.Rows[lastRowId].Cells["item_name_col"].Value = itemName;
                 pgrid.Rows[lastRowId].Cells["unit_cost_col"].Value = unitCost;
                 pgrid.Rows[lastRowId].Cells["quantity_col"].Value = qty;
@@ -775,9 +774,10 @@ namespace salesperson
         private void pgrid_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
             DataGridViewCell cell = pgrid.Rows[e.RowIndex].Cells["expire_col"];
-            // Each time a row gains focus, its expiry becomes three years from today in
-            // dd/MM/yyyy. This replaces any value entered earlier.
-            cell.Value = DateTime.Now.Date.AddYears(3).ToString("dd/MM/yyyy");
+            // When a row gains focus with no expiry, its expiry becomes three years from today in
+            // dd/MM/yyyy. A value entered earlier is kept.
+            if (cell.Value == null || cell.Value.ToString().Trim() == "")
+                cell.Value = DateTime.Now.Date.AddYears(3).ToString("dd/MM/yyyy");
         }
 
         private void supplier_name_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
