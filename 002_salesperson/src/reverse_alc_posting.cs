@@ -57,7 +57,7 @@ namespace salesperson
         {
             // Rows come in pairs, so the last main row sits at Count - 2. With 6 rows navigator
             // goes 0, 2, 4, and at 4 the test 4 < 4 stops it.
-            if (navigator < searchList.Count - 2)
+            if (searchList != null && navigator < searchList.Count - 2)
             {
                 navigator += 2;
                 display_transaction();
