@@ -681,6 +681,7 @@ namespace salesperson
 
         private void sales_grid_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
+            e.Cancel = true;
         }
 
         private void qty_tbx_Click(object sender, EventArgs e)
@@ -752,9 +753,9 @@ namespace salesperson
                     System.Data.OleDb.OleDbCommand drugsCommand = new System.Data.OleDb.OleDbCommand();
                     List<System.Data.OleDb.OleDbCommand> queryList = new List<OleDbCommand>();
                     dbase dc = new dbase();
-                    // Every command below is keyed on the combo's current text, while item rows
-                    // and totals come from the grid as last displayed.
-                    invoice_no = invoice_no_comb.Text;
+                    // Every command below is keyed on the displayed invoice number, matching the
+                    // item rows and totals in the grid as last displayed.
+                    invoice_no = invoice_no_tbx.Text;
                     // OLE DB binds these parameters by position, not by name, so the AddWithValue
                     // calls below must stay in the same order as the placeholders in this VALUES
                     // list. @edited_by fills the recorded_by column.
@@ -1055,7 +1056,7 @@ namespace salesperson
                 }
 
                 dbase dc = new dbase();
-                string invNo = invoice_no_comb.Text.Trim();
+                string invNo = invoice_no_tbx.Text.Trim();
                 if (dbase.receiptType == 1)
                 {
                     sell_by_name_frm.printReceipt(sales_grid, dset, customer_name.Text, invNo, customer_detail_tbx.Text, "", change_amt_tbx.Text, sales_agent.Text, sales_type.Text, "", sales_date.Value.Date.ToString("yyyy/MM/dd"), payment_type.Text, paid_amt_tbx.Text, drugsDset, net_discount_tbx.Text);
