@@ -646,7 +646,7 @@ namespace salesperson
             string item_code = "";
             foreach (DataRow dRow in dset.Tables["StockState"].Rows)
             {
-                if (dRow["item_name"].ToString().Trim() == itemName.Trim())
+                if (dRow["item_name"].ToString().ToLower().Trim() == itemName.ToLower().Trim())
                 {
                     item_code = dRow["item_code"].ToString();
                     break;
