@@ -138,7 +138,7 @@ namespace salesperson
             text = text.Trim();
             if (text.Trim() == "")
                 return false;
-            else if (!Regex.IsMatch(text, @"^(\d|\w| |@|#|!|>|<|)|()+$"))
+            else if (!Regex.IsMatch(text, @"^(\d|\w| |@|#|!|>|<)+$"))
                 return false;
             else
                 return true;
