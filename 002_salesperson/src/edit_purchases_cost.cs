@@ -1325,7 +1325,8 @@ namespace salesperson
         /// <summary>
         /// Queues the audit copy and then reverses the invoice. It takes each item's quantity back
         /// out of stock, deletes the invoice's entries from the book for its payment type, and
-        /// returns the paid amount to the bank or removes the grand cost from the supplier.
+        /// returns the paid amount to the bank or removes the grand cost from the supplier; a part or
+        /// over payment's creditor entries are undone too.
         /// </summary>
         public void form_edit_query(List<OleDbCommand> mqries)
         {
@@ -1373,7 +1374,7 @@ namespace salesperson
                             cmd.Parameters.AddWithValue("@expire_date", d["ExpireDate"].ToString());
                             cmd.CommandText = sql;
                             mqries.Add(cmd);
-                            sql = "update stock_track set quantity=quantity-@qty where item_name=@itmName";
+                            sql = "update stock_track set quantity=quantity-@qty/sales_qty where item_name=@itmName";
                             cmd = new OleDbCommand();
                             cmd.CommandText = sql;
                             cmd.Parameters.AddWithValue("@qty", d["quantity"].ToString());
@@ -1391,6 +1392,7 @@ namespace salesperson
                         cmd.CommandText = sql;
                         cmd.Parameters.AddWithValue("@invNo", r["invoice_no"].ToString());
                         mqries.Add(cmd);
+                        edit_purchases.reverse_creditor_entries(mqries, r);
                     }
                     else if (r["payment_type"].ToString().ToLower() == "cheque")
                     {
@@ -1405,6 +1407,7 @@ namespace salesperson
                         cmd.Parameters.AddWithValue("@amt", r["amount_paid"].ToString());
                         cmd.Parameters.AddWithValue("@bname", r["bank_name"].ToString());
                         mqries.Add(cmd);
+                        edit_purchases.reverse_creditor_entries(mqries, r);
                     }
                     else if (r["payment_type"].ToString().ToLower() == "credit")
                     {
