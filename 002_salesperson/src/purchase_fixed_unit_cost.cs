@@ -1137,12 +1137,14 @@ namespace salesperson
         }
 
         /// <summary>
-        /// Runs every time a row is entered, including rows already filled, and writes the default
-        /// expiry in dd/mm/yyyy. processPurchase splits that form into three parts.
+        /// Runs every time a row is entered and writes the default expiry in dd/mm/yyyy when the
+        /// row has none, so an expiry entered earlier is kept. processPurchase splits that form
+        /// into three parts.
         /// </summary>
         private void pgrid_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
-            pgrid.Rows[e.RowIndex].Cells["expire_col"].Value = "01/01/2020"; 
+            if (pgrid.Rows[e.RowIndex].Cells["expire_col"].EditedFormattedValue.ToString().Trim() == "")
+                pgrid.Rows[e.RowIndex].Cells["expire_col"].Value = "01/01/2020"; 
         }
 
         /// <summary>
