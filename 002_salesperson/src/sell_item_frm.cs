@@ -211,6 +211,8 @@ namespace salesperson
                 whole_disc_type_comb.SelectedIndex = 0;
                 
                 sell_by_name_frm.set_discount_type(dset, disc_col);
+                // A bound combo cannot be sorted.
+                item_name_comb.Sorted = false;
                 item_name_comb.DataSource = dset.Tables["StockState"].DefaultView;
                 item_name_comb.DisplayMember = "item_name";
                 item_name_comb.ValueMember = "item_name";
