@@ -320,12 +320,14 @@ public class AccountsTests
             grid.Rows.Add();
             grid.Rows[0].Cells[0].Value = "AS-2211";
             TestSupport.Call(pay, "invoice_grid_CellEndEdit", grid, new DataGridViewCellEventArgs(0, 0));
-            Text(pay, "payment_mode", "Cash");
             Text(pay, "reference_no", "PV-0007");
             Text(pay, "amount", "1500");
             TestSupport.Call(pay, "button1_Click");
+            Assert.Equal(1500, Num("select account_balance from creditors"));
+            Text(pay, "payment_mode", "Cash");
+            TestSupport.Call(pay, "button1_Click");
             pay.Close();
-            Assert.Equal(new[] { "Creditor invoice successfully recorded.", "Payment to creditor successfully recorded." }, boxes.Texts);
+            Assert.Equal(new[] { "Creditor invoice successfully recorded.", "Provide correct values for all required fields.", "Payment to creditor successfully recorded." }, boxes.Texts);
         }
         Assert.Equal(0, Num("select account_balance from creditors"));
         Assert.Equal(1, Num("select cleared from creditors_invoice where invoice_no='AS-2211' and balance=0"));
@@ -391,6 +393,20 @@ public class AccountsTests
         Assert.Equal(500, Num("select balance from cash_balance where bal_date=?", DateTime.Today));
         Assert.Equal(10, Num("select quantity from edited_purchase_details where invoice_no='PI-001'"));
         Assert.Equal(0, Num("select count(*) from stock_group_id where invoice_no='PI-001'"));
+
+        Purchase(3, "PI-003", "Cash", 4, 50);
+        TestSupport.Execute("update purchases set amount_paid=150 where invoice_no='PI-003'");
+        TestSupport.Execute("insert into creditors_book(creditor_name,CR_or_DR,amount,invoice_no)values('Accra Supplies','CR',50,'PI-003')");
+        TestSupport.Execute("update creditors set account_balance=account_balance+50");
+        using (new MessageBoxes())
+        {
+            var f = TestSupport.Open(new edit_purchases());
+            PickInvoice(f, "PI-003");
+            TestSupport.Call(f, "button1_Click_1");
+            f.Close();
+        }
+        Assert.Equal(800, Num("select account_balance from creditors"));
+        Assert.Equal(0, Num("select count(*) from creditors_book where invoice_no='PI-003'"));
     }
 
     [Fact]

@@ -41,11 +41,13 @@ public class ValidatorTests
     }
 
     [Fact]
-    public void CleanStringsAndAddresses()
+    public void CleanStringsAddressesAndPasswords()
     {
         Assert.True(validator.isCleanString("Kofi Mensah"));
         Assert.False(validator.isCleanString("a; b"));
         Assert.True(validator.isCleanAddress("P.O Box 12, Accra".Replace(".", "")));
         Assert.False(validator.isCleanAddress("box <12>"));
+        Assert.True(validator.isCleanPassword("Adm1n@shop!"));
+        Assert.False(validator.isCleanPassword("pass'word;"));
     }
 }

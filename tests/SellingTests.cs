@@ -260,17 +260,20 @@ public class SellingTests
         using (MessageBoxes boxes = new MessageBoxes())
         {
             string invoice = CreditSale();
-            Assert.Equal(48.0, Number("select quantity from stock_track where item_code='A001'"));
+            string other = CreditSale();
+            Assert.Equal(46.0, Number("select quantity from stock_track where item_code='A001'"));
 
             reverse_sales rs = TestSupport.Open(new reverse_sales());
             TestSupport.Get<ComboBox>(rs, "invoice_no_comb").Text = invoice;
             TestSupport.Call(rs, "button1_Click");
+            TestSupport.Get<ComboBox>(rs, "invoice_no_comb").Text = other;
             TestSupport.Call(rs, "sell_btn_Click");
             rs.Close();
 
             Assert.Contains("Sales successfully reversed.", boxes.All);
-            Assert.Equal(50.0, Number("select quantity from stock_track where item_code='A001'"));
-            Assert.Equal(0.0, Number("select account_balance from customers where customer_name='Kofi Mensah'"));
+            Assert.Equal(48.0, Number("select quantity from stock_track where item_code='A001'"));
+            Assert.Equal(200.0, Number("select account_balance from customers where customer_name='Kofi Mensah'"));
+            Assert.Equal(1.0, Number("select count(*) from customer_sales_details where invoice_no=?", other));
             foreach (string table in new[] { "customer_sales", "customer_sales_details", "customers_book", "credit_info" })
                 Assert.Equal(0.0, Number("select count(*) from " + table + " where invoice_no=?", invoice));
             Assert.Equal(200.0, Number("select grand_cost from edited_customer_sales where invoice_no=?", invoice));

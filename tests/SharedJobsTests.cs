@@ -149,13 +149,14 @@ public class SharedJobsTests
     }
 
     [Fact]
-    public void DebtsPopupListsAnOverdueChequeAndA91DayDebt()
+    public void DebtsPopupListsAnOverdueChequeAnd91And75DayDebts()
     {
         TestSupport.FreshDatabase();
         TestSupport.Execute("insert into post_dated_cheques(cheque_no,bank_name,customer_name,amount,due_date,invoice_no,cleared)values('CHQ881','GCB','Ama Serwaa',450,?,'INV-12',0)", DateTime.Today.AddDays(-2));
         TestSupport.Execute("insert into post_dated_cheques(cheque_no,bank_name,customer_name,amount,due_date,invoice_no,cleared)values('CHQ882','GCB','Ama Serwaa',90,?,'INV-13',0)", DateTime.Today.AddDays(5));
         TestSupport.Execute("insert into credit_info(customer_name,invoice_no,initial_credit,due_date,debt_balance)values('Kofi Mensah','INV-7',1200,?,700)", DateTime.Today.AddDays(-91));
         TestSupport.Execute("insert into credit_info(customer_name,invoice_no,initial_credit,due_date,debt_balance)values('Esi Owusu','INV-8',300,?,300)", DateTime.Today.AddDays(-20));
+        TestSupport.Execute("insert into credit_info(customer_name,invoice_no,initial_credit,due_date,debt_balance)values('Yaw Boateng','INV-9',500,?,250)", DateTime.Today.AddDays(-75));
         using (var boxes = new MessageBoxes())
         using (var f = TestSupport.Open(new debts_popup()))
         {
@@ -165,9 +166,11 @@ public class SharedJobsTests
             Assert.Equal("Cheque #", cheques.Columns[3].HeaderText);
             Assert.Equal(1, cheques.Rows.Count - (cheques.AllowUserToAddRows ? 1 : 0));
             Assert.Equal("CHQ881", cheques.Rows[0].Cells[3].Value.ToString());
-            Assert.Equal(1, debts.Rows.Count - (debts.AllowUserToAddRows ? 1 : 0));
+            Assert.Equal(2, debts.Rows.Count - (debts.AllowUserToAddRows ? 1 : 0));
             Assert.Equal("Kofi Mensah", debts.Rows[0].Cells[0].Value);
             Assert.Equal("700", debts.Rows[0].Cells[4].Value);
+            Assert.Equal("Yaw Boateng", debts.Rows[1].Cells[0].Value);
+            Assert.Equal(System.Drawing.Color.Blue, debts.Rows[1].DefaultCellStyle.BackColor);
         }
     }
 

@@ -55,6 +55,12 @@ public class StartTests
         Assert.False(TestSupport.Get<Button>(window, "add_customer_btn").Enabled);
         Assert.True(TestSupport.Get<ToolStripMenuItem>(window, "record_sales_menuItem").Enabled);
         Assert.False(TestSupport.Get<ToolStripMenuItem>(window, "add_salesItem_menuItem").Enabled);
+        using (var boxes = new MessageBoxes(typeof(payment_to_creditors), typeof(cr_sale_pymt_frm)))
+        {
+            TestSupport.Call(window, "toCreditorsToolStripMenuItem_Click", null, System.EventArgs.Empty);
+            TestSupport.Call(window, "fromDebtorsToolStripMenuItem_Click", null, System.EventArgs.Empty);
+            Assert.Empty(boxes.ClosedForms);
+        }
         window.Dispose();
     }
 }
