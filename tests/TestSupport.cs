@@ -55,7 +55,7 @@ public static class TestSupport
         if (beside != null) return beside;
         for (DirectoryInfo d = new DirectoryInfo(here); d != null; d = d.Parent)
         {
-            string project = Path.Combine(d.FullName, "002_salesperson");
+            string project = Path.Combine(d.FullName, "salesperson");
             if (File.Exists(Path.Combine(d.FullName, "salesperson.sln")) && Directory.Exists(project))
             {
                 string found = Directory.GetFiles(project, "*.sql", SearchOption.AllDirectories)
