@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using salesperson.Properties;
 using System.Data.OleDb;
@@ -483,7 +484,7 @@ namespace salesperson
                     // The header is marked B/F and DR with nothing paid, and both total_cost and
                     // grand_cost equal the carried-forward value.
                     string sqry = "insert into purchases(purchase_id,purchase_date,supplier_name,payment_type,amount_paid,reference_no,total_cost,grand_cost,invoice_no,cr_or_dr)values(" +
-                        pro_id + ",'" + DateTime.Now.Date.ToString("yyyy/MM/dd") + "','All Suppliers','None',0,'B/F'," + init_accumm.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + init_accumm.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'B/F','DR')";
+                        pro_id + ",'" + DateTime.Now.Date.ToString("yyyy/MM/dd") + "','All Suppliers','None',0,'B/F'," + init_accumm.ToString(CultureInfo.InvariantCulture) + "," + init_accumm.ToString(CultureInfo.InvariantCulture) + ",'B/F','DR')";
                     sc = new OleDbCommand(sqry);
                     commands.Add(sc);
                     double cost = 0;
@@ -494,7 +495,7 @@ namespace salesperson
                         // init_accumm, so the lines add up to the header total.
                         cost = double.Parse(part[1]) * double.Parse(part[2]);
                         sqry = "insert into purchase_details(purchase_id,item_name,quantity,unit_cost,cost,net_cost,invoice_no,expire_date)values(" + pro_id +
-                            ",'" + part[0].Replace("'", "''") + "'," + double.Parse(part[1]).ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + double.Parse(part[2]).ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + cost.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + cost.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'B/F','2020/12/31')";
+                            ",'" + part[0].Replace("'", "''") + "'," + double.Parse(part[1]).ToString(CultureInfo.InvariantCulture) + "," + double.Parse(part[2]).ToString(CultureInfo.InvariantCulture) + "," + cost.ToString(CultureInfo.InvariantCulture) + "," + cost.ToString(CultureInfo.InvariantCulture) + ",'B/F','2020/12/31')";
                         sc = new OleDbCommand(sqry);
                         commands.Add(sc);
                     }
