@@ -268,9 +268,8 @@ namespace salesperson
                 // If part does not exist in the table then add new row for it
                 
                 lastRowId = pgrid.Rows.Add();
-                // lastRowId is set to the index Rows.Add returns for the new row, which sits just
-                // above the empty new-row placeholder. A user delete decrements the count and a
-                // save resets it.
+                // lastRowId is the index Rows.Add returns for the new row, just above the empty
+                // new-row placeholder, so a row typed into the grid is not overwritten.
                 pgrid.Rows[lastRowId].Cells["item_name_col"].Value = itemName;
                 pgrid.Rows[lastRowId].Cells["unit_cost_col"].Value = unitCost;
                 pgrid.Rows[lastRowId].Cells["quantity_col"].Value = qty;
@@ -694,7 +693,7 @@ namespace salesperson
                 total_cost_lbl.Text = total_cost.ToString();
                 
             }
-            // This keeps lastRowId in step with the item row count used by display_item.
+            // display_item takes its row index from Rows.Add, so this count is not read there.
             lastRowId--;
         }
 
