@@ -227,8 +227,8 @@ namespace salesperson
             {
                 dbase db = new dbase();
                 // SalesSummary covers trans_date from 30 days ago through today, both ends
-                // included; OleDb date literals go between # marks. form_edit_query reads these
-                // same columns with its own select, without the date range.
+                // included; OleDb date literals go between # marks. form_edit_query reads the
+                // sales afresh, without the date range.
                 string query = "select sales_id,customer_name,reference_no,payment_type,amount_paid,"
                 + "total_cost,sales_type,agent_name,bank_name,trans_date,recorded_by,"
                 + "discount,VAT,grand_cost,invoice_no,received_by,paid_by,record_date,cr_or_dr"
@@ -1435,11 +1435,8 @@ namespace salesperson
 
             dbase db = new dbase();
             System.Data.DataSet current = new System.Data.DataSet();
-            db.moveData("select sales_id,customer_name,reference_no,payment_type,amount_paid,"
-                + "total_cost,sales_type,agent_name,bank_name,trans_date,recorded_by,"
-                + "discount,VAT,grand_cost,invoice_no,received_by,paid_by,record_date,cr_or_dr"
-                + " from customer_sales", "SalesSummary", current);
-            db.moveData("select sales_id,price_type,quantity,cost,item_name,disc_type,disc_value,net_cost,invoice_no from customer_sales_details", "SalesDetails", current);
+            db.moveData("select * from customer_sales", "SalesSummary", current);
+            db.moveData("select * from customer_sales_details", "SalesDetails", current);
 
             foreach (System.Data.DataRow dr in current.Tables["SalesSummary"].Rows)
             {
