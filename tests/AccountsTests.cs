@@ -233,15 +233,52 @@ public class AccountsTests
             Text(f, "amount_tbx", "1200");
             Field<CheckBox>(f, "print_receipt_chx").Checked = true;
             TestSupport.Call(f, "button1_Click");
+            Text(f, "received_from_tbx", "Ama Mensah");
+            Text(f, "amount_tbx", "100");
+            TestSupport.Call(f, "button1_Click");
             f.Close();
             Assert.Contains("Payment successfully recorded", boxes.All);
         }
-        Assert.Equal(300, Num("select account_balance from customers"));
-        Assert.Equal(300, Num("select sum(debt_balance) from credit_info"));
-        Assert.Equal(1200, Num("select amount from cash_book where cr_or_dr='DR'"));
-        string receipt = File.ReadAllText(Directory.GetFiles(prints).Single());
-        Assert.Contains("amount_in_words: One Thousand Two Hundred Ghana Cedis", receipt);
-        Assert.Contains("Balance : GHC 300.00", receipt);
+        Assert.Equal(200, Num("select account_balance from customers"));
+        Assert.Equal(200, Num("select sum(debt_balance) from credit_info"));
+        Assert.Equal(1300, Num("select sum(amount) from cash_book where cr_or_dr='DR'"));
+        string[] receipts = Directory.GetFiles(prints).OrderBy(n => n).Select(File.ReadAllText).ToArray();
+        Assert.Contains("amount_in_words: One Thousand Two Hundred Ghana Cedis", receipts[0]);
+        Assert.Contains("Balance : GHC 300.00", receipts[0]);
+        // The second receipt printed in the same sitting carries the second number.
+        Assert.Contains("receipt_no: ALTALIX" + DateTime.Now.ToString("yyMM") + "0000002", receipts[1]);
+    }
+
+    [Fact]
+    public void CreditBalanceIsSpentOnceAndBringsNoMoneyIntoTheBank()
+    {
+        TestSupport.FreshDatabase();
+        TestSupport.Execute("insert into bank_info(bank_name,account_balance)values(?,?)", "GCB Bank", 0.0);
+        TestSupport.Execute("insert into customers(customer_name,account_balance)values(?,?)", "Kofi Mensah", -500.0);
+        string book = "insert into customers_book(customer_name,trans_date,CR_or_DR,amount)values(?,?,?,?)";
+        TestSupport.Execute(book, "Kofi Mensah", DateTime.Today, "CR", 1500.0);
+        TestSupport.Execute(book, "Kofi Mensah", DateTime.Today, "DR", 1000.0);
+        TestSupport.Execute("insert into credit_info(customer_name,invoice_no,initial_credit,due_date,debt_balance)values(?,?,?,?,?)", "Kofi Mensah", "INV-0401", 1000.0, DateTime.Today, 1000.0);
+        using (var boxes = new MessageBoxes())
+        {
+            var f = TestSupport.Open(new cr_sale_pymt_frm());
+            var customer = Field<ComboBox>(f, "customer_tbx");
+            customer.SelectedIndex = -1;
+            customer.Text = "Kofi Mensah";
+            Text(f, "payment_type_cmb", "Credit Balance");
+            for (int i = 0; i < 2; i++)
+            {
+                Text(f, "received_from_tbx", "Kofi Mensah");
+                Text(f, "amount_tbx", "300");
+                TestSupport.Call(f, "button1_Click");
+            }
+            f.Close();
+            Assert.Equal("Payment successfully recorded", boxes.Texts[0]);
+            Assert.StartsWith("Selected customer can only pay up to 200", boxes.Texts[1]);
+        }
+        Assert.Equal(700, Num("select debt_balance from credit_info"));
+        Assert.Equal(0, Num("select count(*) from bank_book"));
+        Assert.Equal(0, Num("select count(*) from bank_balance where balance<>0"));
     }
 
     [Fact]

@@ -22,7 +22,7 @@ namespace salesperson
         string receiptNo = "";
 
         /// <summary>
-        /// Keyed by customer name and filled once, in the constructor.
+        /// Keyed by customer name, filled in the constructor and again after each recorded payment.
         /// </summary>
         Dictionary<string, decimal> customersCreditBalances = new Dictionary<string, decimal>();
 
@@ -464,7 +464,7 @@ namespace salesperson
                     //update cash book
                     db.update_cash_balance(sqlQueries, DateTime.Now, amount_tbx.Text, "+");
                 }
-                else
+                else if (!payment_type_cmb.Text.Equals(CREDIT_BALANCE_CHK_QUERY))
                 {
                     qry = "insert into bank_book(trans_date,amount,CR_or_DR,description,account_involved,recorded_by,cheque_no,bank_name,invoice_no)" +
                         "values(@trans_date,@amount,'DR',@description,'Customers Book',@recorded_by,@cheque_no,@bank_name,@invoice_no)";
@@ -484,8 +484,9 @@ namespace salesperson
                     db.update_bank_balance(sqlQueries, DateTime.Now, amount_tbx.Text, "+");
                 }
 
-                //cash or bank book entry
-                sqlQueries.Add(cmd);
+                //cash or bank book entry; applied credit brings in no money, so it has none
+                if (!payment_type_cmb.Text.Equals(CREDIT_BALANCE_CHK_QUERY))
+                    sqlQueries.Add(cmd);
 
                 //Execute batch command
                 if (db.general_trans_commands(sqlQueries.ToArray()))
@@ -545,7 +546,8 @@ namespace salesperson
                     last_receipt_no++;
                     // The local counter is advanced only after a successful batch, in step with
                     // the last_id + 1 update, so the next receipt shown matches the database.
-                    this.receipt_tbx.Text = this.getReceiptNo(this.company_initials);
+                    receiptNo = this.getReceiptNo(this.company_initials);
+                    this.receipt_tbx.Text = receiptNo;
 
 
                     //Update all necessary controls
@@ -566,6 +568,8 @@ namespace salesperson
 
                     qry = "select sum(debt_balance) as TotBalance,customer_name from credit_info where debt_balance>0 group by customer_name";
                     db.moveData(qry, "CustomerTotalBals", ds);
+
+                    customersCreditBalances = getCustomersCreditBalances(db);
                 }
                 else
                 {
