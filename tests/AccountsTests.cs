@@ -20,6 +20,15 @@ public class AccountsTests
         f.Close();
     }
 
+    static Form PaymentFrom(string customerName)
+    {
+        var f = TestSupport.Open(new cr_sale_pymt_frm());
+        var customer = Field<ComboBox>(f, "customer_tbx");
+        customer.SelectedIndex = -1;
+        customer.Text = customerName;
+        return f;
+    }
+
     [Fact]
     public void NewAccountsAppearInAccountPostingLists()
     {
@@ -223,10 +232,7 @@ public class AccountsTests
         CrystalDecisions.CrystalReports.Engine.ReportDocument.PrintFolder = prints;
         using (var boxes = new MessageBoxes())
         {
-            var f = TestSupport.Open(new cr_sale_pymt_frm());
-            var customer = Field<ComboBox>(f, "customer_tbx");
-            customer.SelectedIndex = -1;
-            customer.Text = "Kofi Mensah";
+            var f = PaymentFrom("Kofi Mensah");
             Assert.Equal("1500", Field<TextBox>(f, "current_bal").Text);
             Text(f, "received_from_tbx", "Ama Mensah");
             Text(f, "payment_type_cmb", "Cash");
@@ -261,10 +267,7 @@ public class AccountsTests
         TestSupport.Execute("insert into credit_info(customer_name,invoice_no,initial_credit,due_date,debt_balance)values(?,?,?,?,?)", "Kofi Mensah", "INV-0401", 1000.0, DateTime.Today, 1000.0);
         using (var boxes = new MessageBoxes())
         {
-            var f = TestSupport.Open(new cr_sale_pymt_frm());
-            var customer = Field<ComboBox>(f, "customer_tbx");
-            customer.SelectedIndex = -1;
-            customer.Text = "Kofi Mensah";
+            var f = PaymentFrom("Kofi Mensah");
             Text(f, "payment_type_cmb", "Credit Balance");
             for (int i = 0; i < 2; i++)
             {
@@ -290,10 +293,7 @@ public class AccountsTests
         TestSupport.Execute("insert into credit_info(customer_name,invoice_no,initial_credit,due_date,debt_balance)values(?,?,?,?,?)", "Kofi Mensah", "INV-0301", 300.0, DateTime.Today, 300.0);
         using (var boxes = new MessageBoxes())
         {
-            var f = TestSupport.Open(new cr_sale_pymt_frm());
-            var customer = Field<ComboBox>(f, "customer_tbx");
-            customer.SelectedIndex = -1;
-            customer.Text = "Kofi Mensah";
+            var f = PaymentFrom("Kofi Mensah");
             Text(f, "received_from_tbx", "Kofi Mensah");
             Text(f, "payment_type_cmb", "Cheque");
             Text(f, "bank_cmb", "GCB Bank");
